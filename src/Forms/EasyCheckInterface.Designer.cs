@@ -1,0 +1,6 @@
+namespace NLISConnect
+{
+    class EasyCheckInterface
+    {
+    }
+}

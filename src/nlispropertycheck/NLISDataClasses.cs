@@ -1,0 +1,10 @@
+namespace NLISConnect
+{
+    public class NLISData
+    {
+        public NLISData()
+        {
+
+        }
+    }
+}
