@@ -1196,19 +1196,19 @@ namespace NLISConnect
                         return true; // Or have at least one of them
                     CheckEU(true);
                     ShowHoldingsDetails("",tbNLISIdentity.Text);
-                    return _validator.ValidateNLISID(tbNLISIdentity.Text, out errorMsg, _valProfile.NLISID) != ValState.Error;
+                    return _validator.ValidateNLISID(tbNLISIdentity.Text, out errorMsg, _valProfile.NLISID) != ValidationControl.Error;
                 case "RFIDentity":
                     if (value == "")
                         return true; // Or at least one of them
                     CheckEU(true);
                     ShowHoldingsDetails("",tbNLISIdentity.Text);
-                    return _validator.ValidateRFID(tbRFIdentity.Text, out errorMsg, _valProfile.RFID) != ValState.Error;
+                    return _validator.ValidateRFID(tbRFIdentity.Text, out errorMsg, _valProfile.RFID) != ValidationControl.Error;
                 case "PIC":
                     if (value == "")
                         return true;
                     CheckEU(true);
                     ShowHoldingsDetails("",tbNLISIdentity.Text);
-                    return _validator.ValidatePIC(tbPIC.Text, out errorMsg, _valProfile.PIC) != ValState.Error;
+                    return _validator.ValidatePIC(tbPIC.Text, out errorMsg, _valProfile.PIC) != ValidationControl.Error;
                 case "BodyNumber":
                     if (String.IsNullOrEmpty(value))
                     {
@@ -1355,19 +1355,19 @@ namespace NLISConnect
                         return true; // Or have at least one of them
                     CheckEU(true);
                     ShowHoldingsDetails("",value);
-                    return _validator.ValidateNLISID(value, out errorMsg, _valProfile.NLISID) != ValState.Error;
+                    return _validator.ValidateNLISID(value, out errorMsg, _valProfile.NLISID) != ValidationControl.Error;
                 case "RFIDentity":
                     if (value == "")
                         return true; // Or at least one of them
                     CheckEU(true);
                     ShowHoldingsDetails("",tbNLISIdentity.Text);
-                    return _validator.ValidateRFID(value, out errorMsg, _valProfile.RFID) != ValState.Error;
+                    return _validator.ValidateRFID(value, out errorMsg, _valProfile.RFID) != ValidationControl.Error;
                 case "PIC":
                     if (value == "")
                         return true;
                     CheckEU(true);
                     ShowHoldingsDetails("", tbNLISIdentity.Text);
-                    return _validator.ValidatePIC(value, out errorMsg, _valProfile.PIC) != ValState.Error;
+                    return _validator.ValidatePIC(value, out errorMsg, _valProfile.PIC) != ValidationControl.Error;
                 case "BodyNumber":
                     if (String.IsNullOrEmpty(value))
                     {

@@ -2,9 +2,9 @@ namespace NLISConnect
 { 
     partial class KillEntryDlg
      {
-         private readonly NLISConnect.Common.HoldingsManager _holdingsManager = new NLISConnect.Common.HoldingsManager();
-         private readonly NLISConnect.Common.UserSettings _settings = NLISConnect.Common.UserSettings.Instance;
-         private readonly NLISConnect.Common.KillManager _killManager = new NLISConnect.Common.KillManager();
+         private readonly NLISConnect.HoldingsManager _holdingsManager = new NLISConnect.HoldingsManager();
+         private readonly NLISConnect.UserSettings _settings = NLISConnect.UserSettings.Instance;
+         private readonly NLISConnect.KillManager _killManager = new NLISConnect.KillManager();
 
          private readonly bool _duplicatePICs;
          private readonly bool _useWeights;

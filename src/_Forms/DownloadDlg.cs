@@ -1365,14 +1365,14 @@ namespace NLISConnect
 				}
 				if(f.Length > 4)
 				{
-					DialogResult r = Util.MessageBox("Record "+rowCount+" has an invalid format\n\nDo you wish to continue?","File Error",
+					DialogResult answer = Util.MessageBox("Record "+rowCount+" has an invalid format\n\nDo you wish to continue?","File Error",
 						MessageBoxButtons.YesNoCancel,MessageBoxIcon.Hand );
-					if(r == DialogResult.Cancel)
+					if(answer == DialogResult.Cancel)
 					{
 						p.Close();
 						return;
 					}
-					if(r == DialogResult.No)
+					if(answer == DialogResult.No)
 						break;
 					continue;
 				}
