@@ -1688,7 +1688,6 @@ namespace NLISConnect
             this.vbShowNotifications.ButtonText = "       Show Notifications";
             this.vbShowNotifications.CornerRadius = 0;
             this.vbShowNotifications.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbShowNotifications.Enabled = false;
             this.vbShowNotifications.ForeColor = System.Drawing.Color.Black;
             this.vbShowNotifications.GlowColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(227)))), ((int)(((byte)(140)))));
             this.vbShowNotifications.HighlightColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(227)))), ((int)(((byte)(140)))));

@@ -836,7 +836,7 @@ namespace NLISConnect
                     {
                         EUManager em = new EUManager();
                         em.GetEUValue(ref Rf, ref Ni, out StateCode, out Exceptions);
-                        if (Exceptions != "Y")
+                        if (Exceptions != "EU")
                         {
                             msg += "EU~NLS~Y";
                             ExceptionCount++;

@@ -403,7 +403,6 @@ namespace NLISConnect
 			this.vbSaveProfile.BaseColor = System.Drawing.Color.White;
 			this.vbSaveProfile.ButtonColor = System.Drawing.Color.White;
 			this.vbSaveProfile.ButtonText = "Save Profile";
-			this.vbSaveProfile.Enabled = false;
 			this.vbSaveProfile.ForeColor = System.Drawing.Color.Black;
 			this.vbSaveProfile.GlowColor = System.Drawing.Color.Lime;
 			this.vbSaveProfile.HighlightColor = System.Drawing.Color.Teal;
@@ -497,7 +496,6 @@ namespace NLISConnect
 			this.vbCancel.BaseColor = System.Drawing.Color.White;
 			this.vbCancel.ButtonColor = System.Drawing.Color.White;
 			this.vbCancel.ButtonText = "Cancel";
-			this.vbCancel.Enabled = false;
 			this.vbCancel.ForeColor = System.Drawing.Color.Black;
 			this.vbCancel.GlowColor = System.Drawing.Color.Lime;
 			this.vbCancel.HighlightColor = System.Drawing.Color.Teal;
@@ -515,7 +513,6 @@ namespace NLISConnect
 			this.vbApply.BaseColor = System.Drawing.Color.White;
 			this.vbApply.ButtonColor = System.Drawing.Color.White;
 			this.vbApply.ButtonText = "Apply";
-			this.vbApply.Enabled = false;
 			this.vbApply.ForeColor = System.Drawing.Color.Black;
 			this.vbApply.GlowColor = System.Drawing.Color.Lime;
 			this.vbApply.HighlightColor = System.Drawing.Color.Teal;
@@ -533,7 +530,6 @@ namespace NLISConnect
 			this.vbOK.BaseColor = System.Drawing.Color.White;
 			this.vbOK.ButtonColor = System.Drawing.Color.White;
 			this.vbOK.ButtonText = "OK";
-			this.vbOK.Enabled = false;
 			this.vbOK.ForeColor = System.Drawing.Color.Black;
 			this.vbOK.GlowColor = System.Drawing.Color.Lime;
 			this.vbOK.HighlightColor = System.Drawing.Color.Teal;
@@ -1066,7 +1062,6 @@ namespace NLISConnect
 			this.vbSaveColor.BaseColor = System.Drawing.Color.White;
 			this.vbSaveColor.ButtonColor = System.Drawing.Color.White;
 			this.vbSaveColor.ButtonText = "Save Colour";
-			this.vbSaveColor.Enabled = false;
 			this.vbSaveColor.ForeColor = System.Drawing.Color.Black;
 			this.vbSaveColor.GlowColor = System.Drawing.Color.Lime;
 			this.vbSaveColor.HighlightColor = System.Drawing.Color.Teal;

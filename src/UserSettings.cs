@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Net.Common;
 using System.Threading;
 
-namespace NLISConnect
+namespace NLISConnect.Common
 {
     [XmlRoot("Profile")]
     public class Settings
@@ -128,7 +128,7 @@ namespace NLISConnect
 
         public void Load()
         {
-            string profileType = Common.Util.GetRegistryValue("SettingsProfile", "Standard");
+            string profileType = Util.GetRegistryValue("SettingsProfile", "Standard");
 
             SettingsCollection settings = new SettingsCollection();
             // Load User Settings
@@ -283,8 +283,8 @@ namespace NLISConnect
 
         public bool SaveRegistrySettings()
         {
-            string profileType = Common.Util.GetRegistryValue("SettingsProfile", "Standard");
-            Common.Util.SetRegistryValue("SettingsProfile", profileType);
+            string profileType = Util.GetRegistryValue("SettingsProfile", "Standard");
+            Util.SetRegistryValue("SettingsProfile", profileType);
             return true;
         }
 

@@ -370,7 +370,6 @@ namespace NLISConnect
             this.vbCancel.BaseColor = System.Drawing.Color.White;
             this.vbCancel.ButtonColor = System.Drawing.Color.White;
             this.vbCancel.ButtonText = "Cancel";
-            this.vbCancel.Enabled = false;
             this.vbCancel.ForeColor = System.Drawing.Color.Black;
             this.vbCancel.GlowColor = System.Drawing.Color.Lime;
             this.vbCancel.HighlightColor = System.Drawing.Color.Teal;
@@ -387,7 +386,6 @@ namespace NLISConnect
             this.vbApply.BaseColor = System.Drawing.Color.White;
             this.vbApply.ButtonColor = System.Drawing.Color.White;
             this.vbApply.ButtonText = "Apply";
-            this.vbApply.Enabled = false;
             this.vbApply.ForeColor = System.Drawing.Color.Black;
             this.vbApply.GlowColor = System.Drawing.Color.Lime;
             this.vbApply.HighlightColor = System.Drawing.Color.Teal;
@@ -404,7 +402,6 @@ namespace NLISConnect
             this.vbOK.BaseColor = System.Drawing.Color.White;
             this.vbOK.ButtonColor = System.Drawing.Color.White;
             this.vbOK.ButtonText = "OK";
-            this.vbOK.Enabled = false;
             this.vbOK.ForeColor = System.Drawing.Color.Black;
             this.vbOK.GlowColor = System.Drawing.Color.Lime;
             this.vbOK.HighlightColor = System.Drawing.Color.Teal;

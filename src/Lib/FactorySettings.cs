@@ -43,6 +43,11 @@ namespace NLISConnect
 
 
 
+		public void LogError(string Title, string Message)
+		{
+			NLISCommon.LogError(this,Title,Message);
+		}
+
 		public string Species
 		{
 			get

@@ -146,7 +146,6 @@ namespace NLISConnect
             this.vbManageBodies.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbManageBodies.ButtonText = "Manage Kill";
             this.vbManageBodies.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbManageBodies.Enabled = false;
             this.vbManageBodies.ForeColor = System.Drawing.Color.Black;
             this.vbManageBodies.GlowColor = System.Drawing.Color.Transparent;
             this.vbManageBodies.HighlightColor = System.Drawing.Color.Transparent;
@@ -169,7 +168,6 @@ namespace NLISConnect
             this.vbUpload.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbUpload.ButtonText = "Upload";
             this.vbUpload.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbUpload.Enabled = false;
             this.vbUpload.ForeColor = System.Drawing.Color.Black;
             this.vbUpload.GlowColor = System.Drawing.Color.Transparent;
             this.vbUpload.HighlightColor = System.Drawing.Color.DarkRed;
@@ -191,7 +189,6 @@ namespace NLISConnect
             this.vbDownload.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbDownload.ButtonText = "Download";
             this.vbDownload.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbDownload.Enabled = false;
             this.vbDownload.ForeColor = System.Drawing.Color.Black;
             this.vbDownload.GlowColor = System.Drawing.Color.Transparent;
             this.vbDownload.HighlightColor = System.Drawing.Color.Maroon;
@@ -213,7 +210,6 @@ namespace NLISConnect
             this.vbValidateKill.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbValidateKill.ButtonText = "Validate Kill";
             this.vbValidateKill.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbValidateKill.Enabled = false;
             this.vbValidateKill.ForeColor = System.Drawing.Color.Black;
             this.vbValidateKill.GlowColor = System.Drawing.Color.Transparent;
             this.vbValidateKill.HighlightColor = System.Drawing.Color.Transparent;
@@ -235,7 +231,6 @@ namespace NLISConnect
             this.vbSleepMode.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbSleepMode.ButtonText = "Sleep Mode";
             this.vbSleepMode.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbSleepMode.Enabled = false;
             this.vbSleepMode.ForeColor = System.Drawing.Color.Black;
             this.vbSleepMode.GlowColor = System.Drawing.Color.Transparent;
             this.vbSleepMode.HighlightColor = System.Drawing.Color.Transparent;
@@ -258,7 +253,6 @@ namespace NLISConnect
             this.vbExceptionShow.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbExceptionShow.ButtonText = "        Summary";
             this.vbExceptionShow.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbExceptionShow.Enabled = false;
             this.vbExceptionShow.ForeColor = System.Drawing.Color.Black;
             this.vbExceptionShow.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbExceptionShow.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -280,7 +274,6 @@ namespace NLISConnect
             this.vbExceptionsRetrieveChanges.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbExceptionsRetrieveChanges.ButtonText = "Synchronize";
             this.vbExceptionsRetrieveChanges.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbExceptionsRetrieveChanges.Enabled = false;
             this.vbExceptionsRetrieveChanges.ForeColor = System.Drawing.Color.Black;
             this.vbExceptionsRetrieveChanges.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbExceptionsRetrieveChanges.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -302,7 +295,6 @@ namespace NLISConnect
             this.vbExceptionsRetrieve.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbExceptionsRetrieve.ButtonText = "Retrieve All";
             this.vbExceptionsRetrieve.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbExceptionsRetrieve.Enabled = false;
             this.vbExceptionsRetrieve.ForeColor = System.Drawing.Color.Black;
             this.vbExceptionsRetrieve.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbExceptionsRetrieve.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -324,7 +316,6 @@ namespace NLISConnect
             this.vbShowHoldings.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbShowHoldings.ButtonText = "Show";
             this.vbShowHoldings.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbShowHoldings.Enabled = false;
             this.vbShowHoldings.ForeColor = System.Drawing.Color.Black;
             this.vbShowHoldings.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbShowHoldings.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -369,7 +360,6 @@ namespace NLISConnect
             this.vbHoldingsRetrieve.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbHoldingsRetrieve.ButtonText = "Retrieve All";
             this.vbHoldingsRetrieve.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbHoldingsRetrieve.Enabled = false;
             this.vbHoldingsRetrieve.ForeColor = System.Drawing.Color.Black;
             this.vbHoldingsRetrieve.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbHoldingsRetrieve.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -391,7 +381,6 @@ namespace NLISConnect
             this.vbRetrieveEU.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbRetrieveEU.ButtonText = "Retrieve Tags";
             this.vbRetrieveEU.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbRetrieveEU.Enabled = false;
             this.vbRetrieveEU.ForeColor = System.Drawing.Color.Black;
             this.vbRetrieveEU.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbRetrieveEU.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -413,7 +402,6 @@ namespace NLISConnect
             this.vbProcessEUFile.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbProcessEUFile.ButtonText = "         Process List";
             this.vbProcessEUFile.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbProcessEUFile.Enabled = false;
             this.vbProcessEUFile.ForeColor = System.Drawing.Color.Black;
             this.vbProcessEUFile.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbProcessEUFile.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -449,7 +437,6 @@ namespace NLISConnect
             this.vbSettingsAdvanced.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbSettingsAdvanced.ButtonText = "Advanced";
             this.vbSettingsAdvanced.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbSettingsAdvanced.Enabled = false;
             this.vbSettingsAdvanced.ForeColor = System.Drawing.Color.Black;
             this.vbSettingsAdvanced.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbSettingsAdvanced.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -471,7 +458,6 @@ namespace NLISConnect
             this.vbSettingsUser.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbSettingsUser.ButtonText = "User";
             this.vbSettingsUser.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbSettingsUser.Enabled = false;
             this.vbSettingsUser.ForeColor = System.Drawing.Color.Black;
             this.vbSettingsUser.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbSettingsUser.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -492,7 +478,6 @@ namespace NLISConnect
             this.vbSettingsInternet.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbSettingsInternet.ButtonText = "Internet";
             this.vbSettingsInternet.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbSettingsInternet.Enabled = false;
             this.vbSettingsInternet.ForeColor = System.Drawing.Color.Black;
             this.vbSettingsInternet.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbSettingsInternet.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -514,7 +499,6 @@ namespace NLISConnect
             this.vbSettingsReader.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbSettingsReader.ButtonText = "RFID Reader";
             this.vbSettingsReader.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbSettingsReader.Enabled = false;
             this.vbSettingsReader.ForeColor = System.Drawing.Color.Black;
             this.vbSettingsReader.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbSettingsReader.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -536,7 +520,6 @@ namespace NLISConnect
             this.vbRepairDB.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbRepairDB.ButtonText = "        Compact DB";
             this.vbRepairDB.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbRepairDB.Enabled = false;
             this.vbRepairDB.ForeColor = System.Drawing.Color.Black;
             this.vbRepairDB.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbRepairDB.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -558,7 +541,6 @@ namespace NLISConnect
             this.vbSearchTag.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbSearchTag.ButtonText = "Search for Tag";
             this.vbSearchTag.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbSearchTag.Enabled = false;
             this.vbSearchTag.ForeColor = System.Drawing.Color.Black;
             this.vbSearchTag.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbSearchTag.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -580,7 +562,6 @@ namespace NLISConnect
             this.vbSearchKill.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbSearchKill.ButtonText = "Search Kill";
             this.vbSearchKill.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbSearchKill.Enabled = false;
             this.vbSearchKill.ForeColor = System.Drawing.Color.Black;
             this.vbSearchKill.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbSearchKill.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -602,7 +583,6 @@ namespace NLISConnect
             this.vbCreateCSV.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbCreateCSV.ButtonText = "         Create CSV";
             this.vbCreateCSV.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbCreateCSV.Enabled = false;
             this.vbCreateCSV.ForeColor = System.Drawing.Color.Black;
             this.vbCreateCSV.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbCreateCSV.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -623,7 +603,6 @@ namespace NLISConnect
             this.vbEUStats.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbEUStats.ButtonText = "         Statistics";
             this.vbEUStats.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbEUStats.Enabled = false;
             this.vbEUStats.ForeColor = System.Drawing.Color.Black;
             this.vbEUStats.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbEUStats.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);
@@ -708,7 +687,6 @@ namespace NLISConnect
             this.vbViewResults.BaseColor = System.Drawing.Color.White;
             this.vbViewResults.ButtonColor = System.Drawing.Color.White;
             this.vbViewResults.ButtonText = "View Results";
-            this.vbViewResults.Enabled = false;
             this.vbViewResults.ForeColor = System.Drawing.Color.Black;
             this.vbViewResults.GlowColor = System.Drawing.Color.Lime;
             this.vbViewResults.HighlightColor = System.Drawing.Color.Teal;
@@ -1363,7 +1341,6 @@ namespace NLISConnect
             this.vistaButton1.BackColor = System.Drawing.Color.Transparent;
             this.vistaButton1.BaseColor = System.Drawing.Color.Transparent;
             this.vistaButton1.ButtonText = null;
-            this.vistaButton1.Enabled = false;
             this.vistaButton1.Location = new System.Drawing.Point(755, 118);
             this.vistaButton1.Name = "vistaButton1";
             this.vistaButton1.Size = new System.Drawing.Size(100, 32);
@@ -1401,7 +1378,6 @@ namespace NLISConnect
             this.vbCorrectBodies.BaseColor = System.Drawing.Color.Transparent;
             this.vbCorrectBodies.ButtonColor = System.Drawing.Color.DarkGray;
             this.vbCorrectBodies.ButtonText = "Correct Bodies";
-            this.vbCorrectBodies.Enabled = false;
             this.vbCorrectBodies.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.vbCorrectBodies.ForeColor = System.Drawing.Color.Red;
             this.vbCorrectBodies.Location = new System.Drawing.Point(229, 6);

@@ -421,5 +421,23 @@ namespace Net.Common
             string pa = Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
             return ((string.IsNullOrEmpty(pa) || string.Compare(pa, 0, "x86", 0, 3, true) == 0) ? 32 : 64);
         }
+
+        //-------------------------------------------------
+        //A value under the program's own key in HKEY_CURRENT_USER, or Default when absent
+        public static string GetRegistryValue(string Name, string Default)
+        {
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\" + Application.ProductName))
+            {
+                object value = (key == null) ? null : key.GetValue(Name);
+                return (value == null) ? Default : value.ToString();
+            }
+        }
+
+        //-------------------------------------------------
+        public static void SetRegistryValue(string Name, string Value)
+        {
+            using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\" + Application.ProductName))
+                key.SetValue(Name, Value);
+        }
     }
 }

@@ -457,7 +457,8 @@ namespace Net.Common
             object[] oParams;
             Object objJRO;
 
-             objJRO = Activator.CreateInstance(Type.GetTypeFromProgID("JRO.JetEngine"));
+            try { objJRO = Activator.CreateInstance(Type.GetTypeFromProgID("JRO.JetEngine")); }
+            catch (Exception) { return RunNonQuery("VACUUM"); } // no Jet engine (Mono): the stand-in compacts
 
              oParams = new object[] { _connectionString, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" 
                                     + _fileLocation + "tempdb.mdb;Jet OLEDB:Engine Type=5" };

@@ -2024,7 +2024,6 @@ namespace NLISConnect
 			this.vbImport.ButtonStyle = VistaButton.VistaButton.Style.Flat;
 			this.vbImport.ButtonText = "         Import File";
 			this.vbImport.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.vbImport.Enabled = false;
 			this.vbImport.ForeColor = System.Drawing.Color.Black;
 			this.vbImport.GlowColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(227)))), ((int)(((byte)(140)))));
 			this.vbImport.HighlightColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(227)))), ((int)(((byte)(140)))));
@@ -2158,7 +2157,6 @@ namespace NLISConnect
 			this.vbScanner.ButtonStyle = VistaButton.VistaButton.Style.Flat;
 			this.vbScanner.ButtonText = "Configure";
 			this.vbScanner.Cursor = System.Windows.Forms.Cursors.Hand;
-			this.vbScanner.Enabled = false;
 			this.vbScanner.ForeColor = System.Drawing.Color.Black;
 			this.vbScanner.GlowColor = System.Drawing.Color.Transparent;
 			this.vbScanner.HighlightColor = System.Drawing.Color.Transparent;
@@ -2170,6 +2168,7 @@ namespace NLISConnect
 			this.vbScanner.TabIndex = 38;
 			this.vbScanner.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			this.tt.SetToolTip(this.vbScanner, "Configure your Tag Reader");
+			this.vbScanner.Click += new System.EventHandler(this.vbScanner_Click);
 			// 
 			// DownloadDlg
 			// 

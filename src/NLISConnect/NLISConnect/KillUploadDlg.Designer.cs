@@ -184,7 +184,6 @@ namespace NLISConnect
 			this.vbOK.BaseColor = System.Drawing.Color.White;
 			this.vbOK.ButtonColor = System.Drawing.Color.White;
 			this.vbOK.ButtonText = "OK";
-			this.vbOK.Enabled = false;
 			this.vbOK.ForeColor = System.Drawing.Color.Black;
 			this.vbOK.GlowColor = System.Drawing.Color.Lime;
 			this.vbOK.HighlightColor = System.Drawing.Color.Teal;

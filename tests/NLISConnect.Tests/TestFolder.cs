@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using Mono.Data.Sqlite;
+using Net.Common;
+
+namespace NLISConnect.Tests
+{
+    /// <summary>
+    /// The program's folder "c:/NLIS Connect/" under a fresh working directory, with the
+    /// three databases made from src/Database/*.sql, as start.sh makes them.
+    /// </summary>
+    public static class TestFolder
+    {
+        public const string FileLocation = "c:/NLIS Connect/";
+        public const string DatabaseLocation = FileLocation + "Database/";
+        private static readonly object _lock = new object();
+        private static bool _prepared;
+
+        //------------------------------------------------------------------------------
+        // Prepare: once per run; the settings are the program's own first-run ones
+        //------------------------------------------------------------------------------
+        public static UserSettings Prepare()
+        {
+            lock (_lock)
+            {
+                if (!_prepared)
+                {
+                    string dir = Path.Combine(Path.GetTempPath(), "nlis-tests-" + Guid.NewGuid().ToString("N"));
+                    Directory.CreateDirectory(Path.Combine(dir, DatabaseLocation));
+                    Environment.CurrentDirectory = dir;
+                    Global.ShowDialog = false;
+                    ResetDatabases();
+                    _prepared = true;
+                }
+                return UserSettings.Instance;
+            }
+        }
+
+        //------------------------------------------------------------------------------
+        public static void ResetDatabases()
+        {
+            foreach (string name in new[] { "nlis-Interface", "nlis-Main", "nlis-Exceptions" })
+                CreateDatabase(DatabaseLocation + name + ".mdb", name + ".sql");
+        }
+
+        //------------------------------------------------------------------------------
+        public static void CreateDatabase(string FileName, string Script)
+        {
+            SqliteConnection.ClearAllPools();
+            File.Delete(FileName);
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + FileName))
+            {
+                c.Open();
+                using (SqliteCommand cmd = c.CreateCommand())
+                {
+                    cmd.CommandText = File.ReadAllText(Path.Combine(SourceDir, "Database", Script));
+                    cmd.ExecuteNonQuery();
+                }
+            }
+        }
+
+        //------------------------------------------------------------------------------
+        public static string SourceDir
+        {
+            get
+            {
+                string dir = AppDomain.CurrentDomain.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(dir, "src", "Database")))
+                    dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+                return Path.Combine(dir, "src");
+            }
+        }
+
+        //------------------------------------------------------------------------------
+        public static StorageManager Storage(string Database)
+        {
+            UserSettings s = Prepare();
+            return new StorageManager(s.CurrentSettings.DatabaseLocation + Database + ".mdb", s.CurrentSettings.ConnectionString, s.FactorySettings.FileLocation);
+        }
+    }
+}
