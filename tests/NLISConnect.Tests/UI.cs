@@ -1,0 +1,48 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace NLISConnect.Tests
+{
+    /// <summary>
+    /// Drives the program's windows as a user would: clicks a VistaButton of the next
+    /// window that opens with a button of that name.
+    /// </summary>
+    public static class UI
+    {
+        //------------------------------------------------------------------------------
+        public static void Click(Control Button)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Button, new object[] { EventArgs.Empty });
+        }
+
+        //------------------------------------------------------------------------------
+        public static Control Find(Control Parent, string Name)
+        {
+            return Parent.Controls.Find(Name, true).FirstOrDefault();
+        }
+
+        //------------------------------------------------------------------------------
+        // AnswerNext: once a window with a visible button Name is open, clicks it
+        //------------------------------------------------------------------------------
+        public static void AnswerNext(string Name)
+        {
+            Timer t = new Timer();
+            t.Interval = 100;
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    Control c = Find(f, Name);
+                    if (c == null || !c.Visible || !f.Visible) continue;
+                    t.Stop();
+                    t.Dispose();
+                    Click(c);
+                    return;
+                }
+            };
+            t.Start();
+        }
+    }
+}
