@@ -1197,7 +1197,7 @@ namespace NLISConnect
                     CheckEU(true);
                     ShowHoldingsDetails("",tbNLISIdentity.Text);
                     return _validator.ValidateNLISID(tbNLISIdentity.Text, out errorMsg, _valProfile.NLISID) != ValidationControl.Error;
-                case "RFIDentity":
+                case "RFIdentity":
                     if (value == "")
                         return true; // Or at least one of them
                     CheckEU(true);
@@ -1356,7 +1356,7 @@ namespace NLISConnect
                     CheckEU(true);
                     ShowHoldingsDetails("",value);
                     return _validator.ValidateNLISID(value, out errorMsg, _valProfile.NLISID) != ValidationControl.Error;
-                case "RFIDentity":
+                case "RFIdentity":
                     if (value == "")
                         return true; // Or at least one of them
                     CheckEU(true);

@@ -24,6 +24,41 @@ namespace NLISConnect.Tests
         }
 
         //------------------------------------------------------------------------------
+        // AnswerAll: until the timer is disposed, clicks every message box button Name
+        //------------------------------------------------------------------------------
+        public static Timer AnswerAll(string Name)
+        {
+            Timer t = new Timer();
+            t.Interval = 100;
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    Control c = f.Controls.Find("pnlButtons", false).FirstOrDefault();
+                    c = (c == null) ? null : Find(c, Name);
+                    if (c != null && f.Visible) Click(c);
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        //------------------------------------------------------------------------------
+        // WaitFor: pumps the window messages until Condition holds, at most Seconds
+        //------------------------------------------------------------------------------
+        public static bool WaitFor(Func<bool> Condition, int Seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(Seconds);
+            while (!Condition())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        //------------------------------------------------------------------------------
         // AnswerNext: once a window with a visible button Name is open, clicks it
         //------------------------------------------------------------------------------
         public static void AnswerNext(string Name)

@@ -1,0 +1,128 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NLISConnect.Data;
+using Net.Common;
+using Xunit;
+
+namespace NLISConnect.Tests
+{
+    /// <summary>
+    /// The kill and download screens with the reader stand-in on a pseudo-terminal.
+    /// </summary>
+    [Collection("Program")]
+    public class ReaderTests : IDisposable
+    {
+        private readonly UserSettings _settings;
+        private readonly string _port;
+        private readonly Process _reader;
+
+        public ReaderTests()
+        {
+            _settings = TestFolder.Prepare();
+            TestFolder.ResetDatabases();
+            _port = Path.GetFullPath("reader-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            _reader = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(TestFolder.SourceDir, "..", "stubs", "Reader", "reader.py") + "\" \"" + _port + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true
+            });
+            Assert.True(UI.WaitFor(() => File.Exists(_port), 10));
+            _settings.CurrentSettings.ReaderType = "Stick Reader";
+            _settings.CurrentSettings.ReaderPort = _port;
+        }
+
+        public void Dispose()
+        {
+            _reader.Kill();
+            _reader.WaitForExit();
+            _settings.CurrentSettings.ReaderPort = "";
+        }
+
+        private void Scan(string RFID)
+        {
+            _reader.StandardInput.WriteLine(RFID);
+            _reader.StandardInput.Flush();
+        }
+
+        private static T Field<T>(object Form, string Name)
+        {
+            return (T)Form.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+        }
+
+        //------------------------------------------------------------------------------
+        [Fact]
+        public void LiveScanAddsTheNextBody()
+        {
+            StorageManager storage = TestFolder.Storage("nlis-Interface");
+            string today = DateTime.Today.ToString("yyyyMMdd");
+            Assert.True(storage.RunNonQuery("insert into Upload (IndexKey,ProcChain,KillDate,BodyNumber,UploadFlag,Hold) values ('1" + today + "41','1','" + today + "','41','N','N')"));
+
+            using (Timer ok = UI.AnswerAll("OK"))
+            using (KillEntryDlg dlg = new KillEntryDlg())
+            {
+                dlg.SetMode("manage", DateTime.Today);
+                dlg.Show();
+                Assert.True(UI.WaitFor(() => Field<bool>(dlg, "_scannerOK"), 15), "reader not found");
+
+                Scan("982 000123456789");
+                Bodies bodies = Field<Bodies>(dlg, "bodies");
+                Assert.True(UI.WaitFor(() => bodies.Upload.Count(r => r.RFIdentity == "982 000123456789") == 1, 15), "no body added");
+                Assert.Equal("42", bodies.Upload.First(r => r.RFIdentity == "982 000123456789").BodyNumber);
+                dlg.Close();
+            }
+        }
+
+        [Fact]
+        public void DownloadBringsStoredTagsInScanOrderAndClearEmptiesTheReader()
+        {
+            Scan("982 000000000003");
+            Scan("982 000000000001");
+            Scan("982 000000000002");
+            using (Timer ok = UI.AnswerAll("OK"))
+            using (Timer yes = UI.AnswerAll("Yes"))
+            using (DownloadDlg dlg = new DownloadDlg())
+            {
+                dlg.Show();
+                Control download = UI.Find(dlg, "vbDownload");
+                Assert.True(UI.WaitFor(() => download.Enabled, 15), "reader not found");
+
+                UI.Click(download);
+                DataTable rows = TestFolder.Storage("nlis-Main").RunQuery("select RFIdentity,BodyNumber from Downloads order by CLng(BodyNumber)").DataSet.Tables[0];
+                Assert.Equal(new[] { "982 000000000003", "982 000000000001", "982 000000000002" }, rows.Rows.Cast<DataRow>().Select(r => r["RFIdentity"].ToString()));
+                Assert.Equal(3, rows.Rows.Cast<DataRow>().Select(r => r["BodyNumber"].ToString()).Distinct().Count());
+
+                UI.Click(UI.Find(dlg, "vbClearReader"));
+                ArrayList left;
+                RFIDReader reader = new RFIDReader();
+                dlg.Close();
+                Assert.True(reader.GetTags(_port, out left));
+                reader.Close();
+                Assert.Empty(left);
+            }
+        }
+
+        [Fact]
+        public void FindReaderGivesNothingWhereNoReaderAnswers()
+        {
+            _reader.Kill();
+            _reader.WaitForExit();
+            using (Process silent = Process.Start(new ProcessStartInfo("python3", "-c \"import os,sys,time,tty,termios;m,s=os.openpty();tty.setraw(s);a=termios.tcgetattr(s);a[6][termios.VMIN]=0;a[6][termios.VTIME]=1;termios.tcsetattr(s,0,a);os.symlink(os.ttyname(s),sys.argv[1]);time.sleep(60)\" \"" + _port + "-silent\"") { UseShellExecute = false }))
+            {
+                Assert.True(UI.WaitFor(() => File.Exists(_port + "-silent"), 10));
+                RFIDReader reader = new RFIDReader();
+                DateTime start = DateTime.Now;
+                Assert.Equal("", reader.FindReader(_port + "-silent", true));
+                Assert.True(DateTime.Now - start < TimeSpan.FromSeconds(5));
+                silent.Kill();
+                File.Delete(_port + "-silent");
+            }
+            _reader.Start();
+        }
+    }
+}
