@@ -96,6 +96,22 @@ namespace NLISConnect
         }
 
         //------------------------------------------------------------------------------
+        // GetTagCount: how many tags the EU list holds
+        //------------------------------------------------------------------------------
+        public bool GetTagCount(out int Count)
+        {
+            Count = 0;
+            OleObject ole = _storage.RunQuery("select count(RFIdentity) from EUList");
+            if (ole == null)
+            {
+                _lastError = _storage.LastError;
+                return false;
+            }
+            Count = int.Parse(ole.DataSet.Tables[0].Rows[0][0].ToString());
+            return true;
+        }
+
+        //------------------------------------------------------------------------------
         // GetEUValue: looks the tag up by RFID, else by NLIS ID, and fills the missing ID;
         // EUStatus "?" when the tag is not in the list. False only on a database error.
         //------------------------------------------------------------------------------
