@@ -122,7 +122,7 @@ namespace NLISConnect
         //------------------------------------------------------------------------------
         private static string ResponseFile(string Title, string Extension)
         {
-            return UserSettings.Instance.FactorySettings.FileLocation + "http/" + Regex.Replace(Title.Trim(), "[^A-Za-z0-9]+", "_") + Extension;
+            return System.IO.Path.GetFullPath(UserSettings.Instance.FactorySettings.FileLocation + "http/" + Regex.Replace(Title.Trim(), "[^A-Za-z0-9]+", "_") + Extension);
         }
 
         //------------------------------------------------------------------------------

@@ -22,19 +22,12 @@ namespace NLISConnect.Tests
         {
             _settings = TestFolder.Prepare();
             TestFolder.ResetDatabases();
-            _saved = _settings.CurrentSettings;
-            _settings.CurrentSettings = (CurrentSettings)typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(_saved, null);
-            CurrentSettings cs = _settings.CurrentSettings;
-            cs.UserName = "processor1";
-            cs.PassWord = "secret1";
-            cs.PIC = "QZ000001";
-            cs.HoldingsPIC = "QZ000001";
-            cs.EstabNo = "1234";
+            _saved = TestFolder.UseAccount("127.0.0.1:1");
         }
 
         public void Dispose()
         {
-            _settings.CurrentSettings = _saved;
+            TestFolder.Restore(_saved);
         }
 
         private static void AddBody(string Body, string RFID, string PIC)

@@ -37,6 +37,30 @@ namespace NLISConnect.Tests
         }
 
         //------------------------------------------------------------------------------
+        // UseAccount: a copy of the current settings holding the stand-in's NLIS account;
+        // Restore puts the saved settings back
+        //------------------------------------------------------------------------------
+        public static CurrentSettings UseAccount(string NLISAddress)
+        {
+            UserSettings s = Prepare();
+            CurrentSettings saved = s.CurrentSettings;
+            s.CurrentSettings = (CurrentSettings)typeof(object).GetMethod("MemberwiseClone", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(saved, null);
+            CurrentSettings cs = s.CurrentSettings;
+            cs.UserName = "processor1";
+            cs.PassWord = "secret1";
+            cs.PIC = "QZ000001";
+            cs.HoldingsPIC = "QZ000001";
+            cs.EstabNo = "1234";
+            cs.NLISAddress = NLISAddress;
+            return saved;
+        }
+
+        public static void Restore(CurrentSettings Saved)
+        {
+            UserSettings.Instance.CurrentSettings = Saved;
+        }
+
+        //------------------------------------------------------------------------------
         public static void ResetDatabases()
         {
             foreach (string name in new[] { "nlis-Interface", "nlis-Main", "nlis-Exceptions" })
