@@ -11,6 +11,7 @@ Each tag typed on standard input (and each line of TAGFILE, at the start) is sto
 reader's memory and pushed to the program as a live scan, "TAG " and the RFID.
 """
 import os
+import signal
 import sys
 import termios
 import threading
@@ -30,6 +31,7 @@ def rfid(text):
 
 def main():
     link = sys.argv[1]
+    signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
     master, slave = os.openpty()
     tty.setraw(slave)
     attrs = termios.tcgetattr(slave)
