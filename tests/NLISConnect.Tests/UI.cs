@@ -59,6 +59,38 @@ namespace NLISConnect.Tests
         }
 
         //------------------------------------------------------------------------------
+        // PressNext: once a window with a plain Button of that text is open (a file dialog's
+        // Open or Save), presses it
+        //------------------------------------------------------------------------------
+        public static void PressNext(string Text)
+        {
+            Timer t = new Timer();
+            t.Interval = 200;
+            t.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    foreach (Button b in All(f).OfType<Button>())
+                        if (b.Text.Replace("&", "") == Text && b.Visible && f.Visible)
+                        {
+                            t.Stop();
+                            t.Dispose();
+                            b.PerformClick();
+                            return;
+                        }
+            };
+            t.Start();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> All(Control Parent)
+        {
+            foreach (Control c in Parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
+            }
+        }
+
+        //------------------------------------------------------------------------------
         // AnswerNext: once a window with a visible button Name is open, clicks it
         //------------------------------------------------------------------------------
         public static void AnswerNext(string Name)
