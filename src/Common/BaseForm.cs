@@ -13,9 +13,17 @@ namespace NLISConnect.Common
         public BaseForm()
         {
             AutoScaleMode = AutoScaleMode.Font;
+        }
+
+        //------------------------------------------------------------------------------
+        // OnLoad: the font size of the settings (0: the form's own)
+        //------------------------------------------------------------------------------
+        protected override void OnLoad(EventArgs e)
+        {
             float size = NLISConnect.UserSettings.Instance.CurrentSettings.FontSize;
             if (size > 0)
                 Font = CreateDefaultFontOfSize(size);
+            base.OnLoad(e);
         }
 
         //------------------------------------------------------------------------------

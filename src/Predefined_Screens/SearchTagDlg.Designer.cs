@@ -57,6 +57,7 @@ namespace NLISConnect.Predefined_Screens
             this.groupBox1.Controls.Add(this.tbRFID);
             this.groupBox1.Controls.Add(this.label2);
             this.groupBox1.Controls.Add(this.tbNLISID);
+            this.groupBox1.Controls.Add(this.vbSearch);
             this.groupBox1.Text = "Tag";
             this.groupBox1.Location = new System.Drawing.Point(12, 10);
             this.groupBox1.Name = "groupBox1";
@@ -216,7 +217,7 @@ namespace NLISConnect.Predefined_Screens
             this.vbSearch.ForeColor = System.Drawing.Color.Black;
             this.vbSearch.GlowColor = System.Drawing.Color.Lime;
             this.vbSearch.HighlightColor = System.Drawing.Color.Teal;
-            this.vbSearch.Location = new System.Drawing.Point(290, 40);
+            this.vbSearch.Location = new System.Drawing.Point(270, 30);
             this.vbSearch.Name = "vbSearch";
             this.vbSearch.Size = new System.Drawing.Size(90, 29);
             this.vbSearch.TabIndex = 16;
@@ -243,7 +244,6 @@ namespace NLISConnect.Predefined_Screens
             this.ClientSize = new System.Drawing.Size(404, 272);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox2);
-            this.Controls.Add(this.vbSearch);
             this.Controls.Add(this.vbCancel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

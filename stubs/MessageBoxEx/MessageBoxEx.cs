@@ -103,11 +103,10 @@ namespace Net.Common.MessageBoxExLib
 
             Label text = new Label();
             text.Text = (Text ?? "").Replace("\r\n", "\n");
-            text.AutoSize = true;
-            text.MaximumSize = new Size(520, 0);
-            text.Location = new Point(left, 12);
+            Size textSize = TextRenderer.MeasureText(text.Text, _form.Font, new Size(520, 0), TextFormatFlags.WordBreak);
+            textSize = new Size(textSize.Width + 8, textSize.Height + 8);
+            text.Bounds = new Rectangle(new Point(left, 12), textSize);
             _form.Controls.Add(text);
-            Size textSize = text.GetPreferredSize(new Size(520, 0));
             int y = 12 + Math.Max(textSize.Height, 36) + 12;
 
             TextBox help = null;
@@ -152,6 +151,11 @@ namespace Net.Common.MessageBoxExLib
             _form.Controls.Add(buttons);
 
             _form.ClientSize = new Size(Math.Max(left + textSize.Width, buttons.Width) + 24, y + 32 + 12);
+            _form.KeyPreview = true;
+            _form.KeyDown += delegate(object sender, KeyEventArgs e)
+            {
+                if (e.KeyCode == Keys.Enter && _buttons.Count > 0) { _result = _buttons[0]; _form.DialogResult = DialogResult.OK; }
+            };
             LayoutButtons(y);
             _form.ResumeLayout(false);
         }
