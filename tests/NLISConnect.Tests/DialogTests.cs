@@ -32,11 +32,6 @@ namespace NLISConnect.Tests
             TestFolder.Restore(_saved);
         }
 
-        private void AddBody(string Body, string RFID, string KillDate)
-        {
-            Assert.True(TestFolder.Storage("nlis-Interface").RunNonQuery("insert into Upload (IndexKey,ProcChain,KillDate,KillTime,BodyNumber,RFIdentity,NLISIdentity,PIC,Hold,UploadFlag) values ('1" + KillDate + Body + "','1','" + KillDate + "','101010','" + Body + "','" + RFID + "','','QZ000001','N','N')"));
-        }
-
         private static void Set(Form Dialog, string Name, string Text)
         {
             UI.Find(Dialog, Name).Text = Text;
@@ -81,9 +76,9 @@ namespace NLISConnect.Tests
         [Fact]
         public void CSVHoldsTheBodiesOfTheDateRange()
         {
-            AddBody("1", "982 000000000001", "20240105");
-            AddBody("2", "982 000000000002", "20240106");
-            AddBody("3", "982 000000000003", "20240201");
+            TestFolder.AddBody("1", "982 000000000001", "", "QZ000001", "20240105");
+            TestFolder.AddBody("2", "982 000000000002", "", "QZ000001", "20240106");
+            TestFolder.AddBody("3", "982 000000000003", "", "QZ000001", "20240201");
             using (DumpKillDlg dlg = new DumpKillDlg())
             using (Timer ok = UI.AnswerAll("OK"))
             {
@@ -102,15 +97,12 @@ namespace NLISConnect.Tests
         [Fact]
         public void TagSearchAnswersFromNLIS()
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            int port = TestFolder.FreePort();
             string data = Path.GetFullPath("nlis-search-" + port + ".db");
             NlisServer.Server server = NlisServer.Server.Start(port, data);
             _settings.CurrentSettings.NLISAddress = "127.0.0.1:" + port;
             _settings.FactorySettings.HTTPProtocol = "HTTP";
-            AddBody("7", "982 000000000101", _today);
+            TestFolder.AddBody("7", "982 000000000101", "", "QZ000001", _today);
             try
             {
                 using (SearchTagDlg dlg = new SearchTagDlg())
@@ -161,9 +153,9 @@ namespace NLISConnect.Tests
             File.WriteAllLines(file, new[] { "982 000000000001,,QZ000001,EU", "982 000000000002,,QZ000001,NE", "982 000000000009,,QZ000001,EU" });
             int count;
             Assert.True(new EUManager().LoadEUFile(file, out count));
-            AddBody("1", "982 000000000001", _today);
-            AddBody("2", "982 000000000002", _today);
-            AddBody("3", "982 000000000003", _today);
+            TestFolder.AddBody("1", "982 000000000001", "", "QZ000001", _today);
+            TestFolder.AddBody("2", "982 000000000002", "", "QZ000001", _today);
+            TestFolder.AddBody("3", "982 000000000003", "", "QZ000001", _today);
             using (EUStatsDlg dlg = new EUStatsDlg())
             {
                 Assert.Equal("3", UI.Find(dlg, "lbBodies").Text);

@@ -19,10 +19,8 @@ namespace NLISConnect.Tests
         {
             TestFolder.Prepare();
             TestFolder.ResetDatabases();
-            string today = DateTime.Today.ToString("yyyyMMdd");
-            StorageManager storage = TestFolder.Storage("nlis-Interface");
-            foreach (string body in new[] { "3", "12" })
-                Assert.True(storage.RunNonQuery("insert into Upload (IndexKey,ProcChain,KillDate,BodyNumber,Hold,UploadFlag) values ('1" + today + body + "','1','" + today + "','" + body + "','N','X')"));
+            TestFolder.AddBody("3", "", "", "", null, "N", "X");
+            TestFolder.AddBody("12", "", "", "", null, "N", "X");
 
             MainForm main = new MainForm();
             try

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using Net.Common;
 using Xunit;
 
@@ -30,12 +28,6 @@ namespace NLISConnect.Tests
             TestFolder.Restore(_saved);
         }
 
-        private static void AddBody(string Body, string RFID, string PIC)
-        {
-            StorageManager storage = TestFolder.Storage("nlis-Interface");
-            Assert.True(storage.RunNonQuery("insert into Upload (IndexKey,ProcChain,KillDate,KillTime,BodyNumber,RFIdentity,NLISIdentity,PIC,NVD,Hold,UploadFlag) values ('1" + DateTime.Today.ToString("yyyyMMdd") + Body + "','1','" + DateTime.Today.ToString("yyyyMMdd") + "','101010','" + Body + "','" + RFID + "','','" + PIC + "','','N','N')"), storage.LastError);
-        }
-
         private static DataRow Body(string Body)
         {
             return TestFolder.Storage("nlis-Interface").RunQuery("select * from Upload where BodyNumber = '" + Body + "'").DataSet.Tables[0].Rows[0];
@@ -45,11 +37,11 @@ namespace NLISConnect.Tests
         [Fact]
         public void BlankPICStopsAHoldingsRefreshBeforeAnythingIsSent()
         {
-            TcpListener nlis = new TcpListener(IPAddress.Loopback, 0);
+            System.Net.Sockets.TcpListener nlis = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, TestFolder.FreePort());
             nlis.Start();
             try
             {
-                _settings.CurrentSettings.NLISAddress = "127.0.0.1:" + ((IPEndPoint)nlis.LocalEndpoint).Port;
+                _settings.CurrentSettings.NLISAddress = "127.0.0.1:" + ((System.Net.IPEndPoint)nlis.LocalEndpoint).Port;
                 _settings.CurrentSettings.PIC = "";
 
                 Assert.False(new HoldingsManager().RetrieveCurrentHoldings());
@@ -64,11 +56,7 @@ namespace NLISConnect.Tests
         [Fact]
         public void UnreachableNLISGivesFalseAndIsLogged()
         {
-            TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
-            closed.Start();
-            int port = ((IPEndPoint)closed.LocalEndpoint).Port;
-            closed.Stop();
-            _settings.CurrentSettings.NLISAddress = "127.0.0.1:" + port;
+            _settings.CurrentSettings.NLISAddress = "127.0.0.1:" + TestFolder.FreePort();
 
             Assert.False(new HoldingsManager().RetrieveCurrentHoldings());
             Assert.Contains("Retrieve Current Holdings - ", File.ReadAllText(TestFolder.FileLocation + "logs/NLISConnect.log"));
@@ -83,8 +71,8 @@ namespace NLISConnect.Tests
             int count;
             Assert.True(new EUManager().LoadEUFile(file, out count));
             Assert.Equal(2, count);
-            AddBody("1", "982 000000000001", "QZ000001");
-            AddBody("2", "982 000000000002", "QZ000001");
+            TestFolder.AddBody("1", "982 000000000001", "", "QZ000001");
+            TestFolder.AddBody("2", "982 000000000002", "", "QZ000001");
             _settings.CurrentSettings.EnableEUChecking = true;
 
             int good, errors, warnings, exceptions;
@@ -113,9 +101,9 @@ namespace NLISConnect.Tests
         [Fact]
         public void ValidationFlagsInvalidRFIDDuplicateBodyAndDefaultPIC()
         {
-            AddBody("1", "123", "QZ000001");
-            AddBody("2", "982 000123456789", "");
-            AddBody("3", "982 000123456789", "QZ000001");
+            TestFolder.AddBody("1", "123", "", "QZ000001");
+            TestFolder.AddBody("2", "982 000123456789", "", "");
+            TestFolder.AddBody("3", "982 000123456789", "", "QZ000001");
 
             int good, errors, warnings, exceptions;
             Assert.True(new KillManager().Validate(null, out good, out errors, out warnings, out exceptions));

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using Net.Common;
 using Xunit;
 
@@ -26,10 +24,7 @@ namespace NLISConnect.Tests
         {
             _settings = TestFolder.Prepare();
             TestFolder.ResetDatabases();
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
+            int port = TestFolder.FreePort();
             _serverData = Path.GetFullPath("nlis-server-" + port + ".db");
             File.Delete(_serverData);
             _server = NlisServer.Server.Start(port, _serverData);
@@ -46,13 +41,6 @@ namespace NLISConnect.Tests
         private static DataTable Rows(string Database, string Query)
         {
             return TestFolder.Storage(Database).RunQuery(Query).DataSet.Tables[0];
-        }
-
-        private static void AddBody(string Body, string RFID, string NLISID, string PIC)
-        {
-            StorageManager storage = TestFolder.Storage("nlis-Interface");
-            string today = DateTime.Today.ToString("yyyyMMdd");
-            Assert.True(storage.RunNonQuery("insert into Upload (IndexKey,ProcChain,KillDate,KillTime,BodyNumber,RFIdentity,NLISIdentity,PIC,NVD,Hold,UploadFlag,ValClient,ValServer,Exceptions) values ('1" + today + Body + "','1','" + today + "','101010','" + Body + "','" + RFID + "','" + NLISID + "','" + PIC + "','','N','N','','','')"), storage.LastError);
         }
 
         //------------------------------------------------------------------------------
@@ -100,8 +88,8 @@ namespace NLISConnect.Tests
         [Fact]
         public void UploadSendsTheKillAndDeceasedHoldingsFollow()
         {
-            AddBody("1", "982 000000000101", "QZ000002XBA00101", "QZ000001");
-            AddBody("2", "982 999999999999", "", "QZ000001");
+            TestFolder.AddBody("1", "982 000000000101", "QZ000002XBA00101", "QZ000001");
+            TestFolder.AddBody("2", "982 999999999999", "", "QZ000001");
             KillManager kill = new KillManager();
             Assert.True(kill.UploadExpFile());
 

@@ -59,9 +59,7 @@ namespace NLISConnect.Tests
         [Fact]
         public void LiveScanAddsTheNextBody()
         {
-            StorageManager storage = TestFolder.Storage("nlis-Interface");
-            string today = DateTime.Today.ToString("yyyyMMdd");
-            Assert.True(storage.RunNonQuery("insert into Upload (IndexKey,ProcChain,KillDate,BodyNumber,UploadFlag,Hold) values ('1" + today + "41','1','" + today + "','41','N','N')"));
+            TestFolder.AddBody("41", "", "", "");
 
             using (Timer ok = UI.AnswerAll("OK"))
             using (KillEntryDlg dlg = new KillEntryDlg())

@@ -22,19 +22,14 @@ namespace NLISConnect.Tests
             TestFolder.ResetDatabases();
         }
 
-        private static void AddBody(StorageManager Storage, string Body, string Hold)
-        {
-            Assert.True(Storage.RunNonQuery("insert into Upload (IndexKey,ProcChain,KillDate,BodyNumber,Hold,UploadFlag) values ('120240105" + Body + "','1','20240105','" + Body + "','" + Hold + "','N')"), Storage.LastError);
-        }
-
         //------------------------------------------------------------------------------
         [Fact]
         public void QueriesRunTheJetDialect()
         {
             StorageManager storage = TestFolder.Storage("nlis-Interface");
-            AddBody(storage, "10", "N");
-            AddBody(storage, "9", "Y");
-            AddBody(storage, "100", "N");
+            TestFolder.AddBody("10", "", "", "", "20240105", "N");
+            TestFolder.AddBody("9", "", "", "", "20240105", "Y");
+            TestFolder.AddBody("100", "", "", "", "20240105", "N");
 
             OleObject ole = storage.RunQuery("SELECT CLng(BodyNumber)as Body from Upload where killdate = '20240105' order by CLng(BodyNumber)");
             Assert.Equal(new[] { "9", "10", "100" }, new[] { 0, 1, 2 }.Select(i => ole.DataSet.Tables[0].Rows[i][0].ToString()));
@@ -46,8 +41,8 @@ namespace NLISConnect.Tests
         public void RowsAreFoundUpdatedAndDeletedThroughTheBuilder()
         {
             StorageManager storage = TestFolder.Storage("nlis-Interface");
-            AddBody(storage, "1", "N");
-            AddBody(storage, "2", "N");
+            TestFolder.AddBody("1", "", "", "", "20240105", "N");
+            TestFolder.AddBody("2", "", "", "", "20240105", "N");
 
             OleObject ole = storage.FindRecord("Upload", "BodyNumber", "1");
             ole.Row["Hold"] = "Y";
@@ -77,7 +72,7 @@ namespace NLISConnect.Tests
         public void CompactKeepsTheData()
         {
             StorageManager storage = TestFolder.Storage("nlis-Interface");
-            AddBody(storage, "7", "N");
+            TestFolder.AddBody("7", "", "", "", "20240105", "N");
             Assert.True(storage.CompactAccessDB(), storage.LastError);
             Assert.Equal("7", storage.RunQuery("select BodyNumber from Upload").DataSet.Tables[0].Rows[0][0]);
         }

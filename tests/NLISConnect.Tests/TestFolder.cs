@@ -96,6 +96,28 @@ namespace NLISConnect.Tests
         }
 
         //------------------------------------------------------------------------------
+        // AddBody: a body of chain 1 in the kill (Upload), killed today unless KillDate is given
+        //------------------------------------------------------------------------------
+        public static void AddBody(string Body, string RFID, string NLISID, string PIC, string KillDate = null, string Hold = "N", string UploadFlag = "N")
+        {
+            string date = KillDate ?? DateTime.Today.ToString("yyyyMMdd");
+            StorageManager storage = Storage("nlis-Interface");
+            if (!storage.RunNonQuery("insert into Upload (IndexKey,ProcChain,KillDate,KillTime,BodyNumber,RFIdentity,NLISIdentity,PIC,NVD,Hold,UploadFlag,ValClient,ValServer,Exceptions) values ('1" +
+                date + Body + "','1','" + date + "','101010','" + Body + "','" + RFID + "','" + NLISID + "','" + PIC + "','','" + Hold + "','" + UploadFlag + "','','','')"))
+                throw new InvalidOperationException(storage.LastError);
+        }
+
+        //------------------------------------------------------------------------------
+        public static int FreePort()
+        {
+            System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((System.Net.IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+            return port;
+        }
+
+        //------------------------------------------------------------------------------
         public static StorageManager Storage(string Database)
         {
             UserSettings s = Prepare();
