@@ -209,8 +209,10 @@ namespace NLISConnect
             }
             _portName = Port;
             if (Discard)
-                while (Receive(1) > 0) _received.Length = 0;
-            _received.Length = 0;
+            {
+                while (Receive(1) > 0) { }
+                _received.Length = 0;
+            }
             return true;
         }
 

@@ -346,15 +346,11 @@ namespace NlisServer
 
         private static void Execute(SqliteConnection C, string Sql, params object[] Values)
         {
-            using (SqliteCommand cmd = C.CreateCommand())
-            {
-                cmd.CommandText = Sql;
-                for (int i = 0; i < Values.Length; i++) cmd.Parameters.AddWithValue("@" + i, Values[i]);
+            using (SqliteCommand cmd = Command(C, Sql, Values))
                 cmd.ExecuteNonQuery();
-            }
         }
 
-        private static SqliteCommand Command(SqliteConnection C, string Sql, string[] Values)
+        private static SqliteCommand Command(SqliteConnection C, string Sql, object[] Values)
         {
             SqliteCommand cmd = C.CreateCommand();
             cmd.CommandText = Sql;

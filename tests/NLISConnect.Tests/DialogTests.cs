@@ -97,11 +97,8 @@ namespace NLISConnect.Tests
         [Fact]
         public void TagSearchAnswersFromNLIS()
         {
-            int port = TestFolder.FreePort();
-            string data = Path.GetFullPath("nlis-search-" + port + ".db");
-            NlisServer.Server server = NlisServer.Server.Start(port, data);
-            _settings.CurrentSettings.NLISAddress = "127.0.0.1:" + port;
-            _settings.FactorySettings.HTTPProtocol = "HTTP";
+            string data;
+            NlisServer.Server server = TestFolder.StartNlisServer(out data);
             TestFolder.AddBody("7", "982 000000000101", "", "QZ000001", _today);
             try
             {

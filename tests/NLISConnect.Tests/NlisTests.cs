@@ -24,12 +24,8 @@ namespace NLISConnect.Tests
         {
             _settings = TestFolder.Prepare();
             TestFolder.ResetDatabases();
-            int port = TestFolder.FreePort();
-            _serverData = Path.GetFullPath("nlis-server-" + port + ".db");
-            File.Delete(_serverData);
-            _server = NlisServer.Server.Start(port, _serverData);
-            _saved = TestFolder.UseAccount("127.0.0.1:" + port);
-            _settings.FactorySettings.HTTPProtocol = "HTTP";
+            _saved = TestFolder.UseAccount("");
+            _server = TestFolder.StartNlisServer(out _serverData);
         }
 
         public void Dispose()

@@ -118,6 +118,22 @@ namespace NLISConnect.Tests
         }
 
         //------------------------------------------------------------------------------
+        // StartNlisServer: the NLIS stand-in on a free loopback port with fresh data, and the
+        // settings pointed at it
+        //------------------------------------------------------------------------------
+        public static NlisServer.Server StartNlisServer(out string Data)
+        {
+            UserSettings s = Prepare();
+            int port = FreePort();
+            Data = Path.GetFullPath("nlis-server-" + port + ".db");
+            File.Delete(Data);
+            NlisServer.Server server = NlisServer.Server.Start(port, Data);
+            s.CurrentSettings.NLISAddress = "127.0.0.1:" + port;
+            s.FactorySettings.HTTPProtocol = "HTTP";
+            return server;
+        }
+
+        //------------------------------------------------------------------------------
         public static StorageManager Storage(string Database)
         {
             UserSettings s = Prepare();
