@@ -20,6 +20,7 @@ done
 <FactorySettings xmlns:xsi="http://www.w3.org/2001/XMLSchema-instance" xmlns:xsd="http://www.w3.org/2001/XMLSchema">
   <NLISAddress>127.0.0.1:$NLIS_PORT</NLISAddress>
   <HTTPProtocol>HTTP</HTTPProtocol>
+  <FontSize>8.25</FontSize>
 </FactorySettings>
 XML
 touch run/reader-input.txt
@@ -30,5 +31,8 @@ tail -n 0 -f run/reader-input.txt | python3 stubs/Reader/reader.py "$root/run/re
 reader=$!
 trap 'kill $nlis 2>/dev/null; pkill -P $$ tail 2>/dev/null; kill $reader 2>/dev/null; pkill -f "reader.py $root/run/reader" 2>/dev/null' EXIT
 
+# the program restarts itself (Compact DB, a database move): wait for the restarted copy too
+exe="$root/src/bin/Release/net48/NLISConnect.exe"
 cd run
-LANG=en_AU.UTF-8 mono ../src/bin/Release/net48/NLISConnect.exe
+LANG=en_AU.UTF-8 mono "$exe"
+while pgrep -f "$exe" >/dev/null; do sleep 1; done

@@ -285,7 +285,6 @@ namespace NLISConnect
 			_settings.CurrentSettings.KillManagerLogging		= cbLoggingKM.Checked;
 			_settings.CurrentSettings.ScannerLogging			= cbLoggingScanner.Checked;
 			_settings.CurrentSettings.Chain						= tbChain.Text;
-			_settings.CurrentSettings.DatabaseLocation			= tbDatabaseLocation.Text;
 			_settings.CurrentSettings.ConnectionString			= tbConnectionString.Text;
 			_settings.CurrentSettings.StartInSleepMode			= cbStartInSleepMode.Checked;
 			_settings.CurrentSettings.ScheduleUpload			= cbScheduleUpload.Checked;
@@ -444,6 +443,7 @@ namespace NLISConnect
 
 		private void cbColourSchemes_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if(!Visible) return;
 			ArrayList		schemeData						= _colours.Load(cbColourSchemes.Text);
 
 			if(schemeData.Count == 4)

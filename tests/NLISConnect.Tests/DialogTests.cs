@@ -11,7 +11,7 @@ using Xunit;
 namespace NLISConnect.Tests
 {
     /// <summary>
-    /// The settings, CSV, tag search and EU statistics dialogs, through their own buttons.
+    /// The settings (internet, reader, advanced), CSV, tag search and EU statistics dialogs, through their own buttons.
     /// </summary>
     [Collection("Program")]
     public class DialogTests : IDisposable
@@ -70,6 +70,40 @@ namespace NLISConnect.Tests
             }
             Assert.Equal("newstage.nlis.mla.com.au", _settings.CurrentSettings.NLISAddress);
             Assert.Contains("<ProxyPort>3128</ProxyPort>", File.ReadAllText(TestFolder.FileLocation + "settings/CurrentSettings.xml"));
+        }
+
+        //------------------------------------------------------------------------------
+        [Fact]
+        public void AdvancedSettingsOKSavesOnAFreshInstall()
+        {
+            using (Form main = new Form())
+            using (SettingsAdvancedDlg dlg = new SettingsAdvancedDlg())
+            {
+                dlg.ParentWindow = main;
+                Set(dlg, "tbChain", "2");
+                UI.AnswerNext("vbOK");
+                Assert.Equal(DialogResult.OK, dlg.ShowDialog());
+            }
+            Assert.Equal("2", _settings.CurrentSettings.Chain);
+            Assert.Contains("<Chain>2</Chain>", File.ReadAllText(TestFolder.FileLocation + "settings/CurrentSettings.xml"));
+        }
+
+        [Fact]
+        public void AdvancedSettingsKeepTheDatabaseLocationWhereTheNewOneIsUnavailable()
+        {
+            string location = _settings.CurrentSettings.DatabaseLocation;
+            using (Form main = new Form())
+            using (SettingsAdvancedDlg dlg = new SettingsAdvancedDlg())
+            using (Timer ok = UI.AnswerAll("OK"))
+            using (Timer restart = UI.AnswerAll("Yes"))
+            {
+                dlg.ParentWindow = main;
+                Set(dlg, "tbDatabaseLocation", "/proc/nodrive");
+                UI.AnswerNext("vbOK");
+                Assert.Equal(DialogResult.OK, dlg.ShowDialog());
+            }
+            Assert.Equal(location, _settings.CurrentSettings.DatabaseLocation);
+            Assert.DoesNotContain("/proc/nodrive", File.ReadAllText(TestFolder.FileLocation + "settings/CurrentSettings.xml"));
         }
 
         //------------------------------------------------------------------------------

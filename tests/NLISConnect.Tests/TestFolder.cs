@@ -7,7 +7,7 @@ namespace NLISConnect.Tests
 {
     /// <summary>
     /// The program's folder "c:/NLIS Connect/" under a fresh working directory, with the
-    /// three databases made from src/Database/*.sql, as start.sh makes them.
+    /// three databases made from src/Database/*.sql and the factory font size, as start.sh makes them.
     /// </summary>
     public static class TestFolder
     {
@@ -28,6 +28,8 @@ namespace NLISConnect.Tests
                     string dir = Path.Combine(Path.GetTempPath(), "nlis-tests-" + Guid.NewGuid().ToString("N"));
                     Directory.CreateDirectory(Path.Combine(dir, DatabaseLocation));
                     Environment.CurrentDirectory = dir;
+                    // the factory font size, as start.sh writes it
+                    File.WriteAllText(FileLocation + "FactorySettings.xml", "<FactorySettings><FontSize>8.25</FontSize></FactorySettings>");
                     Global.ShowDialog = false;
                     ResetDatabases();
                     _prepared = true;
