@@ -47,7 +47,16 @@ namespace NLISConnect
             }
 
             dgHoldings.DataSource = oRow.DataSet.Tables[0];
+            SetGridColumns();
+            ShowExceptions();
+        }
 
+        /// <summary>
+        /// Sets the grid's column widths and headers; again once the window is shown, where the
+        /// grid makes its bound columns anew then
+        /// </summary>
+        private void SetGridColumns()
+        {
             //-------- Set Grid Columns Widths and Headers -------
             dgHoldings.Columns["RFIdentity"].Width = 150;
             dgHoldings.Columns["NLISIdentity"].Width = 150;
@@ -60,7 +69,6 @@ namespace NLISConnect
             dgHoldings.Columns["NLIS_LT_Status"].HeaderText = "LT";
             dgHoldings.Columns["ExtendedStatus"].HeaderText = "Status";
             dgHoldings.Columns["PeriodOnConsigningPIC"].HeaderText = "Period on PIC";
-            ShowExceptions();
         }
 
         private void dgHoldings_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -123,6 +131,7 @@ namespace NLISConnect
 
         private void HoldingsDlg_VisibleChanged(object sender, EventArgs e)
         {
+            if (dgHoldings.DataSource != null) SetGridColumns();
             ShowExceptions();
         }
 

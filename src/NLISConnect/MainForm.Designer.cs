@@ -337,7 +337,6 @@ namespace NLISConnect
             this.vbHoldingsRetrieveChanges.ButtonStyle = VistaButton.VistaButton.Style.Flat;
             this.vbHoldingsRetrieveChanges.ButtonText = "Changes Since";
             this.vbHoldingsRetrieveChanges.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.vbHoldingsRetrieveChanges.Enabled = false;
             this.vbHoldingsRetrieveChanges.ForeColor = System.Drawing.Color.Black;
             this.vbHoldingsRetrieveChanges.GlowColor = System.Drawing.Color.FromArgb(255, 227, 140);
             this.vbHoldingsRetrieveChanges.HighlightColor = System.Drawing.Color.FromArgb(255, 227, 140);

@@ -2,6 +2,8 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Net.Common;
 using Xunit;
 
@@ -51,6 +53,35 @@ namespace NLISConnect.Tests
             Assert.True(holdings.RetrieveCurrentHoldings(DateTime.Today.AddDays(-5)));
             Assert.Equal(new[] { "982 000000000104", "982 000000000105" },
                 Rows("nlis-Main", "select RFIdentity from CurrentHoldings order by RFIdentity").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+        }
+
+        [Fact]
+        public void HoldingsWindowShowsTheHoldingsAndExplainsAnException()
+        {
+            Assert.True(new ExceptionManager().ReloadExceptions());
+            Assert.True(new HoldingsManager().RetrieveCurrentHoldings());
+            string shown = null;
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Critical Exception");
+                if (box == null) return;
+                shown = box.Controls.OfType<Label>().First().Text;
+                t.Dispose();
+                UI.Click(UI.Find(box, "OK"));
+            };
+            t.Start();
+            using (HoldingsDlg dlg = new HoldingsDlg())
+            {
+                dlg.Show();
+                DataGridView grid = (DataGridView)UI.Find(dlg, "dgHoldings");
+                Assert.Equal(5, grid.Rows.Count);
+                Assert.Equal("Status", grid.Columns["ExtendedStatus"].HeaderText);
+                DataGridViewRow held = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["ExtendedStatus"].Value.ToString() != "");
+                typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["ExtendedStatus"].Index, held.Index) });
+                Assert.True(UI.WaitFor(() => shown != null, 10));
+            }
+            Assert.Equal("Program/Code= EC/PC\nDescription= Property contaminated\nInstructions= Hold the carcase and sample it\n\n", shown);
         }
 
         [Fact]
