@@ -379,7 +379,7 @@ namespace NLISConnect
 		private DateTime GetLastDownloadDate()
 		{
 			//Get the last download date so it appears on entry - the most popular way to do it
-			string q = "SELECT * from Downloads order by DownloadDate";
+			string q = "SELECT * from Downloads order by DownloadDate desc";
 			OleObject ole = _storage.RunQuery(q);
 			if(ole.DataSet != null && ole.DataSet.Tables[0].Rows.Count > 0)
 			{
@@ -594,9 +594,9 @@ namespace NLISConnect
 				return false;
 			}
 			EnableUI(false);
-			foreach(DataGridViewRow r in dgDownloadData.SelectedRows)
+			foreach(DataGridViewRow r in new ArrayList(dgDownloadData.SelectedRows))
 			{
-				dgDownloadData.Rows.Remove(r);
+				((DataRowView)r.DataBoundItem).Row.Delete();
 			}
 
 			_storage.Update(_oleDownload);
@@ -631,6 +631,7 @@ namespace NLISConnect
 				_storage.Update(_oleDownload,false);
 				ctr++;
 			}
+			_oleDownload.DataSet.Tables[0].Clear();
 			_oleDownload.Adapter.Fill(_oleDownload.DataSet);
 			w.Close();
 			return true;

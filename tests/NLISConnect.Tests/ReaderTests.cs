@@ -105,6 +105,60 @@ namespace NLISConnect.Tests
             }
         }
 
+        private static void AddDownload(string Body, string RFID, string DownloadDate)
+        {
+            Assert.True(TestFolder.Storage("nlis-Main").RunNonQuery("insert into Downloads (BodyNumber,KillDate,NLISIdentity,RFIdentity,PIC,NVD,MgmntTag,CarcHSCWLeft,CarcHSCWRight,ProcChain,DownloadDate) values ('" +
+                Body + "','" + DownloadDate + "','','" + RFID + "','','','','','','1','" + DownloadDate + "')"));
+        }
+
+        private static string[] Downloaded()
+        {
+            return TestFolder.Storage("nlis-Main").RunQuery("select RFIdentity from Downloads order by RFIdentity").DataSet.Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+        }
+
+        [Fact]
+        public void DownloadScreenOpensOnTheLastDateAndDeletesTheSelectedBodies()
+        {
+            string today = DateTime.Today.ToString("yyyyMMdd");
+            AddDownload("1", "982 000000000009", "20240105");
+            AddDownload("1", "982 000000000011", today);
+            AddDownload("2", "982 000000000012", today);
+            AddDownload("3", "982 000000000013", today);
+            using (Timer yes = UI.AnswerAll("Yes"))
+            using (DownloadDlg dlg = new DownloadDlg())
+            {
+                dlg.Show();
+                DataGridView grid = (DataGridView)UI.Find(dlg, "dgDownloadData");
+                Assert.Equal(3, grid.RowCount);
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                grid.Rows[1].Selected = true;
+                UI.Click(UI.Find(dlg, "vbDelete"));
+                Assert.Equal(1, grid.RowCount);
+                dlg.Close();
+            }
+            Assert.Equal(new[] { "982 000000000009", "982 000000000013" }, Downloaded());
+        }
+
+        [Fact]
+        public void DownloadFromAnEmptyReaderLeavesEachRowOnce()
+        {
+            string today = DateTime.Today.ToString("yyyyMMdd");
+            AddDownload("1", "982 000000000011", today);
+            AddDownload("2", "982 000000000012", today);
+            using (Timer ok = UI.AnswerAll("OK"))
+            using (DownloadDlg dlg = new DownloadDlg())
+            {
+                dlg.Show();
+                Control download = UI.Find(dlg, "vbDownload");
+                Assert.True(UI.WaitFor(() => download.Enabled, 15), "reader not found");
+                UI.Click(download);
+                Assert.Equal(2, ((DataGridView)UI.Find(dlg, "dgDownloadData")).RowCount);
+                dlg.Close();
+            }
+            Assert.Equal(new[] { "982 000000000011", "982 000000000012" }, Downloaded());
+        }
+
         [Fact]
         public void FindReaderGivesNothingWhereNoReaderAnswers()
         {
