@@ -267,7 +267,7 @@ namespace NlisServer
                 string result = "Success", type = "info", text = "Accepted";
                 DataTable device = Device(C, nlisid.Length > 0 ? nlisid : rfid);
                 if (Query(C, "select * from Kills where EstabNo = @0 and Chain = @1 and KillDate = @2 and BodyNumber = @3", estab, chain, date, number).Rows.Count > 0)
-                { result = "Warning"; type = "warning"; text = "The kill key already exists"; }
+                { result = "Warnings"; type = "warning"; text = "The kill key already exists"; }
                 else if ((nlisid.Length > 0 || rfid.Length > 0) && device.Rows.Count == 0)
                 { result = "Error"; type = "error"; text = "Device not found on NLIS"; }
                 else

@@ -52,6 +52,29 @@ namespace NLISConnect.Tests
             Assert.Equal("", label.Text);
         }
 
+        [Fact]
+        public void StatusPanelTakesProgressFromAWorkerThreadThenFromTheWindowsThread()
+        {
+            using (Form form = new Form())
+            {
+                Panel panel = new Panel();
+                Net.Common.ProgressBar bar = new Net.Common.ProgressBar { Visible = false };
+                panel.Controls.Add(new Label());
+                panel.Controls.Add(bar);
+                form.Controls.Add(panel);
+                form.Show();
+                StatusPanel.Handle = panel;
+
+                System.Threading.Thread worker = new System.Threading.Thread(() => StatusPanel.SetProgress(10, 4));
+                worker.Start();
+                Assert.True(UI.WaitFor(() => !worker.IsAlive, 10));
+                Assert.False(bar.InvokeRequired);
+                StatusPanel.SetProgress(10, 5);
+                Assert.Equal(5, bar.Value);
+                StatusPanel.Handle = new Panel();
+            }
+        }
+
         //------------------------------------------------------------------------------
         [Fact]
         public void ColourSchemeReachesGroupersAndButtons()

@@ -135,12 +135,30 @@ namespace NLISConnect.Tests
             TestFolder.Storage("nlis-Interface").RunNonQuery("update Upload set UploadFlag = 'M' where BodyNumber = '1'");
             Assert.True(kill.UploadKillXML(out ok, out fail, out warnings, false));
             Assert.Contains("already exists", Rows("nlis-Interface", "select ValServer from Upload where BodyNumber = '1'").Rows[0][0].ToString());
+            Assert.Equal(1, warnings);
 
             // the killed device is now among the processor's deceased cattle, at its prior PIC
             TestFolder.Storage("nlis-Interface").RunNonQuery("update Upload set PIC = 'ZZZZZ999' where BodyNumber = '1'");
             Assert.True(new HoldingsManager().RetrieveDeceasedHoldings(DateTime.Today.AddDays(-1)));
             DataTable deceased = Rows("nlis-Main", "select PIC from CurrentHoldings where RFIdentity = '982 000000000101'");
             Assert.Equal("QZ000001", deceased.Rows[0][0]);
+        }
+
+        [Fact]
+        public void FixingTheNotificationsFirstEndsTheUploadAndSendsNothing()
+        {
+            TestFolder.AddBody("1", "123", "", "QZ000001");
+            using (Timer yes = UI.AnswerAll("Yes"))
+            using (Timer ok = UI.AnswerAll("OK"))
+            using (KillUploadDlg dlg = new KillUploadDlg())
+            using (Timer end = new Timer { Interval = 200 })
+            {
+                // should the dialog stay open, its own OK ends it
+                end.Tick += delegate { if (dlg.Visible && UI.Find(dlg, "vbOK").Visible) UI.Click(UI.Find(dlg, "vbOK")); };
+                end.Start();
+                Assert.Equal(DialogResult.Cancel, dlg.ShowDialog());
+            }
+            Assert.Equal("N", Rows("nlis-Interface", "select UploadFlag from Upload").Rows[0][0]);
         }
 
         //------------------------------------------------------------------------------

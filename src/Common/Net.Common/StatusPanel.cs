@@ -66,10 +66,10 @@ namespace Net.Common
         private static void SetProgress(int Total, int SoFar, ProgressBar Obj)
         {
 
-            if (Obj.InvokeRequired)
+            if (_panel.InvokeRequired)
             {
                 SetProgressCallback d = new SetProgressCallback(SetProgressValues);
-                Obj.Invoke(d, new object[] { Total, SoFar, Obj });
+                _panel.Invoke(d, new object[] { Total, SoFar, Obj });
             }
             else
             {
@@ -124,10 +124,10 @@ namespace Net.Common
 
         private static void Hide(ProgressBar Obj)
         {
-            if (Obj.InvokeRequired)
+            if (_panel.InvokeRequired)
             {
                 SetProgressVisibleCallback d = new SetProgressVisibleCallback(HideInvoke);
-                Obj.Invoke(d, new object[] { Obj });
+                _panel.Invoke(d, new object[] { Obj });
             }
             else
             {

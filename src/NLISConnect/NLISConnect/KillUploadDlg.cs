@@ -96,8 +96,8 @@ namespace NLISConnect
 					 "\n\nDo you wish to fix these Notifications first?" +_killManager.LastError, "Notifications Detected in Validation", MessageBoxButtons.YesNo,
 					 MessageBoxIcon.Question) == DialogResult.Yes)
 				{
-					DialogResult = DialogResult.Cancel;
 					_fromOKButton = true;
+					DialogResult = DialogResult.Cancel;
 					return true;
 				}
 			}

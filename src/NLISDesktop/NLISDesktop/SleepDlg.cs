@@ -59,7 +59,7 @@ namespace NLISConnect
                         if (!result)
                         {
                             _threadOK = false;
-                            vbDo_Click(null, null);
+                            BeginInvoke(new EventHandler(vbDo_Click), null, EventArgs.Empty);
                             continue;
                         }
                     }
@@ -90,7 +90,7 @@ namespace NLISConnect
                         if (!result)
                         {
                             _threadOK = false;
-                            vbDo_Click(null, null);
+                            BeginInvoke(new EventHandler(vbDo_Click), null, EventArgs.Empty);
                             continue;
                         }
                     }
