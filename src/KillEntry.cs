@@ -449,6 +449,11 @@ namespace NLISConnect
             Util.SetVistaButtonEnable(vbDo, false);
             Util.SetVistaButtonEnable(vbCancel, false);
             dataGridView1.ClearSelection();
+            if (_searchMode)
+            {
+                foreach (Control c in searchControls) c.Enabled = true;
+                Util.SetVistaButtonEnable(vbSearch, true);
+            }
         }
 
         private void UpdateBodyNumberDisplay()
@@ -519,14 +524,14 @@ namespace NLISConnect
 
         private void dgKillData_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex == -1 && e.ColumnIndex == 1)
+            _killManager.ShowValidationCell(sender, dataGridView1, e, false);
+        }
+
+        private void dgKillData_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (e.ColumnIndex == 1)
             {
                 SortByBodyNumber();
-            }
-            else
-            {
-                this.dataGridView1.BeginEdit(true);
-                _killManager.ShowValidationCell(sender, dataGridView1, e, false);
             }
         }
 
@@ -722,10 +727,12 @@ namespace NLISConnect
             }	
             PleaseWaitDlg dlg = new PleaseWaitDlg("Deleting " + type);
 
-            foreach (DataGridViewRow row in dataGridView1.SelectedRows)
+            List<DataRow> rows = SelectedRows;
+            dataGridView1.CurrentCell = null;
+            foreach (DataRow row in rows)
             {
                 Application.DoEvents();
-                dataGridView1.Rows.Remove(row);
+                row.Delete();
             }
             SaveChanges();
             dlg.Close();
@@ -747,8 +754,8 @@ namespace NLISConnect
                 GetErrorBodiesDlg(1, dtpKillDate.Value.ToString("yyyyMMdd"));
                 if (bodies.Upload.Count == 0)
                 {
-                    _showNotificationsMode = !_showNotificationsMode;
                     Util.MessageBox("No Notifications found", "Show Notifications", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    vbShowNotifications_Click(sender, e);
                     return;
                 }
                 ShowNotificationsTimer.Start();
@@ -855,7 +862,7 @@ namespace NLISConnect
                 }
             }
 
-            var r = bodies.Upload[e.RowIndex];
+            var r = (Bodies.UploadRow)GetDataRow(dataGridView1.Rows[e.RowIndex]);
             if (!(r.IsValClientNull() & r.IsValServerNull()))
             {
                 var cvalue = r.IsValClientNull() ? "" : r.ValClient;
@@ -1149,6 +1156,10 @@ namespace NLISConnect
 
             row.IndexKey = row.ProcChain + row.KillDate + row.BodyNumber;
             bodies.Upload.AddUploadRow(row);  
+            _newRowIndex = dataGridView1.Rows.Cast<DataGridViewRow>().First(r => GetDataRow(r) == row).Index;
+            dataGridView1.ClearSelection();
+            dataGridView1.Rows[_newRowIndex].Selected = true;
+            dataGridView1.FirstDisplayedScrollingRowIndex = _newRowIndex;
         }
 
         private void dataGridView1_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
@@ -1164,9 +1175,9 @@ namespace NLISConnect
 
         private void CancelAddNew()
         {
-            _newRowIndex = -1;
             _addMode = false;
-            var row = GetDataRow(dataGridView1.SelectedRows[0]) as Bodies.UploadRow;
+            var row = GetDataRow(dataGridView1.Rows[_newRowIndex]) as Bodies.UploadRow;
+            _newRowIndex = -1;
             bodies.Upload.RemoveUploadRow(row);
         }
 
@@ -1263,7 +1274,7 @@ namespace NLISConnect
                 TextBox b = sender as TextBox;
                 string field = b.Name.Replace("tb", "");
                 string value = b.Text;
-                string origValue = (string)b.Tag;
+                string origValue = (string)b.Tag ?? "";
                 if (value == origValue) return;
                 string errMessage = "";
                 if (!hardValidate(field, value, out errMessage))
@@ -1987,6 +1998,7 @@ namespace NLISConnect
             this.dataGridView1.Size = new System.Drawing.Size(951, 254);
             this.dataGridView1.TabIndex = 31;
             this.dataGridView1.CellClick += dgKillData_CellClick;
+            this.dataGridView1.ColumnHeaderMouseClick += dgKillData_ColumnHeaderMouseClick;
             this.dataGridView1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
             this.dataGridView1.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellEndEdit);
             this.dataGridView1.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridView1_CellFormatting);
@@ -2706,7 +2718,7 @@ namespace NLISConnect
             this.dtpKillDate.Name = "dtpKillDate";
             this.dtpKillDate.Size = new System.Drawing.Size(87, 20);
             this.dtpKillDate.TabIndex = 0;
-            this.dtpKillDate.CloseUp += new System.EventHandler(this.dtpKillDate_CloseUp);
+            this.dtpKillDate.ValueChanged += new System.EventHandler(this.dtpKillDate_CloseUp);
             //
             // lBodiesSoFar
             //

@@ -1,0 +1,150 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Net.Common;
+using Xunit;
+
+namespace NLISConnect.Tests
+{
+    /// <summary>
+    /// The Manage Kill and Search Kill screen through its own buttons, boxes and grid, on the
+    /// real databases (no reader).
+    /// </summary>
+    [Collection("Program")]
+    public class KillEntryTests : IDisposable
+    {
+        private readonly UserSettings _settings;
+        private readonly string _today = DateTime.Today.ToString("yyyyMMdd");
+        private readonly KillEntryDlg _dlg;
+        private readonly Timer _ok = UI.AnswerAll("OK");
+
+        public KillEntryTests()
+        {
+            _settings = TestFolder.Prepare();
+            TestFolder.ResetDatabases();
+            _settings.CurrentSettings.ReaderType = "";
+            _dlg = new KillEntryDlg();
+        }
+
+        public void Dispose()
+        {
+            _dlg.Close();
+            _dlg.Dispose();
+            _ok.Dispose();
+        }
+
+        private void Open(string Mode)
+        {
+            _dlg.SetMode(Mode, DateTime.Today);
+            _dlg.Show();
+            Application.DoEvents();
+        }
+
+        private Control Find(string Name)
+        {
+            return UI.Find(_dlg, Name);
+        }
+
+        private DataGridView Grid
+        {
+            get { return (DataGridView)Find("dataGridView1"); }
+        }
+
+        private string[] GridColumn(string Column)
+        {
+            return Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[Column].Value.ToString()).ToArray();
+        }
+
+        private static DataTable Kill(string Query)
+        {
+            return TestFolder.Storage("nlis-Interface").RunQuery(Query).DataSet.Tables[0];
+        }
+
+        // Type: what a user does in a box: focus it, type, move on
+        private void Type(string Name, string Text)
+        {
+            Control box = Find(Name);
+            box.Focus();
+            box.Text = Text;
+            Find("tbOperator").Focus();
+        }
+
+        //------------------------------------------------------------------------------
+        [Fact]
+        public void AddBodyKeepsTheTypedFieldsOnSave()
+        {
+            TestFolder.AddBody("1", "982 000000000001", "", "QZ000001");
+            Open("manage");
+            UI.Click(Find("vbAddBody"));
+            Type("tbNLISIdentity", "QZ000002XBA00101");
+            Type("tbCarcHSCWLeft", "120.5");
+            Type("tbCarcSex", "M");
+            UI.Click(Find("vbDo"));
+
+            DataRow saved = Kill("select * from Upload where BodyNumber = '2'").Rows[0];
+            Assert.Equal("QZ000002XBA00101", saved["NLISIdentity"]);
+            Assert.Equal("120.5", saved["CarcHSCWLeft"]);
+            Assert.Equal("M", saved["CarcSex"]);
+        }
+
+        [Fact]
+        public void CancelOfANewBodyDropsIt()
+        {
+            TestFolder.AddBody("1", "982 000000000001", "", "QZ000001");
+            Open("manage");
+            UI.Click(Find("vbAddBody"));
+            Assert.Equal(2, Grid.RowCount);
+            UI.Click(Find("vbCancel"));
+            Assert.Equal(new[] { "1" }, GridColumn("bodyNumberDataGridViewTextBoxColumn"));
+            UI.Click(Find("vbDo"));
+            Assert.Equal(1, Kill("select * from Upload").Rows.Count);
+        }
+
+        [Fact]
+        public void DeleteRemovesTheSelectedBodies()
+        {
+            TestFolder.AddBody("1", "982 000000000001", "", "QZ000001");
+            TestFolder.AddBody("2", "982 000000000002", "", "QZ000001");
+            TestFolder.AddBody("3", "982 000000000003", "", "QZ000001");
+            Open("manage");
+            Grid.Rows[0].Selected = true;
+            Grid.Rows[1].Selected = true;
+            using (Timer yes = UI.AnswerAll("Yes"))
+                UI.Click(Find("vbDelete"));
+            Assert.Equal(new object[] { "3" }, Kill("select BodyNumber from Upload").Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.Equal("1", Find("lBodiesSoFar").Text);
+        }
+
+        [Fact]
+        public void AnotherKillDateShowsItsBodies()
+        {
+            string yesterday = DateTime.Today.AddDays(-1).ToString("yyyyMMdd");
+            TestFolder.AddBody("1", "982 000000000001", "", "QZ000001");
+            TestFolder.AddBody("7", "982 000000000007", "", "QZ000001", yesterday);
+            TestFolder.AddBody("8", "982 000000000008", "", "QZ000001", yesterday);
+            Open("manage");
+            Assert.Equal(1, Grid.RowCount);
+            ((DateTimePicker)Find("dtpKillDate")).Value = DateTime.Today.AddDays(-1);
+            Assert.Equal(new[] { "7", "8" }, GridColumn("bodyNumberDataGridViewTextBoxColumn"));
+            Assert.Equal("2", Find("lBodiesSoFar").Text);
+        }
+
+        [Fact]
+        public void SearchCanBeMadeAgain()
+        {
+            TestFolder.AddBody("1", "982 000000000001", "", "QZ000001");
+            TestFolder.AddBody("2", "982 000000000002", "", "QZ000001");
+            Open("search");
+            Find("tbRFIdentity").Text = "982 000000000001";
+            UI.Click(Find("vbSearch"));
+            Assert.Equal(new[] { "1" }, GridColumn("bodyNumberDataGridViewTextBoxColumn"));
+
+            Assert.True(Find("tbRFIdentity").Enabled);
+            Assert.True(Find("vbSearch").Enabled);
+            Find("tbRFIdentity").Text = "982 000000000002";
+            UI.Click(Find("vbSearch"));
+            Assert.Equal(new[] { "2" }, GridColumn("bodyNumberDataGridViewTextBoxColumn"));
+        }
+    }
+}
