@@ -449,11 +449,6 @@ namespace NLISConnect
             Util.SetVistaButtonEnable(vbDo, false);
             Util.SetVistaButtonEnable(vbCancel, false);
             dataGridView1.ClearSelection();
-            if (_searchMode)
-            {
-                foreach (Control c in searchControls) c.Enabled = true;
-                Util.SetVistaButtonEnable(vbSearch, true);
-            }
         }
 
         private void UpdateBodyNumberDisplay()
@@ -1187,6 +1182,8 @@ namespace NLISConnect
                 Util.MessageBox("Please enter your Search Criteria", "Search Kill Records", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             else
                 RefreshGridView();
+            foreach (Control c in searchControls) c.Enabled = true;
+            Util.SetVistaButtonEnable(vbSearch, true);
         }
 
         // UI Validation and key handling
