@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Net.Common;
 using Xunit;
 
 namespace NLISConnect.Tests
@@ -15,7 +14,6 @@ namespace NLISConnect.Tests
     public class KillEntryTests : IDisposable
     {
         private readonly UserSettings _settings;
-        private readonly string _today = DateTime.Today.ToString("yyyyMMdd");
         private readonly KillEntryDlg _dlg;
         private readonly Timer _ok = UI.AnswerAll("OK");
 
