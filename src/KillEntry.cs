@@ -1151,10 +1151,8 @@ namespace NLISConnect
 
             row.IndexKey = row.ProcChain + row.KillDate + row.BodyNumber;
             bodies.Upload.AddUploadRow(row);  
-            _newRowIndex = dataGridView1.Rows.Cast<DataGridViewRow>().First(r => GetDataRow(r) == row).Index;
-            dataGridView1.ClearSelection();
-            dataGridView1.Rows[_newRowIndex].Selected = true;
-            dataGridView1.FirstDisplayedScrollingRowIndex = _newRowIndex;
+            int index = dataGridView1.Rows.Cast<DataGridViewRow>().First(r => GetDataRow(r) == row).Index;
+            dataGridView1_RowsAdded(dataGridView1, new DataGridViewRowsAddedEventArgs(index, 1));
         }
 
         private void dataGridView1_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)

@@ -55,6 +55,15 @@ namespace NLISConnect.Tests
             return (T)Form.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
         }
 
+        // Download: shows the download screen, waits until it finds the reader, presses Download Tags
+        private static void Download(DownloadDlg Dlg)
+        {
+            Dlg.Show();
+            Control download = UI.Find(Dlg, "vbDownload");
+            Assert.True(UI.WaitFor(() => download.Enabled, 15), "reader not found");
+            UI.Click(download);
+        }
+
         //------------------------------------------------------------------------------
         [Fact]
         public void LiveScanAddsTheNextBody()
@@ -86,11 +95,7 @@ namespace NLISConnect.Tests
             using (Timer yes = UI.AnswerAll("Yes"))
             using (DownloadDlg dlg = new DownloadDlg())
             {
-                dlg.Show();
-                Control download = UI.Find(dlg, "vbDownload");
-                Assert.True(UI.WaitFor(() => download.Enabled, 15), "reader not found");
-
-                UI.Click(download);
+                Download(dlg);
                 DataTable rows = TestFolder.Storage("nlis-Main").RunQuery("select RFIdentity,BodyNumber from Downloads order by CLng(BodyNumber)").DataSet.Tables[0];
                 Assert.Equal(new[] { "982 000000000003", "982 000000000001", "982 000000000002" }, rows.Rows.Cast<DataRow>().Select(r => r["RFIdentity"].ToString()));
                 Assert.Equal(3, rows.Rows.Cast<DataRow>().Select(r => r["BodyNumber"].ToString()).Distinct().Count());
@@ -149,10 +154,7 @@ namespace NLISConnect.Tests
             using (Timer ok = UI.AnswerAll("OK"))
             using (DownloadDlg dlg = new DownloadDlg())
             {
-                dlg.Show();
-                Control download = UI.Find(dlg, "vbDownload");
-                Assert.True(UI.WaitFor(() => download.Enabled, 15), "reader not found");
-                UI.Click(download);
+                Download(dlg);
                 Assert.Equal(2, ((DataGridView)UI.Find(dlg, "dgDownloadData")).RowCount);
                 dlg.Close();
             }
