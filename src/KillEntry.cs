@@ -445,6 +445,8 @@ namespace NLISConnect
             }
             resend = false;
             setSent = false;
+            _addMode = false;
+            _newRowIndex = -1;
             Util.SetVistaButtonEnable(vbValidate, (bodies.Upload.Rows.Count > 0));
             Util.SetVistaButtonEnable(vbDo, false);
             Util.SetVistaButtonEnable(vbCancel, false);
@@ -744,6 +746,7 @@ namespace NLISConnect
             _showNotificationsMode = !_showNotificationsMode;
             vbShowNotifications.ButtonText = _showNotificationsMode ? "       Show All" : "       Show Notifications";
             dtpKillDate.Enabled = _showNotificationsMode ? false : true;
+            _startInshowNotificationsMode = false;
             if (_showNotificationsMode)
             {
                 GetErrorBodiesDlg(1, dtpKillDate.Value.ToString("yyyyMMdd"));
@@ -1329,6 +1332,7 @@ namespace NLISConnect
         // COLUMN CHANGED Event Handler  
         void Column_Changed(object sender, DataColumnChangeEventArgs e)
         {
+            if (e.ProposedValue is bool) { e.Row[e.Column] = (bool)e.ProposedValue ? "X" : "N"; return; }
             if (e.Column.ColumnName == "ValServer") return;
             if (e.Column.ColumnName == "ValClient") return;
             var tb = allControls.FirstOrDefault(c => c.Name == "tb" + e.Column.ColumnName) as TextBox;

@@ -144,5 +144,59 @@ namespace NLISConnect.Tests
             UI.Click(Find("vbSearch"));
             Assert.Equal(new[] { "2" }, GridColumn("bodyNumberDataGridViewTextBoxColumn"));
         }
+
+        [Fact]
+        public void AnotherKillDateEndsAnUnsavedNewBody()
+        {
+            string yesterday = DateTime.Today.AddDays(-1).ToString("yyyyMMdd");
+            TestFolder.AddBody("1", "982 000000000001", "", "QZ000001");
+            TestFolder.AddBody("7", "982 000000000007", "", "QZ000001", yesterday);
+            Open("manage");
+            UI.Click(Find("vbAddBody"));
+            ((DateTimePicker)Find("dtpKillDate")).Value = DateTime.Today.AddDays(-1);
+            Grid.Rows[0].Selected = true;
+            UI.Click(Find("vbAddBody"));
+            Assert.Equal(new[] { "7", "8" }, GridColumn("bodyNumberDataGridViewTextBoxColumn"));
+        }
+
+        [Fact]
+        public void UntickingUploadedMarksTheBodyUnsent()
+        {
+            TestFolder.AddBody("1", "982 000000000001", "", "QZ000001", UploadFlag: "X");
+            TestFolder.AddBody("2", "982 000000000002", "", "QZ000001");
+            Open("manage");
+            DataGridViewCheckBoxCell sent = (DataGridViewCheckBoxCell)Grid.Rows[0].Cells["uploadFlagDataGridViewTextBoxColumn"];
+            Grid.CurrentCell = sent;
+            Grid.BeginEdit(false);
+            sent.EditingCellFormattedValue = false;
+            sent.EditingCellValueChanged = true;
+            Grid.CurrentCell = Grid.Rows[1].Cells["bodyNumberDataGridViewTextBoxColumn"];
+            using (Timer yes = UI.AnswerAll("Yes"))
+                UI.Click(Find("vbDo"));
+            Assert.Equal("N", Kill("select UploadFlag from Upload where BodyNumber = '1'").Rows[0][0]);
+        }
+
+        [Fact]
+        public void ShowAllInTheCorrectionScreenShowsTheWholeKill()
+        {
+            TestFolder.AddBody("1", "982 000000000001", "", "QZ000001");
+            TestFolder.AddBody("2", "982 000000000002", "", "");
+            TestFolder.Storage("nlis-Interface").RunNonQuery("update Upload set ValClient = 'PIC=error|' where BodyNumber = '2'");
+            string[] shown = null;
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                t.Dispose();
+                try
+                {
+                    UI.Click(Find("vbShowNotifications"));
+                    shown = GridColumn("bodyNumberDataGridViewTextBoxColumn");
+                }
+                finally { _dlg.Close(); }
+            };
+            t.Start();
+            _dlg.ShowErrorBodies(false, "", "", true, true, false);
+            Assert.Equal(new[] { "1", "2" }, shown);
+        }
     }
 }
