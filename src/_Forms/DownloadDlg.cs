@@ -94,6 +94,7 @@ namespace NLISConnect
 			_useWeights = _settings.CurrentSettings.EnterWeights;
 			gbWeights.Visible = _useWeights;
 			dtpDownloadDate.Value = GetLastDownloadDate();
+			dtpDownloadDate.ValueChanged += new System.EventHandler(this.dtpDownloadDate_CloseUp);
 			tbChain.Text = _settings.CurrentSettings.Chain;
 			DisableAll();
 			Util.SetVistaButtonEnable(vbBodyInsert,false);
@@ -362,6 +363,7 @@ namespace NLISConnect
 		}
 		private void SetUI(bool ScannerOK)
 		{
+			Util.SetVistaButtonEnable(vbScanner,true);
 			vbScanner.Image = (_scannerOK) ? Properties.Resources.stick37 : Properties.Resources.stick37no;
 			Util.SetVistaButtonEnable(vbDownload,ScannerOK);
 			Util.SetVistaButtonEnable(vbClearReader,ScannerOK);
@@ -599,7 +601,7 @@ namespace NLISConnect
 				((DataRowView)r.DataBoundItem).Row.Delete();
 			}
 
-			_storage.Update(_oleDownload);
+			_storage.Update(_oleDownload,false);
 			ShowNewDownload();
 			EnableUI(true);
 			return true;
@@ -976,6 +978,7 @@ namespace NLISConnect
 			}
 			if(tagList.Length == 0)
 			{
+				ShowValidation();
 				Util.MessageBox(" No Tags found in Reader",
 					"No Tags Found",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 				StartScannerThread();
@@ -1686,7 +1689,7 @@ namespace NLISConnect
 			this.dtpKillDate.Size = new System.Drawing.Size(87, 20);
 			this.dtpKillDate.TabIndex = 12;
 			this.tt.SetToolTip(this.dtpKillDate, "Select the date when these Bodies were Downloaded");
-			this.dtpKillDate.CloseUp += new System.EventHandler(this.dtpKillDate_CloseUp);
+			this.dtpKillDate.ValueChanged += new System.EventHandler(this.dtpKillDate_CloseUp);
 			this.dtpKillDate.ValueChanged += new System.EventHandler(this.dtpKillDate_ValueChanged);
 			// 
 			// gbSummary
@@ -1753,7 +1756,6 @@ namespace NLISConnect
 			this.dtpDownloadDate.Size = new System.Drawing.Size(87, 20);
 			this.dtpDownloadDate.TabIndex = 2;
 			this.tt.SetToolTip(this.dtpDownloadDate, "Select the date when these Bodies were Downloaded");
-			this.dtpDownloadDate.CloseUp += new System.EventHandler(this.dtpDownloadDate_CloseUp);
 			// 
 			// lTagsLoaded
 			// 

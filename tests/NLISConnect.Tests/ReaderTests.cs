@@ -122,27 +122,31 @@ namespace NLISConnect.Tests
         }
 
         [Fact]
-        public void DownloadScreenOpensOnTheLastDateAndDeletesTheSelectedBodies()
+        public void DownloadScreenOpensOnTheLastDateAndDeletesTheSelectedBodiesOfASortedGrid()
         {
             string today = DateTime.Today.ToString("yyyyMMdd");
             AddDownload("1", "982 000000000009", "20240105");
             AddDownload("1", "982 000000000011", today);
             AddDownload("2", "982 000000000012", today);
             AddDownload("3", "982 000000000013", today);
+            AddDownload("4", "982 000000000014", today);
             using (Timer yes = UI.AnswerAll("Yes"))
             using (DownloadDlg dlg = new DownloadDlg())
             {
                 dlg.Show();
                 DataGridView grid = (DataGridView)UI.Find(dlg, "dgDownloadData");
-                Assert.Equal(3, grid.RowCount);
+                Assert.Equal(4, grid.RowCount);
+                grid.Sort(grid.Columns["RFIdentity"], System.ComponentModel.ListSortDirection.Descending);
+                grid.CurrentCell = grid.Rows[3].Cells["KillDate"];
                 grid.ClearSelection();
-                grid.Rows[0].Selected = true;
                 grid.Rows[1].Selected = true;
+                grid.Rows[2].Selected = true;
                 UI.Click(UI.Find(dlg, "vbDelete"));
-                Assert.Equal(1, grid.RowCount);
+                Assert.Equal(2, grid.RowCount);
                 dlg.Close();
             }
-            Assert.Equal(new[] { "982 000000000009", "982 000000000013" }, Downloaded());
+            Assert.Equal(new[] { "982 000000000009", "982 000000000011", "982 000000000014" }, Downloaded());
+            Assert.Equal(new[] { "1", "1", "2" }, TestFolder.Storage("nlis-Main").RunQuery("select BodyNumber from Downloads order by RFIdentity").DataSet.Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         [Fact]
@@ -151,14 +155,57 @@ namespace NLISConnect.Tests
             string today = DateTime.Today.ToString("yyyyMMdd");
             AddDownload("1", "982 000000000011", today);
             AddDownload("2", "982 000000000012", today);
+            TestFolder.Storage("nlis-Main").RunNonQuery("update Downloads set ValClient = 'PIC=error|' where BodyNumber = '2'");
             using (Timer ok = UI.AnswerAll("OK"))
             using (DownloadDlg dlg = new DownloadDlg())
             {
                 Download(dlg);
-                Assert.Equal(2, ((DataGridView)UI.Find(dlg, "dgDownloadData")).RowCount);
+                DataGridView grid = (DataGridView)UI.Find(dlg, "dgDownloadData");
+                Assert.Equal(2, grid.RowCount);
+                Assert.Equal(System.Drawing.Color.Red, grid.Rows[1].Cells["PIC"].Style.BackColor);
                 dlg.Close();
             }
             Assert.Equal(new[] { "982 000000000011", "982 000000000012" }, Downloaded());
+        }
+
+        [Fact]
+        public void PickedDatesShowTheirDownloadAndNoFutureDate()
+        {
+            string yesterday = DateTime.Today.AddDays(-1).ToString("yyyyMMdd");
+            AddDownload("1", "982 000000000011", DateTime.Today.ToString("yyyyMMdd"));
+            AddDownload("7", "982 000000000017", yesterday);
+            AddDownload("8", "982 000000000018", yesterday);
+            using (Timer ok = UI.AnswerAll("OK"))
+            using (DownloadDlg dlg = new DownloadDlg())
+            {
+                dlg.Show();
+                DateTimePicker download = (DateTimePicker)UI.Find(dlg, "dtpDownloadDate");
+                download.Value = DateTime.Today.AddDays(-1);
+                Assert.Equal(2, ((DataGridView)UI.Find(dlg, "dgDownloadData")).RowCount);
+                Assert.Equal("2", UI.Find(dlg, "lTagsLoaded").Text);
+                download.Value = DateTime.Today.AddDays(1);
+                Assert.Equal(DateTime.Today, download.Value.Date);
+                DateTimePicker kill = (DateTimePicker)UI.Find(dlg, "dtpKillDate");
+                kill.Value = DateTime.Today.AddDays(1);
+                Assert.Equal(DateTime.Today, kill.Value.Date);
+                dlg.Close();
+            }
+        }
+
+        [Fact]
+        public void ConfigureOpensASecondTime()
+        {
+            using (Timer yes = UI.AnswerAll("Yes"))
+            using (DownloadDlg dlg = new DownloadDlg())
+            {
+                dlg.Show();
+                Control scanner = UI.Find(dlg, "vbScanner");
+                Assert.True(UI.WaitFor(() => UI.Find(dlg, "vbDownload").Enabled, 15), "reader not found");
+                UI.AnswerNext("vbCancel");
+                UI.Click(scanner);
+                Assert.True(UI.WaitFor(() => scanner.Enabled, 15));
+                dlg.Close();
+            }
         }
 
         [Fact]
