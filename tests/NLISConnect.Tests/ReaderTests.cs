@@ -55,13 +55,18 @@ namespace NLISConnect.Tests
             return (T)Form.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
         }
 
-        // Download: shows the download screen, waits until it finds the reader, presses Download Tags
-        private static void Download(DownloadDlg Dlg)
+        // OpenWithReader: shows the download screen, waits until it finds the reader
+        private static void OpenWithReader(DownloadDlg Dlg)
         {
             Dlg.Show();
-            Control download = UI.Find(Dlg, "vbDownload");
-            Assert.True(UI.WaitFor(() => download.Enabled, 15), "reader not found");
-            UI.Click(download);
+            Assert.True(UI.WaitFor(() => UI.Find(Dlg, "vbDownload").Enabled, 15), "reader not found");
+        }
+
+        // Download: opens the download screen with its reader, presses Download Tags
+        private static void Download(DownloadDlg Dlg)
+        {
+            OpenWithReader(Dlg);
+            UI.Click(UI.Find(Dlg, "vbDownload"));
         }
 
         //------------------------------------------------------------------------------
@@ -116,9 +121,10 @@ namespace NLISConnect.Tests
                 Body + "','" + DownloadDate + "','','" + RFID + "','','','','','','1','" + DownloadDate + "')"));
         }
 
-        private static string[] Downloaded()
+        // Downloaded: one column of the Downloads rows, RFIdentity unless named, in RFID order
+        private static string[] Downloaded(string Column = "RFIdentity")
         {
-            return TestFolder.Storage("nlis-Main").RunQuery("select RFIdentity from Downloads order by RFIdentity").DataSet.Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+            return TestFolder.Storage("nlis-Main").RunQuery("select " + Column + " from Downloads order by RFIdentity").DataSet.Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
         }
 
         [Fact]
@@ -146,7 +152,7 @@ namespace NLISConnect.Tests
                 dlg.Close();
             }
             Assert.Equal(new[] { "982 000000000009", "982 000000000011", "982 000000000014" }, Downloaded());
-            Assert.Equal(new[] { "1", "1", "2" }, TestFolder.Storage("nlis-Main").RunQuery("select BodyNumber from Downloads order by RFIdentity").DataSet.Tables[0].Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(new[] { "1", "1", "2" }, Downloaded("BodyNumber"));
         }
 
         [Fact]
@@ -198,9 +204,8 @@ namespace NLISConnect.Tests
             using (Timer yes = UI.AnswerAll("Yes"))
             using (DownloadDlg dlg = new DownloadDlg())
             {
-                dlg.Show();
+                OpenWithReader(dlg);
                 Control scanner = UI.Find(dlg, "vbScanner");
-                Assert.True(UI.WaitFor(() => UI.Find(dlg, "vbDownload").Enabled, 15), "reader not found");
                 UI.AnswerNext("vbCancel");
                 UI.Click(scanner);
                 Assert.True(UI.WaitFor(() => scanner.Enabled, 15));
