@@ -1099,7 +1099,7 @@ namespace NLISConnect
 
 		private void dtpDownloadDate_CloseUp(object sender, System.EventArgs e)
 		{
-			if(dtpDownloadDate.Value > DateTime.Today)
+			if(dtpDownloadDate.Value.Date > DateTime.Today)
 			{
 				Util.MessageBox("Download date cannot be in the future","Invalid Download Date",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 				dtpDownloadDate.Value = DateTime.Today;
@@ -1312,7 +1312,7 @@ namespace NLISConnect
 
 		private void dtpKillDate_CloseUp(object sender, System.EventArgs e)
 		{
-			if(dtpKillDate.Value > DateTime.Today)
+			if(dtpKillDate.Value.Date > DateTime.Today)
 			{
 				Util.MessageBox("Kill date cannot be in the future","Invalid Kill Date",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 				dtpKillDate.Value = DateTime.Today;

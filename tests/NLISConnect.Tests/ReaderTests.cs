@@ -192,6 +192,8 @@ namespace NLISConnect.Tests
                 download.Value = DateTime.Today.AddDays(1);
                 Assert.Equal(DateTime.Today, download.Value.Date);
                 DateTimePicker kill = (DateTimePicker)UI.Find(dlg, "dtpKillDate");
+                kill.Value = DateTime.Today.AddHours(23);
+                Assert.Equal(DateTime.Today.AddHours(23), kill.Value);
                 kill.Value = DateTime.Today.AddDays(1);
                 Assert.Equal(DateTime.Today, kill.Value.Date);
                 dlg.Close();
