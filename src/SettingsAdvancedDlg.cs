@@ -366,6 +366,7 @@ namespace NLISConnect
 			bColourWSet.BackColor	= _oldWindowColour;
 			bColourPSet.BackColor	= _oldMenuPanelColour;
 			bColourGSet.BackColor	= _oldMenuGroupColour;
+			cbWindowShading.Checked	= _settings.CurrentSettings.WindowShading;
 			SetColour(this);
 			SetColour(_parentForm);
 
@@ -472,7 +473,8 @@ namespace NLISConnect
 			_savedColourScheme				= "";
 			if(sfd.ShowDialog() == DialogResult.OK)
 			{
-				_colours.Save(Path.GetFileNameWithoutExtension(sfd.FileName));
+				_savedColourScheme			= Path.GetFileNameWithoutExtension(sfd.FileName);
+				_colours.Save(_savedColourScheme);
 				cbColourSchemes.Items.Clear();
 				cbColourSchemes.Items.AddRange(_colours.GetSchemeNames());
 			}
@@ -495,10 +497,11 @@ namespace NLISConnect
 
 			if(sfd.ShowDialog() == DialogResult.OK)
 			{
+				comboValidationProfiles.Text	= Path.GetFileNameWithoutExtension(sfd.FileName);
+				SaveValidationProfile();
 				comboValidationProfiles.Items.Clear();
 				comboValidationProfiles.Items.AddRange(_validationControl.GetProfileNames());
 				comboValidationProfiles.Text	= Path.GetFileNameWithoutExtension(sfd.FileName);
-				SaveValidationProfile();
 			}
 		}
 

@@ -6,6 +6,8 @@ using System.IO;
 using System.Windows.Forms;
 using Net.Common;
 using System.Threading;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace NLISConnect.Common
 {
@@ -135,7 +137,7 @@ namespace NLISConnect.Common
             System.Xml.Serialization.XmlSerializer x = new System.Xml.Serialization.XmlSerializer(typeof(SettingsCollection));
             if (File.Exists(@"settings.xml"))
             {
-                System.IO.FileStream fs = new System.IO.FileStream(@"settings.xml", System.IO.FileMode.Open);
+                System.IO.FileStream fs = new System.IO.FileStream(@"settings.xml", System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 settings = (SettingsCollection)x.Deserialize(fs);
                 fs.Close();
             }
@@ -183,6 +185,7 @@ namespace NLISConnect.Common
             userSettings = settings.GetSettingsProfile(profileType);
             if (userSettings == null)
                 userSettings = new Settings();
+            userSettings.PassWord = Unprotect(userSettings.PassWord);
         }
 
         public bool Save()
@@ -201,14 +204,14 @@ namespace NLISConnect.Common
                             try
                             {
                                 File.SetAttributes(@"settings.xml", FileAttributes.Normal);
-                                FileStream fs = new FileStream(@"settings.xml", FileMode.Open);
-                                settings = (SettingsCollection)x.Deserialize(fs);
-                                fs.Close();
+                                using (FileStream fs = new FileStream(@"settings.xml", FileMode.Open))
+                                    settings = (SettingsCollection)x.Deserialize(fs);
                                 i = 10;
                             }
                             catch (IOException)
                             {
-                                // Probably locked - wait a second
+                                // Probably locked - wait a second; still locked after ten: keep the other profiles, save nothing
+                                if (i == 9) throw;
                                 Thread.Sleep(1000);
                             }
                         }
@@ -224,7 +227,7 @@ namespace NLISConnect.Common
                     // Update the SettingsCollection
                     setUser.Name = userSettings.Name;
                     setUser.UserName = userSettings.UserName;
-                    setUser.PassWord = userSettings.PassWord;
+                    setUser.PassWord = Protect(userSettings.PassWord);
                     setUser.PIC = userSettings.PIC;
                     setUser.HoldingsPIC = userSettings.HoldingsPIC;
                     setUser.EstabNo = userSettings.EstabNo;
@@ -257,16 +260,18 @@ namespace NLISConnect.Common
                     {
                         try
                         {
-                            TextWriter textWriter = new StreamWriter(@"settings.xml");
-                            XmlSerializer ser = new XmlSerializer(typeof(SettingsCollection));
-                            ser.Serialize(textWriter, settings);
-                            textWriter.Close();
+                            using (TextWriter textWriter = new StreamWriter(@"settings.xml"))
+                            {
+                                XmlSerializer ser = new XmlSerializer(typeof(SettingsCollection));
+                                ser.Serialize(textWriter, settings);
+                            }
                             File.SetAttributes(@"settings.xml", FileAttributes.ReadOnly);
                             i = 10;
                         }
                         catch (IOException)
                         {
-                            // Error Writing file, probably locked
+                            // Error Writing file, probably locked; not written after ten tries: report it
+                            if (i == 9) throw;
                             Thread.Sleep(1000);
                         }
                     }
@@ -278,6 +283,31 @@ namespace NLISConnect.Common
                 }
 
                 return true;
+            }
+        }
+
+        /// <summary>
+        /// Encrypts a password for the settings file, for the current Windows user
+        /// </summary>
+        private static string Protect(string Value)
+        {
+            if (string.IsNullOrEmpty(Value))
+                return Value;
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(Value), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary>
+        /// Decrypts a password from the settings file; one written before passwords were encrypted is kept as it is
+        /// </summary>
+        private static string Unprotect(string Value)
+        {
+            try
+            {
+                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(Value), null, DataProtectionScope.CurrentUser));
+            }
+            catch (Exception)
+            {
+                return Value;
             }
         }
 

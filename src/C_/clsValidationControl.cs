@@ -59,6 +59,8 @@ namespace NLISConnect
             }
             catch
             {
+                if (fs != null)
+                    fs.Close();
                 return OC;
             }
         }

@@ -94,7 +94,7 @@ namespace NLISConnect
             int ret = valid.ValidatePIC(tbPIC.Text, out errorMessage, vp.PIC);
             if (tbPIC.Text != "" && ret!=0)
             {
-                Util.MessageBox(errorMessage, "Invalid PIC", MessageBoxButtons.OK, ret == 0 ? MessageBoxIcon.Error : MessageBoxIcon.Warning);
+                Util.MessageBox(errorMessage, "Invalid PIC", MessageBoxButtons.OK, ret == ValidationControl.Error ? MessageBoxIcon.Error : MessageBoxIcon.Warning);
                 tbPIC.Text = settings.CurrentSettings.PIC;
                 return false;
             }
@@ -105,7 +105,7 @@ namespace NLISConnect
             settings.CurrentSettings.HoldingsPIC = tbHoldingsPIC.Text;
             settings.CurrentSettings.ProcName = Util.RemoveSeparators(tbProcName.Text);
             settings.CurrentSettings.ProcState = cbProcState.Text;
-            settings.CurrentSettings.ProcType = cbProcType.Text.Substring(0,1);
+            if (cbProcType.Text.Length > 0) settings.CurrentSettings.ProcType = cbProcType.Text.Substring(0,1);
 
             settings.Save();
 

@@ -107,6 +107,8 @@ namespace NLISConnect
 			}
 			catch (System.Exception e)
 			{
+				if (fr!=null)
+					fr.Close();
 				_lastError=e.Message;
 				if (e.InnerException!=null)
 					_lastError+="  "+e.InnerException.Message;
@@ -134,7 +136,8 @@ namespace NLISConnect
 				fs=new FactorySettings();
 
 				System.Xml.Serialization.XmlSerializer x = new System.Xml.Serialization.XmlSerializer(typeof(FactorySettings));
-				//set file to write to
+				//set file to write to, in a folder made on first run
+				Util.CreateFolder(InitDirectory);
 				StreamWriter writer = new StreamWriter(Filename);
 				x.Serialize(writer,fs);
 				writer.WriteLine("\n\n<!-- Factory Settings created by " + Global.Version + " at " + System.DateTime.Now.ToString() + " -->");
@@ -180,7 +183,8 @@ namespace NLISConnect
 			{
 				NumSaves++;
 
-				_currentSettings.Chain=_factorySettings.Chain;
+				if (_currentSettings.Chain.Length==0)
+					_currentSettings.Chain=_factorySettings.Chain;
 				_currentSettings.DatabaseLocation=_factorySettings.DatabaseLocation;
 				_currentSettings.ConnectionString=_factorySettings.ConnectionString;
 				_currentSettings.WindowShading=_factorySettings.WindowShading;
@@ -188,7 +192,7 @@ namespace NLISConnect
 				_currentSettings.MenuPanelColour=_factorySettings.MenuPanelColour;
 				_currentSettings.MenuGroupColour=_factorySettings.MenuGroupColour;
 				_currentSettings.ValidationProfile=_factorySettings.ValidationProfile;
-				_currentSettings.EnterWeights=_factorySettings.EnterWeights;
+				_currentSettings.EnterWeights=_currentSettings.EnterWeights || _factorySettings.EnterWeights;
 				_currentSettings.FontSize=_factorySettings.FontSize;
 				_currentSettings.SingleWeightOnly=_factorySettings.SingleWeightOnly;
 				_currentSettings.EnableEUChecking=_factorySettings.EnableEUChecking;
@@ -253,7 +257,7 @@ namespace NLISConnect
 			string conPath=_factorySettings.FileLocation;
 			if (Util.CreateFolder(conPath)==false)
 			{
-				conPath="./";
+				conPath=_factorySettings.FileLocation="./";
 			}
 
 			if (Util.CreateFolder(conPath)==false)
@@ -288,8 +292,13 @@ namespace NLISConnect
 				writer.Close();
 
 			}
-			catch
-			{}
+			catch (System.Exception e)
+			{
+				_lastError=e.Message;
+				NLISCommon.LogError(new FactorySettings(),"Save Current Settings",_lastError);
+				if (Global.ShowDialog)
+					System.Windows.Forms.MessageBox.Show(_lastError,"Save Current Settings",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
+			}
 		}
 
 		public void LoadFromRegistry(CurrentSettings Settings)

@@ -108,6 +108,64 @@ namespace NLISConnect.Tests
 
         //------------------------------------------------------------------------------
         [Fact]
+        public void UserSettingsAreSavedWithTheProcessorTypeUnset()
+        {
+            _settings.CurrentSettings.ProcType = "";
+            using (SettingsUserDlg dlg = new SettingsUserDlg())
+            {
+                dlg.Show();
+                Set(dlg, "tbUserName", "processor2");
+                UI.Click(UI.Find(dlg, "vbOK"));
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            }
+            Assert.Equal("", _settings.CurrentSettings.ProcType);
+            Assert.Contains("<UserName>processor2</UserName>", File.ReadAllText(TestFolder.FileLocation + "settings/CurrentSettings.xml"));
+        }
+
+        [Fact]
+        public void SettingsStartWithoutTheProgramFolderAndReplaceAMalformedFile()
+        {
+            string home = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "nlis-first-" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                Activator.CreateInstance(typeof(UserSettings), true);
+                Assert.True(File.Exists(TestFolder.FileLocation + "FactorySettings.xml"));
+
+                File.WriteAllText(TestFolder.FileLocation + "settings/CurrentSettings.xml", "<CurrentSettings>");
+                Activator.CreateInstance(typeof(UserSettings), true);
+                Assert.Contains("</CurrentSettings>", File.ReadAllText(TestFolder.FileLocation + "settings/CurrentSettings.xml"));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = home;
+            }
+        }
+
+        [Fact]
+        public void SettingsProfileKeepsThePasswordOutOfItsFile()
+        {
+            string home = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "nlis-profile-" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                NLISConnect.Common.UserSettings profile = NLISConnect.Common.UserSettings.Instance;
+                profile.Load();
+                profile.CurrentSettings.PassWord = "secret1";
+                Assert.True(profile.Save());
+                Assert.DoesNotContain("secret1", File.ReadAllText("settings.xml"));
+
+                profile.Load();
+                Assert.Equal("secret1", profile.CurrentSettings.PassWord);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = home;
+            }
+        }
+
+        //------------------------------------------------------------------------------
+        [Fact]
         public void CSVHoldsTheBodiesOfTheDateRange()
         {
             TestFolder.AddBody("1", "982 000000000001", "", "QZ000001", "20240105");
