@@ -164,7 +164,7 @@ namespace Net.Common
                     else if (data[i] == '\n')
                         sb.Append("n");
                     else
-                        sb.Append((data[i] + 'a').ToString());
+                        sb.Append(((char)(data[i] + 'a')).ToString());
                 }
             }
 
@@ -267,7 +267,7 @@ namespace Net.Common
 
             }
 
-            MessageBoxExManager.DeleteMessageBox(Caption);
+            msg.Dispose();
             msg = null;
             Application.DoEvents();
 
@@ -291,6 +291,7 @@ namespace Net.Common
         //-------------------------------------------------
         private static Bitmap DrawImageDisabled(Image image)
         {
+            if (image == null) return null;
             Bitmap ret = new Bitmap(image);
             Bitmap bn = new Bitmap(ret.Width, ret.Height);
             Graphics g = Graphics.FromImage(bn);
@@ -356,7 +357,7 @@ namespace Net.Common
                         operatingSystem = "95";
                         break;
                     case 10:
-                        if (vs.Revision.ToString() == "2222A")
+                        if (vs.Build == 2222)
                             operatingSystem = "98SE";
                         else
                             operatingSystem = "98";
@@ -387,8 +388,15 @@ namespace Net.Common
                     case 6:
                         if (vs.Minor == 0)
                             operatingSystem = "Vista";
-                        else
+                        else if (vs.Minor == 1)
                             operatingSystem = "7";
+                        else if (vs.Minor == 2)
+                            operatingSystem = "8";
+                        else
+                            operatingSystem = "8.1";
+                        break;
+                    case 10:
+                        operatingSystem = "10";
                         break;
                     default:
                         break;
@@ -418,7 +426,8 @@ namespace Net.Common
         //Get the operating system architecture.
         private static int getOSArchitecture()
         {
-            string pa = Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
+            // a 32-bit process on a 64-bit Windows sees x86 here and the OS's own in PROCESSOR_ARCHITEW6432
+            string pa = Environment.GetEnvironmentVariable("PROCESSOR_ARCHITEW6432") ?? Environment.GetEnvironmentVariable("PROCESSOR_ARCHITECTURE");
             return ((string.IsNullOrEmpty(pa) || string.Compare(pa, 0, "x86", 0, 3, true) == 0) ? 32 : 64);
         }
 

@@ -167,6 +167,7 @@ namespace Net.Common
                 if (_doLogging)
                     _log.WriteLog("DataRow Delete Result: ***" + ex.Message.ToString());
                 _lastError = ex.Message.ToString();
+                return false;
             }
             return true;
         }
@@ -194,13 +195,15 @@ namespace Net.Common
                 {
                     string fields = "";
                     DataTable table = Ole.DataSet.Tables[0];
+                    // a deleted row logs the values it had
+                    DataRowVersion version = (table.Rows[0].RowState == DataRowState.Deleted) ? DataRowVersion.Original : DataRowVersion.Default;
                     for (int i = 0; i < table.Columns.Count; i++)
                     {
                         DataColumn column = table.Columns[i];
-                        if (Ole.DataSet.Tables[0].Rows[0][i].ToString().Length != 0)
-                            fields += "," + column.ColumnName + "=" + Ole.DataSet.Tables[0].Rows[0][i].ToString();
+                        if (Ole.DataSet.Tables[0].Rows[0][i, version].ToString().Length != 0)
+                            fields += "," + column.ColumnName + "=" + Ole.DataSet.Tables[0].Rows[0][i, version].ToString();
                     }
-                    fields = fields.Substring(1);
+                    fields = fields.TrimStart(',');
                     _log.WriteLog("Query Update: " + fields);
                 }
                 
@@ -364,11 +367,13 @@ namespace Net.Common
             _lastQuery = Command;
             try
             {
-                OleDbCommand oleCommand = _conn.CreateCommand();
-                oleCommand.CommandText = Command;
-                if (_doLogging)
-                    _log.WriteLog("NonQuery Delete: " + Command);
-                int cnt = oleCommand.ExecuteNonQuery();
+                using (OleDbCommand oleCommand = _conn.CreateCommand())
+                {
+                    oleCommand.CommandText = Command;
+                    if (_doLogging)
+                        _log.WriteLog("NonQuery Delete: " + Command);
+                    int cnt = oleCommand.ExecuteNonQuery();
+                }
                 if (_doLogging)
                     _log.WriteLog("NonQuery Delete result : Good");
             }
@@ -430,11 +435,13 @@ namespace Net.Common
             _lastQuery = Command;
             try
             {
-                OleDbCommand oleCommand = _conn.CreateCommand();
-                oleCommand.CommandText = Command;
-                if (_doLogging)
-                    _log.WriteLog("DDL: " + Command);
-                int cnt = oleCommand.ExecuteNonQuery();
+                using (OleDbCommand oleCommand = _conn.CreateCommand())
+                {
+                    oleCommand.CommandText = Command;
+                    if (_doLogging)
+                        _log.WriteLog("DDL: " + Command);
+                    int cnt = oleCommand.ExecuteNonQuery();
+                }
             }
             catch (Exception ex)
             {
@@ -487,6 +494,7 @@ namespace Net.Common
             {
                 _lastError = ex.Message.ToString();
                 _lastError += " (Database is probably in use)";
+                Marshal.ReleaseComObject(objJRO);
                 if (_doLogging)
                     _log.WriteLog("Compact/Repair Database Fail ***" + _lastError);
 

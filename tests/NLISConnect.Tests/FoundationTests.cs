@@ -31,6 +31,10 @@ namespace NLISConnect.Tests
         [Fact]
         public void StatusPanelShowsProgressAndFinishes()
         {
+            // progress reported before any window gave the panel
+            typeof(StatusPanel).GetField("_panel", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+            StatusPanel.SetProgress(10, 1);
+
             Panel panel = new Panel();
             Label label = new Label();
             Net.Common.ProgressBar bar = new Net.Common.ProgressBar();
@@ -94,6 +98,9 @@ namespace NLISConnect.Tests
                 Assert.Equal(ColourControl.MenuGroupColour, group.BackgroundGradientColor);
                 Assert.Equal(Color.White, button.ButtonColor);
                 Assert.Equal(Color.Transparent, button.BackColor);
+
+                Util.SetVistaButtonEnable(button, false);
+                Assert.False(button.Enabled);
             }
         }
     }

@@ -41,6 +41,7 @@ namespace NLISConnect.Tests
         public void RowsAreFoundUpdatedAndDeletedThroughTheBuilder()
         {
             StorageManager storage = TestFolder.Storage("nlis-Interface");
+            storage.SetLog(new LogManager(TestFolder.FileLocation + "logs/Storage.log"), true);
             TestFolder.AddBody("1", "", "", "", "20240105", "N");
             TestFolder.AddBody("2", "", "", "", "20240105", "N");
 

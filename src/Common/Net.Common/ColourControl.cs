@@ -30,6 +30,7 @@ namespace Net.Common
                            Color.White,
                            WindowColour, System.Drawing.Drawing2D.LinearGradientMode.BackwardDiagonal);
             GrfxObj.FillRectangle(LGBrushObj, 0, 0, frmObj.Width, frmObj.Height);
+            LGBrushObj.Dispose();
         }
         public static void PaintWindowNoShading(object sender, PaintEventArgs e)
         {
@@ -37,6 +38,7 @@ namespace Net.Common
             Graphics GrfxObj = e.Graphics;
             SolidBrush SBrushObj = new SolidBrush(WindowColour);
             GrfxObj.FillRectangle(SBrushObj, 0, 0, frmObj.Width, frmObj.Height);
+            SBrushObj.Dispose();
         }
         public static void SetMainWindow(Form Frm, bool Shading)
         {
@@ -241,6 +243,8 @@ namespace Net.Common
             }
             catch
             {
+                if (fs != null)
+                    fs.Close();
                 return tmp;
             }
         }

@@ -46,6 +46,8 @@ namespace Net.Common
 
         public static void SetProgress(int Total, int SoFar)
         {
+            if (_panel == null)
+                return;
             foreach (Control Obj in _panel.Controls)
                 if ((Obj is ProgressBar))
                 {
