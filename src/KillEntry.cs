@@ -545,7 +545,7 @@ namespace NLISConnect
 
         private void dgKillData_KeyUp(object sender, KeyEventArgs e)
         {
-            if (dataGridView1.SelectedCells.Count == 0)
+            if (dataGridView1.SelectedCells.Count != 0)
                 if (e.KeyCode == Keys.Delete) DeleteRecord();
         }
 
@@ -851,7 +851,7 @@ namespace NLISConnect
             if (dataGridView1.Rows[e.RowIndex].IsNewRow) return;
             var columnName = dataGridView1.Columns[e.ColumnIndex].DataPropertyName;
             
-            if (columnName == "exceptions")
+            if (columnName == "Exceptions")
             {
                 var e1 = e.Value.ToString();
                 if (!string.IsNullOrEmpty(e1))
@@ -1210,7 +1210,7 @@ namespace NLISConnect
                     if (value == "")
                         return true; // Or at least one of them
                     CheckEU(true);
-                    ShowHoldingsDetails("",tbNLISIdentity.Text);
+                    ShowHoldingsDetails(tbRFIdentity.Text, "");
                     return _validator.ValidateRFID(tbRFIdentity.Text, out errorMsg, _valProfile.RFID) != ValidationControl.Error;
                 case "PIC":
                     if (value == "")
@@ -1291,10 +1291,10 @@ namespace NLISConnect
         private void dataGridView1_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar < ' ') return;
-            if (dataGridView1.CurrentCell.IsInEditMode)
+            if (dataGridView1.CurrentCell != null && dataGridView1.CurrentCell.IsInEditMode)
             {
                 string field = dataGridView1.CurrentCell.OwningColumn.DataPropertyName;
-                string fieldValue = dataGridView1.CurrentCell.Value.ToString();
+                string fieldValue = Convert.ToString(dataGridView1.CurrentCell.EditedFormattedValue);
                 e.Handled = keyfilter(field, fieldValue, e.KeyChar);
             }
         }
@@ -1326,6 +1326,7 @@ namespace NLISConnect
 
         private void dataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            e.Control.KeyPress -= dataGridView1_KeyPress;
             e.Control.KeyPress += dataGridView1_KeyPress;
         }
 
@@ -1338,9 +1339,9 @@ namespace NLISConnect
             var tb = allControls.FirstOrDefault(c => c.Name == "tb" + e.Column.ColumnName) as TextBox;
             if (tb != null)
             {
-                if (!tb.Text.Equals((string)e.ProposedValue))
+                if (!tb.Text.Equals(Convert.ToString(e.ProposedValue)))
                 {
-                    tb.Text = (string)e.ProposedValue;
+                    tb.Text = Convert.ToString(e.ProposedValue);
                 }
             }
             e.Row["ValClient"] = "";
@@ -1370,7 +1371,7 @@ namespace NLISConnect
                     if (value == "")
                         return true; // Or at least one of them
                     CheckEU(true);
-                    ShowHoldingsDetails("",tbNLISIdentity.Text);
+                    ShowHoldingsDetails(value, "");
                     return _validator.ValidateRFID(value, out errorMsg, _valProfile.RFID) != ValidationControl.Error;
                 case "PIC":
                     if (value == "")

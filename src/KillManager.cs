@@ -1015,12 +1015,12 @@ namespace NLISConnect
                     }
                     if (Row["NLISIdentity"].ToString().Trim().Length != 0)
                     {
-                        if (_valProfile.NVD.ValidateContentsEnum == ISINVALID)
+                        if (_valProfile.NLISID.ValidateContentsEnum == ISINVALID)
                         {
                             Msg += "NLISIdentity=error|NLISID is not on the NLIS Database,";
                             ErrorCount++;
                         }
-                        if (_valProfile.NVD.ValidateContentsEnum == ISWARNING)
+                        if (_valProfile.NLISID.ValidateContentsEnum == ISWARNING)
                         {
                             Msg += "NLISIdentity=warning|NLISID is not on the NLIS Database,";
                             WarningCount++;
@@ -1158,8 +1158,12 @@ namespace NLISConnect
                }
             }
             if (Dlg != null) Dlg.SetMessage("Saving data");
-            _storage.RunNonQuery(SQL);
-            _storage.Update(Ole, false);
+            if (!_storage.RunNonQuery(SQL) || !_storage.Update(Ole, false))
+            {
+                _lastError = _storage.LastError;
+                NLISCommon.LogError(_settings.FactorySettings,"Validate",LastError);
+                return false;
+            }
 
             // fill DataSet
             Ole.Adapter.Fill(Ole.DataSet);
@@ -1336,7 +1340,7 @@ namespace NLISConnect
            
             DataRowCollection ExpDateRows = GetRecordSet("select distinct killdate from upload where uploadflag <> 'X' order by killdate");
             bool result;
-            if (ExpDateRows == null) return false;
+            if (ExpDateRows == null) { s.Close(); return false; }
             IEnumerable<object> kds = ExpDateRows.Cast<DataRow>().Select(row => row["KillDate"]);
             
             ArrayList ExpKillDateArr = new ArrayList();
@@ -1379,9 +1383,10 @@ namespace NLISConnect
             {
                 _storage.ReportError("Upload EXP File");
                 _lastError = _storage.LastError;
+                s.Close();
                 return false;
             }
-            if (Ole.DataSet.Tables[0].Rows.Count == 0) return true;
+            if (Ole.DataSet.Tables[0].Rows.Count == 0) { s.Close(); return true; }
 
             for (int i = 0; i < Ole.DataSet.Tables[0].Rows.Count; i++)
             {
@@ -1391,7 +1396,7 @@ namespace NLISConnect
                     cntModified[ExpKillDateArr.IndexOf(Row["KillDate"].ToString())]++;
                 if (string.Compare(Row["ValErrorsPresent"].ToString(), "y", true) == 0)
                     cntErrors[ExpKillDateArr.IndexOf(Row["KillDate"].ToString())]++;
-                if (Row["PIC"].ToString().Trim().Length == 0 || string.Compare(Row["PIC"].ToString().Substring(0, 5), "zzzzz", true) == 0) cntNonRegPic[ExpKillDateArr.IndexOf(Row["KillDate"].ToString())]++;
+                if (Row["PIC"].ToString().Trim().Length == 0 || Row["PIC"].ToString().StartsWith("zzzzz", StringComparison.OrdinalIgnoreCase)) cntNonRegPic[ExpKillDateArr.IndexOf(Row["KillDate"].ToString())]++;
                                 else cntRegPic[ExpKillDateArr.IndexOf(Row["KillDate"].ToString())]++;
 
                 double lw = 0.00;
@@ -1422,16 +1427,19 @@ namespace NLISConnect
                 string exceptionsList = Row["Exceptions"].ToString();
                 if (exceptionsList.Trim().Length != 0)
                 {
-                    string[] ex = exceptionsList.Split('~');
-                    if (ex.Length == 3) // ec~pc~cr(Y/N)
+                    foreach (string exception in exceptionsList.Split(','))
                     {
-                        Exceptions.Add((Row["PIC"].ToString() + "," + Row["RFIdentity"].ToString() + "," +
-                                            Row["NLISIdentity"].ToString() + "," + Row["Killdate"].ToString() + "," + Row["KillTime"].ToString() + "," +
-                                            Row["BodyNumber"].ToString() + "," + ex[0] + "," + ex[1]));
-                        
+                        string[] ex = exception.Split('~');
+                        if (ex.Length == 3) // ec~pc~cr(Y/N)
+                        {
+                            Exceptions.Add((Row["PIC"].ToString() + "," + Row["RFIdentity"].ToString() + "," +
+                                                Row["NLISIdentity"].ToString() + "," + Row["Killdate"].ToString() + "," + Row["KillTime"].ToString() + "," +
+                                                Row["BodyNumber"].ToString() + "," + ex[0] + "," + ex[1]));
+                            
+                        }
                     }
                 }
-                if (Row["PIC"].ToString().Trim().Length == 0 || string.Compare(Row["PIC"].ToString().Substring(0, 5), "zzzzz", true) == 0)
+                if (Row["PIC"].ToString().Trim().Length == 0 || Row["PIC"].ToString().StartsWith("zzzzz", StringComparison.OrdinalIgnoreCase))
                 {
                     Exceptions.Add((Row["PIC"].ToString() + "," + Row["RFIdentity"].ToString() + "," + Row["NLISIdentity"].ToString() + "," + Row["Killdate"].ToString() +
                                         "," + Row["KillTime"].ToString() + "," + Row["BodyNumber"].ToString() + ",NON,TTF"));
@@ -1452,7 +1460,7 @@ namespace NLISConnect
             }
 
             int count = 0;
-            if (!GetTotalHoldCount(out count)) return false;
+            if (!GetTotalHoldCount(out count)) { s.Close(); return false; }
 
             ExpDateRows = GetRecordSet("SELECT KillDate,ValClient,ValServer from Upload where Hold = 'Y'");
 
@@ -1482,6 +1490,7 @@ namespace NLISConnect
                 if (Ole == null)
                 {  
                     _lastError = exceptManager.LastError; 
+                    s.Close();
                     return false; 
                 }
                 if (Ole.DataSet.Tables[0].Rows.Count != 0)
@@ -1595,6 +1604,12 @@ namespace NLISConnect
             if (!_settings.CurrentSettings.UploadErrors) SQL += "and Hold <> 'Y' ";
             SQL += "order by ProcChain,killdate, KillTime";
             OleObject olepic = _storage.RunQuery(SQL);
+            if (olepic == null)
+            {
+                _storage.ReportError("Upload Kill");
+                _lastError = _storage.LastError;
+                return false;
+            }
             //
             // We need this collection frequently..
             //
@@ -1784,7 +1799,7 @@ namespace NLISConnect
                             Row["UploadFlag"] = "X";
                             Row["ValServer"] = "";
                             CountOK++;
-                            if (msgrecord[0].ToLower() == "warnings") CountWarnings++;
+                            if (msgrecord[1].ToLower() == "warning") CountWarnings++;
                         }
                         else
                         {

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -84,6 +85,22 @@ namespace NLISConnect.Tests
             Assert.Equal("QZ000002XBA00101", saved["NLISIdentity"]);
             Assert.Equal("120.5", saved["CarcHSCWLeft"]);
             Assert.Equal("M", saved["CarcSex"]);
+        }
+
+        [Fact]
+        public void EscapeUndoesAnEditOfAnEmptyFieldAndKeysNeedNoCurrentCell()
+        {
+            TestFolder.AddBody("1", "982 000000000001", "", "QZ000001");
+            Open("manage");
+            Type("tbCarcSex", "M");
+            TextBox sex = (TextBox)Find("tbCarcSex");
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sex, new object[] { new KeyEventArgs(Keys.Escape) });
+            Assert.Equal("", sex.Text);
+
+            Grid.CurrentCell = null;
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Grid, new object[] { new KeyPressEventArgs('1') });
+            UI.Click(Find("vbDo"));
+            Assert.Equal(DBNull.Value, Kill("select CarcSex from Upload").Rows[0][0]);
         }
 
         [Fact]

@@ -115,10 +115,22 @@ namespace NLISConnect.Tests
         [Fact]
         public void UploadSendsTheKillAndDeceasedHoldingsFollow()
         {
+            Assert.True(new ExceptionManager().ReloadExceptions());
             TestFolder.AddBody("1", "982 000000000101", "QZ000002XBA00101", "QZ000001");
-            TestFolder.AddBody("2", "982 999999999999", "", "QZ000001");
+            TestFolder.AddBody("2", "982 999999999999", "", "QZ1");
+            TestFolder.Storage("nlis-Interface").RunNonQuery("update Upload set Exceptions = 'PC~EC~Y,NE~EU~N' where BodyNumber = '1'");
             KillManager kill = new KillManager();
             Assert.True(kill.UploadExpFile());
+            string statistics;
+            using (Mono.Data.Sqlite.SqliteConnection c = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + _serverData))
+            {
+                c.Open();
+                Mono.Data.Sqlite.SqliteCommand cmd = c.CreateCommand();
+                cmd.CommandText = "select Content from ExpUploads";
+                statistics = cmd.ExecuteScalar().ToString();
+            }
+            Assert.Contains(",PC,EC,", statistics);
+            Assert.Contains(",NE,EU,", statistics);
 
             int ok, fail, warnings;
             Assert.True(kill.UploadKillXML(out ok, out fail, out warnings, false));
@@ -142,6 +154,29 @@ namespace NLISConnect.Tests
             Assert.True(new HoldingsManager().RetrieveDeceasedHoldings(DateTime.Today.AddDays(-1)));
             DataTable deceased = Rows("nlis-Main", "select PIC from CurrentHoldings where RFIdentity = '982 000000000101'");
             Assert.Equal("QZ000001", deceased.Rows[0][0]);
+        }
+
+        [Fact]
+        public void UploadWindowShowsEveryStageEndingWithThePurge()
+        {
+            TestFolder.AddBody("1", "982 000000000101", "QZ000002XBA00101", "QZ000001");
+            bool purgeShown = false;
+            using (Timer no = UI.AnswerAll("No"))
+            using (Timer ok = UI.AnswerAll("OK"))
+            using (KillUploadDlg dlg = new KillUploadDlg())
+            using (Timer end = new Timer { Interval = 200 })
+            {
+                end.Tick += delegate
+                {
+                    if (!dlg.Visible || !UI.Find(dlg, "vbOK").Visible) return;
+                    purgeShown = UI.Find(dlg, "lbPurge").Visible && UI.Find(dlg, "pbPurge").Visible;
+                    UI.Click(UI.Find(dlg, "vbOK"));
+                };
+                end.Start();
+                Assert.Equal(DialogResult.OK, dlg.ShowDialog());
+            }
+            Assert.True(purgeShown);
+            Assert.Equal("X", Rows("nlis-Interface", "select UploadFlag from Upload").Rows[0][0]);
         }
 
         [Fact]

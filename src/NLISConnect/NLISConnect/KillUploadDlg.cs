@@ -169,7 +169,7 @@ namespace NLISConnect
 				ShowAllFail(stage);
 				return false;
 			}
-			SetStageOK(stage++, bOK); // This is a work around to force our OK to appear correct in the exception stage
+			SetStageOK(2, bOK); // This is a work around to force our OK to appear correct in the exception stage
 
 
 			//----
@@ -199,6 +199,7 @@ namespace NLISConnect
 					return false;
 				}
 
+				SetStageOK(stage, bOK);
 				if (nNots != 0)
 					Net.Common.Util.MessageBox(nNots+" Notification(s) detected from Upload\n\n( "+
 					nFail+ " Errors(s) and "+nWarnings+ " Warning(s))", "Notifications detected in Upload", MessageBoxButtons.OK,
@@ -208,7 +209,7 @@ namespace NLISConnect
 
 		private void ShowAllFail(int Stage)
 		{
-			for (int i = Stage; i < _maxStages; i++)
+			for (int i = Stage; i <= _maxStages; i++)
 			{
 				SetStage(i);
 				SetStageOK(i, false);
@@ -275,8 +276,8 @@ namespace NLISConnect
 					pbKillUpload.Image = OK ? Properties.Resources.ok32 : Properties.Resources.fail28;
 					break;
 				case 6:
-					pbExceptions.Visible = true;
-					pbExceptions.Image = OK ? Properties.Resources.ok32 : Properties.Resources.fail28;
+					pbPurge.Visible = true;
+					pbPurge.Image = OK ? Properties.Resources.ok32 : Properties.Resources.fail28;
 					break;
 				case 7:
 					pbPurge.Visible = true;

@@ -151,7 +151,7 @@ namespace NLISConnect
 
                 if (showProgress)
                 {
-                    StatusPanel.SetProgress(lines.Length, i);
+                    StatusPanel.SetProgress(Total, i);
                 } // If Found many lines
                 i++;
                 Application.DoEvents();
@@ -170,7 +170,7 @@ namespace NLISConnect
 
                 if (showProgress)
                 {
-                    StatusPanel.SetProgress(lines.Length, i);
+                    StatusPanel.SetProgress(Total, i);
                 } // If Found many lines
                 i++;
             } // End for each
@@ -212,7 +212,7 @@ namespace NLISConnect
                 _first = false;
             } // End if First Read
 
-            String strRecord = Line.Substring(0, 3);
+            String strRecord = (Line.Length < 3) ? Line : Line.Substring(0, 3);
             _shown = false;
             for (i = 0; i < _recordTypeCount; i++)
             {
@@ -249,7 +249,7 @@ namespace NLISConnect
                         bRequired = strTemp.ToUpper().Equals("M");
 
                         strID = Util.CSVEntry(Line, iParm);
-                        strID.TrimStart();
+                        strID = strID.TrimStart();
                         strCodeSet = drRecordDef["CodeSet"].ToString();        // If Not Default Get Possible values
                         strParmLength = drRecordDef["LengthParm"].ToString();
                         strDesc = drRecordDef["Description"].ToString();
@@ -310,7 +310,7 @@ namespace NLISConnect
                             {
                                 _dvCodeSets.RowFilter = "CodeSetNumber = '" + strCodeSet + "'";
                                 bFound = false;
-                                foreach (DataRow drCodeSets in _dvCodeSets.Table.Rows)
+                                foreach (DataRowView drCodeSets in _dvCodeSets)
                                 {
                                     strParmLength = drCodeSets["Code"].ToString();
                                     if (String.Compare(strID, strParmLength, true) == 0)
@@ -1193,7 +1193,7 @@ namespace NLISConnect
                     _weight = strValue;
 
 
-                dValue = Convert.ToDouble(strValue);
+                Double.TryParse(strValue, out dValue);          // a blank weight is none
                 if (dValue != 0)
                     _bodyHasWeight = true;
             } // End if CM4 to count weights
@@ -1218,7 +1218,7 @@ namespace NLISConnect
             int i, iMissing, iMax, iMin, iValue;
             Object objMax, objMin;                                        // array objects returned to objects
             String strDate;
-            if (_bodies.Length == 0)
+            if (_arrDates.Count == 0)
             {
                 _arResult.Add("*** No Bodies Detected ***");
                 return;
@@ -1228,8 +1228,8 @@ namespace NLISConnect
             {
                 iValue = 0;                                                 // Missing Number Count
                 _bodyArray[iMissing].Sort();                                // Sort Missing numbers
-                objMax = _bodyArray[iMissing][0];
-                objMin = _bodyArray[iMissing][0];
+                objMax = (_bodyArray[iMissing].Count == 0) ? 0 : _bodyArray[iMissing][0];   // no numbered body on this date
+                objMin = objMax;
 
                 strDate = (String)_arrDates[iMissing];
                 _arResult.Add("");
@@ -1427,7 +1427,7 @@ namespace NLISConnect
         //-----------------------------------------------//
         private bool IsCFB(String strLine)
         {
-            strLine.TrimStart();
+            strLine = strLine.TrimStart();
 
             return strLine.Substring(0, 3).ToUpper().Equals("UNB");
         } // End IsCFB
