@@ -857,6 +857,7 @@ namespace NLISConnect
                 if (!string.IsNullOrEmpty(e1))
                 {
                     e.CellStyle.BackColor = (e1.Split(splitchar).Contains("Y")) ? Color.Red : Color.Yellow;
+                    return;
                 }
             }
 

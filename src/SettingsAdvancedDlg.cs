@@ -23,6 +23,7 @@ namespace NLISConnect
 		Color							_oldWindowColour;
 		Color							_oldMenuPanelColour;
 		Color							_oldMenuGroupColour;
+		bool							_oldWindowShading;
 		Form							_parentForm;
 
 		public SettingsAdvancedDlg()
@@ -118,6 +119,7 @@ namespace NLISConnect
 			_oldWindowColour					= bColourWSet.BackColor;
 			_oldMenuPanelColour					= bColourPSet.BackColor;
 			_oldMenuGroupColour					= bColourGSet.BackColor;
+			_oldWindowShading					= cbWindowShading.Checked;
 			cbColourSchemes.Items.AddRange(_colours.GetSchemeNames());
 			cbColourSchemes.Text				= _settings.CurrentSettings.ColourScheme;
 
@@ -366,7 +368,7 @@ namespace NLISConnect
 			bColourWSet.BackColor	= _oldWindowColour;
 			bColourPSet.BackColor	= _oldMenuPanelColour;
 			bColourGSet.BackColor	= _oldMenuGroupColour;
-			cbWindowShading.Checked	= _settings.CurrentSettings.WindowShading;
+			cbWindowShading.Checked	= _oldWindowShading;
 			SetColour(this);
 			SetColour(_parentForm);
 
