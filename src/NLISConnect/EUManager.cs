@@ -77,22 +77,34 @@ namespace NLISConnect
                 tags.Add(f);
             }
 
-            if (!_storage.RunNonQuery("delete from EUList"))
+            OleObject old = _storage.RunQuery("select RFIdentity,NLISIdentity,PIC,EUStatus from EUList");
+            if (old == null || !_storage.RunNonQuery("delete from EUList"))
             {
                 _lastError = _storage.LastError;
                 return false;
             }
             foreach (string[] f in tags)
             {
-                if (!_storage.RunNonQuery("insert into EUList (RFIdentity,NLISIdentity,PIC,EUStatus) values ('" +
-                    f[0].ToUpper() + "','" + f[1].ToUpper() + "','" + f[2].ToUpper() + "','" + f[3].ToUpper() + "')"))
+                if (!Insert(f))
                 {
                     _lastError = _storage.LastError;
+                    // nothing was loaded: the old list goes back
+                    _storage.RunNonQuery("delete from EUList");
+                    foreach (DataRow row in old.DataSet.Tables[0].Rows)
+                        Insert(new string[] { row[0].ToString(), row[1].ToString(), row[2].ToString(), row[3].ToString() });
+                    Count = 0;
                     return false;
                 }
                 Count++;
             }
             return true;
+        }
+
+        //------------------------------------------------------------------------------
+        private bool Insert(string[] Fields)
+        {
+            return _storage.RunNonQuery("insert into EUList (RFIdentity,NLISIdentity,PIC,EUStatus) values ('" +
+                Fields[0].ToUpper() + "','" + Fields[1].ToUpper() + "','" + Fields[2].ToUpper() + "','" + Fields[3].ToUpper() + "')");
         }
 
         //------------------------------------------------------------------------------

@@ -276,7 +276,7 @@ namespace NLISConnect
                                 El.exceptions.Add(ex);
                                 bool IsValid = false;
 
-                                if (!IsValidException(El.exceptions[0], out IsValid))
+                                if (!IsValidException(ex, out IsValid))
                                     return false;
 
                                 if (IsValid)
@@ -353,8 +353,8 @@ namespace NLISConnect
             int DeviceDate = Convert.ToInt32(LastDeviceExceptionsDate.ToString("yyyyMMdd"));
             int PICDate = Convert.ToInt32(LastPICExceptionsDate.ToString("yyyyMMdd"));
             int MaxDate = Convert.ToInt32(DateTime.Now.AddDays(-MaxExceptionRetrieveDays).ToString("yyyyMMdd"));
-            if (DeviceDate >= (MaxDate - _settings.CurrentSettings.MaxExceptionRetrieveDays) && 
-                        PICDate >= (MaxDate - _settings.CurrentSettings.MaxExceptionRetrieveDays))
+            if (DeviceDate >= MaxDate && 
+                        PICDate >= MaxDate)
                 return false;
             
             return true;
@@ -537,7 +537,7 @@ namespace NLISConnect
                 if (line == null) break;
                 if (line.Length < 3) continue;
                 string[] parts = line.Split(',');
-                Retcode = false;
+                Retcode = true;
                 switch (parts[0].ToUpper())
                 {
                     case "<A>":
@@ -564,9 +564,12 @@ namespace NLISConnect
                         Retcode = UpdateExceptionDetails(ED);
                         break;
                 }
+                if (!Retcode)
+                    return false;
             }
 
-            RemoveDeletedExceptions(true, true,DialogTitle);
+            if (!RemoveDeletedExceptions(true, true,DialogTitle))
+                return false;
             _storage.GetOpenConnection().Close();
             LastDeviceExceptionsDate = DateTime.Now;
             LastExceptionDescriptionsDate = DateTime.Now;
@@ -885,7 +888,7 @@ namespace NLISConnect
             string Set = Setting.Trim().ToUpper();
 
             string Query = "select * from DeviceExceptions where RFIdentity = '" + SqlText(RFI) + "' and NLISIdentity = '" + SqlText(NLIS) + "' and programCode = '"
-                + SqlText(Prog) + "' and ExceptionStatus = '" + SqlText(Status) + "'";
+                + SqlText(Prog) + "' and ExceptionStatus = '" + SqlText(Stat) + "'";
             Net.Common.OleObject o;
 
             if (!FastLoad)

@@ -33,6 +33,8 @@ namespace NLISConnect.Predefined_Screens
             int tags;
             if (eu.GetTagCount(out tags)) lbListTags.Text = tags.ToString();
 
+            // no figures of another date stay where this date's can't be had
+            lbBodies.Text = lbEligible.Text = lbNotEligible.Text = lbNotListed.Text = "";
             string date = dtpKillDate.Value.ToString("yyyyMMdd");
             OleObject ole = _killManager.GetBodies(false, date, date, true);
             if (ole == null) return;

@@ -16,7 +16,7 @@ namespace NLISConnect
                 ExceptionDetails ED2 = (ExceptionDetails)base[i];
                 if (string.Compare(ED2.program, ED.program, true) == 0 && string.Compare(ED2.eCode, ED.eCode, true) == 0)
                 {
-                    return 0;
+                    return i;
                 }
             }
             return base.Add(ED);

@@ -53,6 +53,13 @@ namespace NLISConnect.Tests
             Assert.True(holdings.RetrieveCurrentHoldings(DateTime.Today.AddDays(-5)));
             Assert.Equal(new[] { "982 000000000104", "982 000000000105" },
                 Rows("nlis-Main", "select RFIdentity from CurrentHoldings order by RFIdentity").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+
+            // looked up on NLIS one animal at a time: added beside the others
+            _settings.CurrentSettings.UseDBLookup = true;
+            string rfid = "982 000000000101", nlisid = "", pic = "", nvd, date, by, text, lt;
+            bool found;
+            Assert.True(holdings.GetHoldingsDetails(ref rfid, ref nlisid, ref pic, out nvd, out date, out by, out text, out lt, out found));
+            Assert.Equal(3, Rows("nlis-Main", "select * from CurrentHoldings").Rows.Count);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Data;
 using System.IO;
 using Xunit;
 
@@ -38,6 +39,32 @@ namespace NLISConnect.Tests
             Assert.EndsWith("</nlis:Query>\r\n</SOAP-ENV:Body>\r\n</SOAP-ENV:Envelope>\r\n", soap);
         }
 
+        [Fact]
+        public void LargeReportPartNamesItsTransaction()
+        {
+            string soap = new SoapManager().GetXMLLargeReport(new[] { "user1", "secret", "2", "5", "10000042" });
+
+            Assert.Contains("<nlis:transaction-id partNumber=\"2\">10000042</nlis:transaction-id>", soap);
+        }
+
+        [Fact]
+        public void KillRecordCarriesAOneSidedWeightOfEitherSide()
+        {
+            DataTable map = new DataTable();
+            foreach (string column in new[] { "TagGroup", "XMLName", "ColumnName", "Side" })
+                map.Columns.Add(column);
+            map.Rows.Add("carcase-side-info-grp", "nlis:hscw", "CarcHSCWLeft", "L");
+            map.Rows.Add("carcase-side-info-grp", "nlis:hscw", "CarcHSCWRight", "R");
+            DataTable kill = new DataTable();
+            foreach (string column in new[] { "CarcHSCWLeft", "CarcHSCWRight" })
+                kill.Columns.Add(column);
+
+            string right = new SoapManager().GetSoapAttachmentXMLKillUploadKillRecord(kill.Rows.Add("", "250.5"), map);
+            Assert.Contains("<nlis:carcase-side-both-info-grp>\r\n<nlis:hscw>250.5</nlis:hscw>", right);
+            string left = new SoapManager().GetSoapAttachmentXMLKillUploadKillRecord(kill.Rows.Add("240", ""), map);
+            Assert.Contains("<nlis:carcase-side-both-info-grp>\r\n<nlis:hscw>240</nlis:hscw>", left);
+        }
+
         //------------------------------------------------------------------------------
         // answers
         //------------------------------------------------------------------------------
@@ -45,7 +72,7 @@ namespace NLISConnect.Tests
         public void AnswerGivesNameValuePairsFromTextAndAttributes()
         {
             SoapManager soap = new SoapManager();
-            ArrayList pairs = Parse(soap, string.Format(Envelope, "<row rfid=\"982 123456789012\" pic=\"\"></row><status>ok</status>"));
+            ArrayList pairs = Parse(soap, string.Format(Envelope, "<row rfid=\"982 123456789012\" pic=\"\"></row><status>ok</status><nlis:text lang=\"en\">Accepted</nlis:text><note><flag/>held</note>"));
 
             int at = pairs.IndexOf("rfid");
             Assert.Equal("982 123456789012", pairs[at + 1]);
@@ -53,7 +80,20 @@ namespace NLISConnect.Tests
             Assert.Equal("", pairs[at + 3]);
             Assert.Equal("status", pairs[at + 4]);
             Assert.Equal("ok", pairs[at + 5]);
+            // text of an element with attributes, and after an empty element, under its own element's name
+            Assert.Equal("nlis:text", pairs[pairs.IndexOf("Accepted") - 1]);
+            Assert.Equal("note", pairs[pairs.IndexOf("held") - 1]);
             Assert.False(soap.ErrorResponse);
+        }
+
+        [Fact]
+        public void AnswerCutShortIsAnError()
+        {
+            SoapManager soap = new SoapManager();
+            string xml = string.Format(Envelope, "<status>ok</status><rows>");
+            Parse(soap, xml.Substring(0, xml.Length - 30));
+
+            Assert.True(soap.ErrorResponse);
         }
 
         [Theory]

@@ -188,7 +188,7 @@ namespace NLISConnect
                 return "";
 
             string txtQuery = "select PIC,NLISIdentity,RFIdentity,TransferDate,TransferredBy from CurrentHoldings ";
-            if (RFID.Length != 0)
+            if (RFID.Trim().Length != 0)
                 txtQuery = txtQuery + " where RFIdentity = '" + RFID.Trim().Replace("'", "''") + "'";
             else
                 txtQuery = txtQuery + " where NLISIdentity = '" + NLISID.Trim().Replace("'", "''") + "'";
@@ -330,7 +330,7 @@ namespace NLISConnect
             //Get attachemnt
             string attachment = _soap.GetSoapAttachmentIndividualCurrentHoldings(Param);
 
-            Flag = RetrieveHoldings(attachment, "Individual Holdings",true,true,false);
+            Flag = RetrieveHoldings(attachment, "Individual Holdings",true,false,false);
             if (!Flag)
                 return false;
 

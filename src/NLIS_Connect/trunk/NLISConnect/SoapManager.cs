@@ -379,7 +379,7 @@ namespace NLISConnect
                 }
             }
 
-            if (bHasLeft && !bHasRight)
+            if (bHasLeft != bHasRight)
             {
                 sXMLKillRecord += "<nlis:carcase-side-both-info-grp>\r\n";
                 for (i = 0; i < XMLDataTable.Rows.Count; i++)
@@ -564,8 +564,11 @@ namespace NLISConnect
                                         answerSet.Add(reader.Value);
                                     }
                                 }
+                                reader.MoveToElement();
                             }
-                            nodeStack.Push(reader.Name);
+                            // an empty element <x/> has no end element to pop it
+                            if (!reader.IsEmptyElement)
+                                nodeStack.Push(reader.Name);
                             break;
                         case XmlNodeType.Text:
                             answerSet.Add(nodeStack.Peek());
@@ -592,6 +595,7 @@ namespace NLISConnect
             catch (Exception ex)
             {
                 _lastError = ex.Message;
+                _errorResponse = true;
                 return answerSet;
 
             }
@@ -640,7 +644,7 @@ namespace NLISConnect
             temp = "<nlis:email></nlis:email>\r\n"; soap += temp;
             temp = "</nlis:originator-grp>\r\n"; soap += temp;
             temp = "<nlis:create-date>" + getCurrentDate() + "</nlis:create-date>\r\n"; soap += temp;
-            temp = "<nlis:create-time>" + System.DateTime.Now.ToString("hhmmss") + "</nlis:create-time>\r\n"; soap += temp;
+            temp = "<nlis:create-time>" + System.DateTime.Now.ToString("HHmmss") + "</nlis:create-time>\r\n"; soap += temp;
             temp = "</SOAP-ENV:Header>\r\n"; soap += temp;
             temp = "<SOAP-ENV:Body>\r\n"; soap += temp;
             temp = "<nlis:RetrieveResults>\r\n"; soap += temp;
@@ -650,7 +654,7 @@ namespace NLISConnect
             {
                 temp = " partNumber=\"" + sPartNumber + "\""; soap += temp;
             }
-            temp = ">" + sPartTotal + "</nlis:transaction-id>\r\n"; soap += temp;
+            temp = ">" + sTransactionID + "</nlis:transaction-id>\r\n"; soap += temp;
             temp = "</nlis:transaction-id-grp>\r\n"; soap += temp;
             temp = "</nlis:RetrieveResults>\r\n"; soap += temp;
             temp = "</SOAP-ENV:Body>\r\n"; soap += temp;
@@ -690,7 +694,7 @@ namespace NLISConnect
             temp = "<nlis:email></nlis:email>\r\n"; soap += temp;
             temp = "</nlis:originator-grp>\r\n"; soap += temp;
             temp = "<nlis:create-date>" + getCurrentDate() + "</nlis:create-date>\r\n"; soap += temp;
-            temp = "<nlis:create-time>" + System.DateTime.Now.ToString("hhmmss") + "</nlis:create-time>\r\n"; soap += temp;
+            temp = "<nlis:create-time>" + System.DateTime.Now.ToString("HHmmss") + "</nlis:create-time>\r\n"; soap += temp;
             temp = "</SOAP-ENV:Header>\r\n"; soap += temp;
             temp = "<SOAP-ENV:Body>\r\n"; soap += temp;
 
