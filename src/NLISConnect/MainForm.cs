@@ -47,7 +47,6 @@ namespace NLISConnect
 
             _quit = new ManualResetEvent(false);
             _killInfoThread = new Thread(new ThreadStart(KillInfoTask));
-            _killInfoThread.Start();
 
             ColourControl.SetControlColours(this);
 
@@ -102,20 +101,27 @@ namespace NLISConnect
             int j = 0;
             var km = new KillManager();
 
-            while (!_taskAbort)
+            try
             {
-                if (!km.GetBodyCount(dtpKillDate.Value.ToString("yyyyMMdd"), out i))
-                    NLISCommon.LogError(_settings.FactorySettings, "GetBodyCount", km.LastError);
-                if (!km.GetLastBodyNumber(dtpKillDate.Value.ToString("yyyyMMdd"), out j))
-                    NLISCommon.LogError(_settings.FactorySettings, "GetLastBodyNumber", km.LastError);
+                while (!_taskAbort)
+                {
+                    if (!km.GetBodyCount(dtpKillDate.Value.ToString("yyyyMMdd"), out i))
+                        NLISCommon.LogError(_settings.FactorySettings, "GetBodyCount", km.LastError);
+                    if (!km.GetLastBodyNumber(dtpKillDate.Value.ToString("yyyyMMdd"), out j))
+                        NLISCommon.LogError(_settings.FactorySettings, "GetLastBodyNumber", km.LastError);
 
-                SetKillInfo(i.ToString(), lbBodiesSoFar);
-                SetKillInfo(j.ToString(), lbLastBody);
+                    SetKillInfo(i.ToString(), lbBodiesSoFar);
+                    SetKillInfo(j.ToString(), lbLastBody);
 
-                Thread.Sleep(5000);
+                    Thread.Sleep(5000);
+                }
             }
-            km.StorageManager.CloseConnection();
-            _quit.Set();
+            finally
+            {
+                // also when aborted: the database is closed before it is compacted
+                km.StorageManager.CloseConnection();
+                _quit.Set();
+            }
         }
 
         private static void SetKillInfo(string Text, Label Obj)
@@ -662,6 +668,9 @@ namespace NLISConnect
 
         private void MainForm_Shown(object sender, EventArgs e)
         {
+            // the labels it updates have their windows now
+            _killInfoThread.Start();
+
             if (_settings.LastError != "")
             {
                 Util.MessageBox("Due to an error in the CurrentSettings file, NLIS Connect will be terminated.\n\n" +
@@ -669,6 +678,7 @@ namespace NLISConnect
                     "Settings Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 NLISCommon.LogError(_settings.FactorySettings, "Settings Load", _settings.LastError);
                 this.Close();
+                return;
             }
 
             if (_settings.CurrentSettings.StartInSleepMode)
@@ -702,7 +712,10 @@ namespace NLISConnect
             }
 
             if (!ret)
+            {
                 _killInfoThread.Abort();
+                _killInfoThread.Join();
+            }
 
             if (!_exceptionManager.CompactAccessDB())
                 NLISCommon.LogError(_settings.FactorySettings, "Compact Database - Exceptions", _exceptionManager.LastError);

@@ -17,7 +17,8 @@ namespace NLISConnect
             System.Threading.Mutex mutex = new System.Threading.Mutex(true, System.Windows.Forms.Application.ProductName, out createdNew_out);
             if (!createdNew_out)
             {
-                // wait for 5 seconds before trying again
+                // wait for 5 seconds before trying again, letting go of this handle meanwhile
+                mutex.Close();
                 System.Threading.Thread.Sleep(5000);
                 mutex = new System.Threading.Mutex(true, System.Windows.Forms.Application.ProductName, out createdNew_out);
             }

@@ -28,6 +28,8 @@ namespace NLISConnect
         private readonly object _lock = new object();
         private readonly Queue<string> _scans = new Queue<string>();
         private readonly StringBuilder _received = new StringBuilder();
+        private readonly byte[] _readBuffer = new byte[256];
+        private IAsyncResult _pendingRead;
         private SerialPort _port;
         private Stream _io;
         private string _portName = "";
@@ -39,8 +41,8 @@ namespace NLISConnect
         public bool IsReaderConfigured()
         {
             CurrentSettings cs = UserSettings.Instance.CurrentSettings;
-            _lastComPort = cs.ReaderPort ?? "";
-            return (cs.ReaderType ?? "").Trim().Length > 0 && _lastComPort.Trim().Length > 0;
+            string port = cs.ReaderPort ?? "";
+            return (cs.ReaderType ?? "").Trim().Length > 0 && port.Trim().Length > 0;
         }
 
         //------------------------------------------------------------------------------
@@ -183,6 +185,7 @@ namespace NLISConnect
                 catch (Exception) { }
                 _port = null;
                 _io = null;
+                _pendingRead = null;
                 _received.Length = 0;
             }
         }
@@ -229,12 +232,24 @@ namespace NLISConnect
         //------------------------------------------------------------------------------
         private int Receive(int Timeout)
         {
-            byte[] data = new byte[256];
+            byte[] data = _readBuffer;
             int n;
             try
             {
-                if (_port != null) _io.ReadTimeout = Timeout;
-                n = _io.Read(data, 0, data.Length);
+                if (_port != null)
+                {
+                    _io.ReadTimeout = Timeout;
+                    n = _io.Read(data, 0, data.Length);
+                }
+                else
+                {
+                    // a file has no read timeout: its read is started once and waited for
+                    if (_pendingRead == null) _pendingRead = _io.BeginRead(data, 0, data.Length, null, null);
+                    if (!_pendingRead.AsyncWaitHandle.WaitOne(Timeout)) return 0;
+                    IAsyncResult read = _pendingRead;
+                    _pendingRead = null;
+                    n = _io.EndRead(read);
+                }
             }
             catch (TimeoutException) { return 0; }
             _received.Append(Encoding.ASCII.GetString(data, 0, n));

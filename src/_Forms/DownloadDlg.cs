@@ -127,6 +127,7 @@ namespace NLISConnect
 			{
 				NLISCommon.LogError(_settings.FactorySettings,"Stop Scanner Thread","Cannot kill Reader Task");
 				_scannerThread.Abort();
+				_scannerThread = null;
 			}
 			_evtTaskGo.Reset();
 		}
@@ -231,6 +232,8 @@ namespace NLISConnect
 						tbNVD.Text = "";
 					if(tbChain.Text != r.Cells["ProcChain"].Value.ToString())
 						tbChain.Text = "";
+					if(tbMgmntTag.Text != r.Cells["MgmntTag"].Value.ToString())
+						tbMgmntTag.Text = "";
 					tbNLISID.Text		= "";
 					tbRFID.Text			= "";
 					tbBody.Text			= "";
@@ -498,7 +501,7 @@ namespace NLISConnect
 			{
 				Util.MessageBox(utxt,"Invalid PIC",MessageBoxButtons.OK,
 					(err==3)?MessageBoxIcon.Hand:MessageBoxIcon.Warning);
-				return !(err == 3);
+				if (err == 3) return false;
 			}
 			if(_useWeights)
 			{
@@ -522,7 +525,8 @@ namespace NLISConnect
 				}
 			}
 			ok = true;
-			try{int c = Convert.ToInt32(tbChain.Text);}
+			// several rows of different chains show a blank chain, which changes none of them
+			try{int c = (tbChain.Text.Length == 0 && dgDownloadData.SelectedRows.Count > 1) ? 0 : Convert.ToInt32(tbChain.Text);}
 			catch{ok = false;}
 			if(!ok)
 			{
@@ -536,7 +540,7 @@ namespace NLISConnect
 			{
 				Util.MessageBox(utxt,"RFID is Invalid",MessageBoxButtons.OK,
 					(err==3)?MessageBoxIcon.Hand:MessageBoxIcon.Warning);
-				return !(err == 3);
+				if (err == 3) return false;
 			}
 			err = v.ValidateNLISID(tbNLISID.Text,out utxt,_valProfile.NLISID);
 			if(tbNLISID.Text.Length != 0 && err != 0)
@@ -684,9 +688,15 @@ namespace NLISConnect
 						Util.ConvertDBDateToSlash(kd)+
 						"\n\nThe Save Bodies option is being Aborted!",
 						"Body Already Exists",MessageBoxButtons.OK,MessageBoxIcon.Hand);
+					// the bodies saved before this one are in the Kill File: they leave the downloads
+					for (int j = 0; j < i; j++)
+						_oleDownload.DataSet.Tables[0].Rows[j].Delete();
+					_storage.Update(_oleDownload,false);
+					_oleDownload.Adapter.Fill(_oleDownload.DataSet);
 					p.Close();
 					EnableUI(true);
 					_bs.RaiseListChangedEvents = true;
+					_bs.ResetBindings(false);
 					return;
 				}
 				string leftW = (_useWeights) ? dr["CarcHSCWLeft"].ToString() : "" ;
@@ -834,7 +844,8 @@ namespace NLISConnect
 					Application.DoEvents();
 				}
 
-				int row = dgDownloadData.SelectedRows[i].Index;
+				// the grid may be sorted: the selected row's own data row
+				int row = _oleDownload.DataSet.Tables[0].Rows.IndexOf(((DataRowView)dgDownloadData.SelectedRows[i].DataBoundItem).Row);
 				if(i==0)
 				{
 					if(tbBody.Text != "") firstBody = int.Parse(tbBody.Text);
@@ -1373,11 +1384,15 @@ namespace NLISConnect
 						MessageBoxButtons.YesNoCancel,MessageBoxIcon.Hand );
 					if(answer == DialogResult.Cancel)
 					{
+						sr.Close();
 						p.Close();
 						return;
 					}
 					if(answer == DialogResult.No)
+					{
+						sr.Close();
 						break;
+					}
 					continue;
 				}
 				if(f.Length > 0) 

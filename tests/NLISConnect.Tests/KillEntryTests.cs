@@ -194,6 +194,24 @@ namespace NLISConnect.Tests
         }
 
         [Fact]
+        public void NotificationsOfAllDatesOpenWithAllDatesChosen()
+        {
+            bool? allDates = null;
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                Form choice = Application.OpenForms.OfType<ShowNotificationsDlg>().FirstOrDefault();
+                if (choice == null || !choice.Visible) return;
+                t.Dispose();
+                allDates = ((RadioButton)UI.Find(choice, "rbAllDates")).Checked;
+                UI.Click(UI.Find(choice, "vbCancel"));
+            };
+            t.Start();
+            Assert.False(_dlg.GetErrorBodiesDlg(2, DateTime.Today.ToString("yyyyMMdd")));
+            Assert.True(allDates);
+        }
+
+        [Fact]
         public void ShowAllInTheCorrectionScreenShowsTheWholeKill()
         {
             TestFolder.AddBody("1", "982 000000000001", "", "QZ000001");

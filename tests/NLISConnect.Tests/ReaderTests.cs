@@ -156,6 +156,48 @@ namespace NLISConnect.Tests
         }
 
         [Fact]
+        public void ChangeOnASortedGridGoesToTheSelectedBody()
+        {
+            string today = DateTime.Today.ToString("yyyyMMdd");
+            AddDownload("1", "982 000000000011", today);
+            AddDownload("2", "982 000000000012", today);
+            AddDownload("3", "982 000000000013", today);
+            using (Timer ok = UI.AnswerAll("OK"))
+            using (DownloadDlg dlg = new DownloadDlg())
+            {
+                dlg.Show();
+                DataGridView grid = (DataGridView)UI.Find(dlg, "dgDownloadData");
+                grid.Sort(grid.Columns["RFIdentity"], System.ComponentModel.ListSortDirection.Descending);
+                grid.CurrentCell = grid.Rows[0].Cells["KillDate"];
+                grid.ClearSelection();
+                grid.Rows[0].Selected = true;
+                UI.Find(dlg, "tbNVD").Text = "4001";
+                UI.Click(UI.Find(dlg, "vbDo"));
+                dlg.Close();
+            }
+            Assert.Equal(new[] { "", "", "4001" }, Downloaded("NVD"));
+        }
+
+        [Fact]
+        public void SaveStoppedByAKilledBodyTakesTheSavedOnesOutOfTheDownloads()
+        {
+            string today = DateTime.Today.ToString("yyyyMMdd");
+            AddDownload("1", "982 000000000011", today);
+            AddDownload("2", "982 000000000012", today);
+            AddDownload("3", "982 000000000013", today);
+            TestFolder.Storage("nlis-Main").RunNonQuery("update Downloads set Validated = 'Y'");
+            TestFolder.AddBody("3", "982 000000000099", "", "");
+            using (Timer ok = UI.AnswerAll("OK"))
+            using (DownloadDlg dlg = new DownloadDlg())
+            {
+                dlg.Show();
+                UI.Click(UI.Find(dlg, "vbSaveTags"));
+                dlg.Close();
+            }
+            Assert.Equal(new[] { "982 000000000013" }, Downloaded());
+        }
+
+        [Fact]
         public void DownloadFromAnEmptyReaderLeavesEachRowOnce()
         {
             string today = DateTime.Today.ToString("yyyyMMdd");
@@ -220,13 +262,16 @@ namespace NLISConnect.Tests
         {
             _reader.Kill();
             _reader.WaitForExit();
-            using (Process silent = Process.Start(new ProcessStartInfo("python3", "-c \"import os,sys,time,tty,termios;m,s=os.openpty();tty.setraw(s);a=termios.tcgetattr(s);a[6][termios.VMIN]=0;a[6][termios.VTIME]=1;termios.tcsetattr(s,0,a);os.symlink(os.ttyname(s),sys.argv[1]);time.sleep(60)\" \"" + _port + "-silent\"") { UseShellExecute = false }))
+            // a plain raw terminal: a read on it waits until something comes
+            using (Process silent = Process.Start(new ProcessStartInfo("python3", "-c \"import os,sys,time,tty;m,s=os.openpty();tty.setraw(s);os.symlink(os.ttyname(s),sys.argv[1]);time.sleep(60)\" \"" + _port + "-silent\"") { UseShellExecute = false }))
             {
                 Assert.True(UI.WaitFor(() => File.Exists(_port + "-silent"), 10));
                 RFIDReader reader = new RFIDReader();
-                DateTime start = DateTime.Now;
-                Assert.Equal("", reader.FindReader(_port + "-silent", true));
-                Assert.True(DateTime.Now - start < TimeSpan.FromSeconds(5));
+                string vendor = null;
+                System.Threading.Thread find = new System.Threading.Thread(() => vendor = reader.FindReader(_port + "-silent", true)) { IsBackground = true };
+                find.Start();
+                Assert.True(find.Join(TimeSpan.FromSeconds(5)), "FindReader hangs");
+                Assert.Equal("", vendor);
                 silent.Kill();
                 File.Delete(_port + "-silent");
             }

@@ -51,6 +51,7 @@ namespace NLISConnect
             }
             set
             {
+                _showAllDates = value;
                 rbAllDates.Checked = value;
             }
         }

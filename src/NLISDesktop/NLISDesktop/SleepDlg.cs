@@ -13,6 +13,7 @@ namespace NLISConnect
         MainForm _main = null;
         bool _threadBusy = false;
         bool _threadOK = true;
+        DateTime _uploadFrom = DateTime.Now;   // the scheduled upload is due at its first time from here
 
         public delegate void SetTextCallback(string Text);
 
@@ -46,7 +47,7 @@ namespace NLISConnect
                 {
                     now = DateTime.Now;
                     then = Convert.ToDateTime(_settings.CurrentSettings.ScheduledUploadTime);
-                    if (then < now) then = then.AddDays(1);
+                    if (then < _uploadFrom) then = then.AddDays(1);
                     span = then - now;
                     if (span.Hours <= 0 && span.Minutes <= 0 && span.Seconds <= 0)
                     {
@@ -56,6 +57,7 @@ namespace NLISConnect
                         _threadBusy = true;
                         bool result = km.Upload();
                         _threadBusy = false;
+                        _uploadFrom = then.AddSeconds(1);
                         if (!result)
                         {
                             _threadOK = false;
@@ -135,7 +137,7 @@ namespace NLISConnect
             Cursor = Cursors.WaitCursor;
             PleaseWaitDlg pwd = new PleaseWaitDlg("Finishing current operation");
             _threadOK = false;
-            while (_threadBusy)
+            while (_threadBusy || _sleepThread.IsAlive)
             {
                 Thread.Sleep(100);
                 Application.DoEvents();
