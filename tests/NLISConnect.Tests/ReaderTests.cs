@@ -162,6 +162,7 @@ namespace NLISConnect.Tests
             AddDownload("1", "982 000000000011", today);
             AddDownload("2", "982 000000000012", today);
             AddDownload("3", "982 000000000013", today);
+            TestFolder.Storage("nlis-Main").RunNonQuery("update Downloads set MgmntTag = 'M' || BodyNumber");
             using (Timer ok = UI.AnswerAll("OK"))
             using (DownloadDlg dlg = new DownloadDlg())
             {
@@ -173,9 +174,17 @@ namespace NLISConnect.Tests
                 grid.Rows[0].Selected = true;
                 UI.Find(dlg, "tbNVD").Text = "4001";
                 UI.Click(UI.Find(dlg, "vbDo"));
+                Assert.Equal(new[] { "", "", "4001" }, Downloaded("NVD"));
+
+                // two bodies of different management tags: each keeps its own
+                grid.ClearSelection();
+                grid.Rows[1].Selected = true;
+                grid.Rows[2].Selected = true;
+                UI.Find(dlg, "tbNVD").Text = "4002";
+                UI.Click(UI.Find(dlg, "vbDo"));
                 dlg.Close();
             }
-            Assert.Equal(new[] { "", "", "4001" }, Downloaded("NVD"));
+            Assert.Equal(new[] { "M1", "M2", "M3" }, Downloaded("MgmntTag"));
         }
 
         [Fact]
