@@ -279,10 +279,6 @@ namespace NLISConnect
 					pbPurge.Visible = true;
 					pbPurge.Image = OK ? Properties.Resources.ok32 : Properties.Resources.fail28;
 					break;
-				case 7:
-					pbPurge.Visible = true;
-					pbPurge.Image = OK ? Properties.Resources.ok32 : Properties.Resources.fail28;
-					break;
 			}
 			// For some reason it doesn't refresh without this
 			Refresh(); 
