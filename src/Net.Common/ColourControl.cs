@@ -68,23 +68,22 @@ namespace Net.Common
                 }
                 if (CurrentControl is Panel)
                 {
-                    SetControlColours((Control)CurrentControl, PanelColour, PanelColour, GroupColour, Shading);
+                    SetControlColours(CurrentControl, PanelColour, PanelColour, GroupColour, Shading);
                 }
                 if (CurrentControl is TabControl)
                 {
                     ((TabControl)CurrentControl).BackColor = WindowColour;
                     ((TabControl)CurrentControl).ForeColor = PanelColour;
-                    SetControlColours((Control)CurrentControl, WindowColour, PanelColour, GroupColour, Shading);
+                    SetControlColours(CurrentControl, WindowColour, PanelColour, GroupColour, Shading);
                 }
                 if (CurrentControl is TabPage)
                 {
                     ((TabPage)CurrentControl).BackColor = Color.Transparent;
-                    SetControlColours((Control)CurrentControl, WindowColour, PanelColour, GroupColour, Shading);
+                    SetControlColours(CurrentControl, WindowColour, PanelColour, GroupColour, Shading);
                 }
                 if (CurrentControl is MenuStrip)
                 {
                     ((MenuStrip)CurrentControl).BackColor = PanelColour;
-                    System.Windows.Forms.ToolStripItemCollection tmpCol = ((MenuStrip)CurrentControl).Items;
                     foreach (System.Windows.Forms.ToolStripMenuItem ToolBarItem in ((MenuStrip)CurrentControl).Items)
                     {
                         foreach (System.Windows.Forms.ToolStripItem DropItem in ToolBarItem.DropDownItems)
@@ -101,7 +100,7 @@ namespace Net.Common
                 if (CurrentControl is GroupBox)
                 {
                     ((GroupBox)CurrentControl).BackColor = Color.Transparent;
-                    SetControlColours((Control)CurrentControl, ParentColour, PanelColour, GroupColour, Shading);
+                    SetControlColours(CurrentControl, ParentColour, PanelColour, GroupColour, Shading);
                 }
                 if (CurrentControl is CodeVendor.Controls.Grouper)
                 {
@@ -184,15 +183,15 @@ namespace Net.Common
         }
         public static bool Shading
         {
-            get { NLISConnect.UserSettings objUSet = NLISConnect.UserSettings.Instance; return objUSet.CurrentSettings.WindowShading; }
-            set { NLISConnect.UserSettings objUSet = NLISConnect.UserSettings.Instance; objUSet.CurrentSettings.WindowShading = value; }
+            get { return NLISConnect.UserSettings.Instance.CurrentSettings.WindowShading; }
+            set { NLISConnect.UserSettings.Instance.CurrentSettings.WindowShading = value; }
         }
         public static Color WindowColour
-        { get { NLISConnect.UserSettings objUSet = NLISConnect.UserSettings.Instance; return StringToColour(objUSet.CurrentSettings.WindowColour); } set { NLISConnect.UserSettings objUSet = NLISConnect.UserSettings.Instance; objUSet.CurrentSettings.WindowColour = ColourToString(value); } }
+        { get { return StringToColour(NLISConnect.UserSettings.Instance.CurrentSettings.WindowColour); } set { NLISConnect.UserSettings.Instance.CurrentSettings.WindowColour = ColourToString(value); } }
         public static Color MenuGroupColour
-        { get { NLISConnect.UserSettings objUSet = NLISConnect.UserSettings.Instance; return StringToColour(objUSet.CurrentSettings.MenuGroupColour); } set { NLISConnect.UserSettings objUSet = NLISConnect.UserSettings.Instance; objUSet.CurrentSettings.MenuGroupColour = ColourToString(value); } }
+        { get { return StringToColour(NLISConnect.UserSettings.Instance.CurrentSettings.MenuGroupColour); } set { NLISConnect.UserSettings.Instance.CurrentSettings.MenuGroupColour = ColourToString(value); } }
         public static Color MenuPanelColour
-        { get { NLISConnect.UserSettings objUSet = NLISConnect.UserSettings.Instance; return StringToColour(objUSet.CurrentSettings.MenuPanelColour); } set { NLISConnect.UserSettings objUSet = NLISConnect.UserSettings.Instance; objUSet.CurrentSettings.MenuPanelColour = ColourToString(value); } }
+        { get { return StringToColour(NLISConnect.UserSettings.Instance.CurrentSettings.MenuPanelColour); } set { NLISConnect.UserSettings.Instance.CurrentSettings.MenuPanelColour = ColourToString(value); } }
         private NLISConnect.UserSettings _settings = NLISConnect.UserSettings.Instance;
         #region ListSchemes
         public String[] GetSchemeNames()

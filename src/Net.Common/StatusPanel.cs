@@ -29,7 +29,6 @@ namespace Net.Common
         {
             set
             {
-                string text = value;
                 foreach (Control Obj in _panel.Controls)
                     if (Obj is Label)
                         SetLabel(value, (Label)Obj);

@@ -76,7 +76,7 @@ namespace Net.Common
             }
             catch (Exception ex)
             {
-                _lastError = ex.Message.ToString();
+                _lastError = ex.Message;
                 return null;
             }
         }
@@ -99,7 +99,7 @@ namespace Net.Common
             if (Global.ShowDialog)
             {
                 string Help = "More details..\n" + _lastQuery;
-		        DialogResult dr = Util.MessageBox(Title + " failed with a Database Error\n\n" + _lastError, "Database Error", Help, MessageBoxButtons.OK, MessageBoxIcon.Error);
+		        Util.MessageBox(Title + " failed with a Database Error\n\n" + _lastError, "Database Error", Help, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -110,8 +110,7 @@ namespace Net.Common
 
             if (GetConnection() == null) 
             {
-                ole=null;
-                return ole;
+                return null;
             }
                 
 
@@ -145,13 +144,12 @@ namespace Net.Common
             catch (Exception ex)
             {
 
-                _lastError = ex.Message.ToString();
+                _lastError = ex.Message;
                 if (_doLogging)
                     _log.WriteLog("Query Result Fail: *** " + _lastError);
 
                 CloseConnection(_conn);
-                ole=null;
-                return ole;
+                return null;
             }
         }
 
@@ -165,8 +163,8 @@ namespace Net.Common
             catch (Exception ex)
             {
                 if (_doLogging)
-                    _log.WriteLog("DataRow Delete Result: ***" + ex.Message.ToString());
-                _lastError = ex.Message.ToString();
+                    _log.WriteLog("DataRow Delete Result: ***" + ex.Message);
+                _lastError = ex.Message;
                 return false;
             }
             return true;
@@ -218,8 +216,8 @@ namespace Net.Common
             catch (Exception ex)
             {
                 if (_doLogging)
-                    _log.WriteLog("Query Update Result: ***" + ex.Message.ToString());
-                _lastError = ex.Message.ToString();
+                    _log.WriteLog("Query Update Result: ***" + ex.Message);
+                _lastError = ex.Message;
                 return false;
             }
             finally
@@ -233,10 +231,8 @@ namespace Net.Common
         //-----------------------------------------------
         public OleObject FindRecord(string TableName, string Column, string Value)
         {
-            OleObject ole = new OleObject();
-
             _lastQuery = "SELECT * from "+TableName+" where "+Column+" = '"+(Value ?? "").Replace("'", "''")+"'";
-            ole = RunQuery(_lastQuery);
+            OleObject ole = RunQuery(_lastQuery);
             if (ole == null) return null;
 
             if (ole.DataSet.Tables.Count > 0)
@@ -252,11 +248,8 @@ namespace Net.Common
 
         public OleObject FindRecord(string TableName, string Where)
         {
-            OleObject ole = new OleObject();
-
-
             _lastQuery = "SELECT * from " + TableName + " where " + Where;
-            ole = RunQuery(_lastQuery);
+            OleObject ole = RunQuery(_lastQuery);
             if (ole == null) return null;
 
             if (ole.DataSet.Tables.Count > 0)
@@ -272,7 +265,6 @@ namespace Net.Common
         public bool UpdateColumn(string Table, string Where, string Column, object Value, string Type)
         {
             bool retVal=false;
-            OleObject ole = new OleObject();
 
             if (GetConnection() == null) return false;
 
@@ -280,15 +272,13 @@ namespace Net.Common
             _lastError = "";
 
             _lastQuery = "SELECT * from " + Table + " where " + Where;
-            ole = RunQuery(_lastQuery);
+            OleObject ole = RunQuery(_lastQuery);
             if (ole == null) return false;
 
             if (ole.DataSet.Tables.Count > 0)
                 if (ole.DataSet.Tables[0].Rows.Count > 0)
                 {
-                    DataRow row;
-
-                    row = ole.DataSet.Tables[0].Rows[0];
+                    DataRow row = ole.DataSet.Tables[0].Rows[0];
 
                     switch (Type.ToLower())
                     {
@@ -316,7 +306,6 @@ namespace Net.Common
         //-----------------------------------------------
         public bool GetColumn(string Table, string Where, string Column, out string Value)
         {
-            OleObject ole = new OleObject();
             Value = "";
 
             if (GetConnection() == null) return false;
@@ -325,15 +314,13 @@ namespace Net.Common
             _lastError = "";
 
             _lastQuery = "SELECT " + Column + " from " + Table + " where " + Where;
-            ole = RunQuery(_lastQuery);
+            OleObject ole = RunQuery(_lastQuery);
             if (ole == null) return false;
 
             if (ole.DataSet.Tables.Count > 0)
                 if (ole.DataSet.Tables[0].Rows.Count > 0)
                 {
-                    DataRow row;
-
-                    row = ole.DataSet.Tables[0].Rows[0];
+                    DataRow row = ole.DataSet.Tables[0].Rows[0];
                     Value = row[Column].ToString();
 
                 }
@@ -372,14 +359,14 @@ namespace Net.Common
                     oleCommand.CommandText = Command;
                     if (_doLogging)
                         _log.WriteLog("NonQuery Delete: " + Command);
-                    int cnt = oleCommand.ExecuteNonQuery();
+                    oleCommand.ExecuteNonQuery();
                 }
                 if (_doLogging)
                     _log.WriteLog("NonQuery Delete result : Good");
             }
             catch (Exception ex)
             {
-                _lastError = ex.Message.ToString();
+                _lastError = ex.Message;
                 if (_doLogging)
                     _log.WriteLog("NonQuery Delete result : *** " + _lastError);
                 CloseConnection(_conn);
@@ -419,7 +406,7 @@ namespace Net.Common
             }
             catch (Exception ex)
             {
-                _lastError = ex.Message.ToString();
+                _lastError = ex.Message;
                 if (_doLogging)
                     _log.WriteLog("NonQuery Update result : *** " + _lastError);
                 CloseConnection(_conn);
@@ -440,12 +427,12 @@ namespace Net.Common
                     oleCommand.CommandText = Command;
                     if (_doLogging)
                         _log.WriteLog("DDL: " + Command);
-                    int cnt = oleCommand.ExecuteNonQuery();
+                    oleCommand.ExecuteNonQuery();
                 }
             }
             catch (Exception ex)
             {
-                _lastError = ex.Message.ToString();
+                _lastError = ex.Message;
                 if (_doLogging)
                     _log.WriteLog("NonQuery Update result : *** " + _lastError);
                 CloseConnection(_conn);
@@ -492,7 +479,7 @@ namespace Net.Common
             }
             catch (Exception ex)
             {
-                _lastError = ex.Message.ToString();
+                _lastError = ex.Message;
                 _lastError += " (Database is probably in use)";
                 Marshal.ReleaseComObject(objJRO);
                 if (_doLogging)

@@ -16,8 +16,7 @@ namespace Net.Common
         //-------------------------------------------------
         public static string GetVersion()
         {
-            string version = Application.ProductVersion;
-            return version;
+            return Application.ProductVersion;
         }
 
         //-------------------------------------------------
@@ -36,9 +35,7 @@ namespace Net.Common
         {
             if (NewValue.Length == 0)
                 NewValue = " ";
-            string local = CSV;
-            local += (CSV.Length == 0 ? "" : Separator.ToString()) + NewValue;
-            CSV = local;
+            CSV += (CSV.Length == 0 ? "" : Separator.ToString()) + NewValue;
         }
         //-------------------------------------------------
         public static void SetVistaButtonEnable(VistaButton.VistaButton vb, bool enabled)
@@ -221,8 +218,7 @@ namespace Net.Common
             msg.PreLoad();
 
             // Fix after PreLoad with VistaButtons
-            Control.ControlCollection panel1controls = msg.Controls;
-            foreach (Control c in panel1controls)
+            foreach (Control c in msg.Controls)
             {
                 if (c is System.Windows.Forms.Panel)
                 {
@@ -416,7 +412,7 @@ namespace Net.Common
                     operatingSystem +=" "+ os.ServicePack;
                 }
                 //Append the OS architecture.  i.e. "Windows XP Service Pack 3 32-bit"
-                operatingSystem += " " + getOSArchitecture().ToString() + "-bit";
+                operatingSystem += " " + getOSArchitecture() + "-bit";
             }
             //Return the information we've gathered.
             return operatingSystem;
