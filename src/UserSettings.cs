@@ -1,339 +1,355 @@
 using System;
-using System.Collections.Generic;
-using System.Xml;
-using System.Xml.Serialization;
+using System.Configuration;
 using System.IO;
-using System.Windows.Forms;
+using System.Xml.Serialization;
+using Microsoft.Win32;
 using Net.Common;
-using System.Threading;
-using System.Security.Cryptography;
-using System.Text;
 
-namespace NLISConnect.Common
+namespace NLISConnect
 {
-    [XmlRoot("Profile")]
-    public class Settings
-    {
-        public string Name { get; set; }
-        public string UserName { get; set; }
-        public string PassWord { get; set; }
-        public string PIC { get; set; }
-        public string HoldingsPIC { get; set; }
-        public string EstabNo { get; set; }
-        public string ProcName { get; set; }
-        public string ProcState { get; set; }
-        public string ProcType { get; set; }
-        public bool ShowFailures { get; set; }
-        public bool ShowExceptions { get; set; }
-        public bool ShowInfo { get; set; }
-        public bool ShowDebug { get; set; }
-        public string NewFolderPath { get; set; }
-        public string ErrorFolderPath { get; set; }
-        public string ImportQueuePath { get; set; }
-        public string ImportWaitPath { get; set; }
-        public string ExportPath { get; set; }
-        public int VmdTimeout { get; set; }
-        public int MissTimeout { get; set; }
-        public int OutTimeout { get; set; }
-        public int InTimeout { get; set; }
-        public int OwnerTimeout { get; set; }
-        public int CPTimeout { get; set; }
-        public int APBTimeout { get; set; }
-        public string NoyYardAssignPath { get; set; }
-        public string OSAIPath { get; set; }
-        public string IVDPath { get; set; }
-        public string WSIVDOFile { get; set; }
-        public bool WSIVDUse { get; set; }
-        public string ValidationProfile { get; set; }
+	public sealed class UserSettings
+	{
+		private CurrentSettings _currentSettings=null;
+		private FactorySettings _factorySettings=null;
+		private string _lastError="";
 
-        public Settings()
-        { }
-    }
+		private static UserSettings _instance=null;
+		private static readonly object _padlock = new object ();
 
-    [XmlRoot("Settings")]
-    public class SettingsCollection
-    {
-        [XmlElement("Settings")]
-        public List<Settings> SettingsProfiles = new List<Settings>();
+		private UserSettings()
+		{
+			_factorySettings=LoadFactorySettings();
+			string fl=_factorySettings.FileLocation;
+			if (CreateFolders()==false)
+			{
+				_lastError="Cannot create folders at " +fl;
+				NLISCommon.LogError(new FactorySettings(),"Create NLIS Connect Folders",_lastError);
+				if (Global.ShowDialog)
+					System.Windows.Forms.MessageBox.Show(_lastError,"Load Factory Settings",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
+			}
 
-        public SettingsCollection()
-        {
-        }
+			bool UseRegistry=false;
+			_currentSettings=LoadCurrentSettings(out UseRegistry);
 
-        public Settings GetSettingsProfile(string settingsType)
-        {
-            Settings ret = null;
-            foreach (Settings s in SettingsProfiles)
-            {
-                if (s.Name == settingsType)
-                {
-                    ret = s;
-                    break;
-                }
-            }
-            return ret;
-        }
-    }
+			LoadFromFactory(UseRegistry);
+		}
 
-    public class UserSettingsDefaults
-    {
+		public static UserSettings Instance 
+		{
+			get 
+			{
+				lock (_padlock)
+				{
+					if (_instance == null)
+					{
+						_instance = new UserSettings();
+					}
+					return _instance;
+				}
+			}
+		}
 
-        public static string AppDataPath
-        {
-            get
-            {
-                return Application.StartupPath;
-            }
-        }
+		public CurrentSettings CurrentSettings 
+		{
+			get
+			{
+				return _currentSettings;
+			}
+			set 
+			{
+				_currentSettings=value;
+			}
+		}
 
-        public static string NewFolder
-        {
-            get
-            {
-                return AppDataPath + Path.DirectorySeparatorChar + @"NewFiles\";
-            }
-        }
+		public FactorySettings FactorySettings 
+		{
+			get
+			{
+				return _factorySettings;
+			}
+			set 
+			{
+				_factorySettings=value;
+			}
+		}
 
-        public static string ErrorFolder
-        {
-            get
-            {
-                return AppDataPath + Path.DirectorySeparatorChar + @"proc\";
-            }
-        }
+		public CurrentSettings LoadCurrentSettings(out bool NewCurrent)
+		{
+			NewCurrent=false;
+			CurrentSettings curSettings=new CurrentSettings();
+			string cl=_factorySettings.FileLocation;
+			string Filename=cl+"settings/CurrentSettings.xml";
+			
 
-        public static string ExportPath
-        {
-            get
-            {
-                return AppDataPath + Path.DirectorySeparatorChar + @"export\";
-            }
-        }
-    }
+			if (!File.Exists(Filename))
+			{
+				if (Global.ShowDialog)
+					System.Windows.Forms.MessageBox.Show("Current Settings being initialized","No Current Settings",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Information);
 
-    public class UserSettings
-    {
-        private static readonly UserSettings instance = new UserSettings();
-        private Settings userSettings = null;
-        private static object wLock = new object();
+				curSettings=new CurrentSettings();
+				LoadFromRegistry(curSettings);
+				NewCurrent=true;
+				return curSettings;
+			}
 
-        /// <summary>
-        /// Gets the shared UserSettings instance
-        /// </summary>
-        public static UserSettings Instance
-        {
-            get
-            {
-                return instance;
-            }
-        }
+			//load the class
+			System.IO.FileStream fr=null;
+			try
+			{
+				System.Xml.Serialization.XmlSerializer x;
+				x = new System.Xml.Serialization.XmlSerializer(typeof(CurrentSettings));
+				fr = new FileStream(Filename,System.IO.FileMode.Open);
+				curSettings=(CurrentSettings)x.Deserialize(fr);
+				fr.Close();
+				fr=null;
 
-        public void Load()
-        {
-            string profileType = Util.GetRegistryValue("SettingsProfile", "Standard");
+				return curSettings;
+			}
+			catch (System.Exception e)
+			{
+				if (fr!=null)
+					fr.Close();
+				_lastError=e.Message;
+				if (e.InnerException!=null)
+					_lastError+="  "+e.InnerException.Message;
 
-            SettingsCollection settings = new SettingsCollection();
-            // Load User Settings
-            System.Xml.Serialization.XmlSerializer x = new System.Xml.Serialization.XmlSerializer(typeof(SettingsCollection));
-            if (File.Exists(@"settings.xml"))
-            {
-                System.IO.FileStream fs = new System.IO.FileStream(@"settings.xml", System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                settings = (SettingsCollection)x.Deserialize(fs);
-                fs.Close();
-            }
-            else
-            {
-                Settings settingsItem = new Settings();
+				NLISCommon.LogError(new FactorySettings(),"LoadCurrentSettings",_lastError);
+				if (Global.ShowDialog)
+					System.Windows.Forms.MessageBox.Show(_lastError,"Load Current Settings",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
+				curSettings=new CurrentSettings();
+				LoadFromRegistry(curSettings);
+				NewCurrent=true;
+				return curSettings ;
+			}
 
-                settingsItem.Name = "Standard";
-                settingsItem.UserName = "";
-                settingsItem.PassWord = "";
-                settingsItem.PIC = "";
-                settingsItem.HoldingsPIC = "";
-                settingsItem.EstabNo = "";
-                settingsItem.ProcName = "";
-                settingsItem.ProcState = "";
-                settingsItem.ProcType = "E";
-                settingsItem.ShowFailures = true;
-                settingsItem.ShowExceptions = true;
-                settingsItem.ShowInfo = true;
-                settingsItem.ShowDebug = true;
-                settingsItem.NewFolderPath = UserSettingsDefaults.NewFolder;
-                settingsItem.ErrorFolderPath = UserSettingsDefaults.ErrorFolder;
-                settingsItem.ImportQueuePath = @"";
-                settingsItem.ExportPath = UserSettingsDefaults.ExportPath;
-                settingsItem.VmdTimeout = 420;
-                settingsItem.MissTimeout = 365;
-                settingsItem.OutTimeout = 60;
-                settingsItem.InTimeout = 90;
-                settingsItem.OwnerTimeout = 75;
-                settingsItem.CPTimeout = 365;
-                settingsItem.APBTimeout = 30;
-                settingsItem.NoyYardAssignPath = @"";
-                settingsItem.OSAIPath = "";
-                settingsItem.IVDPath = "";
-                settingsItem.WSIVDOFile = "";
-                settingsItem.WSIVDUse = false;
-                settingsItem.ValidationProfile = "Standard";
 
-                settings.SettingsProfiles.Add(settingsItem);
-                XmlSerializer newX = new XmlSerializer(typeof(SettingsCollection));
-                TextWriter writer = new StreamWriter(@"settings.xml");
-                newX.Serialize(writer, settings);
-                writer.Close();
-            }
-            userSettings = settings.GetSettingsProfile(profileType);
-            if (userSettings == null)
-                userSettings = new Settings();
-            userSettings.PassWord = Unprotect(userSettings.PassWord);
-        }
+		}
 
-        public bool Save()
-        {
-            lock (wLock)
-            {
-                try
-                {
-                    // Load User Settings
-                    SettingsCollection settings = new SettingsCollection();
-                    System.Xml.Serialization.XmlSerializer x = new System.Xml.Serialization.XmlSerializer(typeof(SettingsCollection));
-                    if (File.Exists(@"settings.xml"))
-                    {
-                        for (int i = 0; i < 10; i++)
-                        {
-                            try
-                            {
-                                File.SetAttributes(@"settings.xml", FileAttributes.Normal);
-                                using (FileStream fs = new FileStream(@"settings.xml", FileMode.Open))
-                                    settings = (SettingsCollection)x.Deserialize(fs);
-                                i = 10;
-                            }
-                            catch (IOException)
-                            {
-                                // Probably locked - wait a second; still locked after ten: keep the other profiles, save nothing
-                                if (i == 9) throw;
-                                Thread.Sleep(1000);
-                            }
-                        }
-                    }
+		public FactorySettings LoadFactorySettings()
+		{
+			FactorySettings fs=null;
+			string InitDirectory="c:/NLIS Connect/";
+			string Filename=InitDirectory+"FactorySettings.xml";
 
-                    Settings setUser = settings.GetSettingsProfile(userSettings.Name);
-                    if (setUser == null)
-                    {
-                        setUser = new Settings();
-                        settings.SettingsProfiles.Add(setUser);
-                    }
+			if (!File.Exists(Filename))
+			{
+				fs=new FactorySettings();
 
-                    // Update the SettingsCollection
-                    setUser.Name = userSettings.Name;
-                    setUser.UserName = userSettings.UserName;
-                    setUser.PassWord = Protect(userSettings.PassWord);
-                    setUser.PIC = userSettings.PIC;
-                    setUser.HoldingsPIC = userSettings.HoldingsPIC;
-                    setUser.EstabNo = userSettings.EstabNo;
-                    setUser.ProcName = userSettings.ProcName;
-                    setUser.ProcState = userSettings.ProcState;
-                    setUser.ProcType = userSettings.ProcType;
-                    setUser.ShowFailures = userSettings.ShowFailures;
-                    setUser.ShowExceptions = userSettings.ShowExceptions;
-                    setUser.ShowInfo = userSettings.ShowInfo;
-                    setUser.ShowDebug = userSettings.ShowDebug;
-                    setUser.NewFolderPath = userSettings.NewFolderPath;
-                    setUser.ErrorFolderPath = userSettings.ErrorFolderPath;
-                    setUser.ImportQueuePath = userSettings.ImportQueuePath;
-                    setUser.ImportWaitPath = userSettings.ImportWaitPath;
-                    setUser.ExportPath = userSettings.ExportPath;
-                    setUser.VmdTimeout = userSettings.VmdTimeout;
-                    setUser.MissTimeout = userSettings.MissTimeout;
-                    setUser.OutTimeout = userSettings.OutTimeout;
-                    setUser.InTimeout = userSettings.InTimeout;
-                    setUser.OwnerTimeout = userSettings.OwnerTimeout;
-                    setUser.CPTimeout = userSettings.CPTimeout;
-                    setUser.APBTimeout = userSettings.APBTimeout;
-                    setUser.NoyYardAssignPath = userSettings.NoyYardAssignPath;
-                    setUser.OSAIPath = userSettings.OSAIPath;
-                    setUser.IVDPath = userSettings.IVDPath;
-                    setUser.WSIVDOFile = userSettings.WSIVDOFile;
-                    setUser.WSIVDUse = userSettings.WSIVDUse;
-                    setUser.ValidationProfile = userSettings.ValidationProfile;
-                    for (int i = 0; i < 10; i++)
-                    {
-                        try
-                        {
-                            using (TextWriter textWriter = new StreamWriter(@"settings.xml"))
-                            {
-                                XmlSerializer ser = new XmlSerializer(typeof(SettingsCollection));
-                                ser.Serialize(textWriter, settings);
-                            }
-                            File.SetAttributes(@"settings.xml", FileAttributes.ReadOnly);
-                            i = 10;
-                        }
-                        catch (IOException)
-                        {
-                            // Error Writing file, probably locked; not written after ten tries: report it
-                            if (i == 9) throw;
-                            Thread.Sleep(1000);
-                        }
-                    }
-                }
-                catch (Exception e)
-                {
-                    MessageBox.Show("Error Saving Settings \n\n" + e.ToString());
-                    return false;
-                }
+				System.Xml.Serialization.XmlSerializer x = new System.Xml.Serialization.XmlSerializer(typeof(FactorySettings));
+				//set file to write to, in a folder made on first run
+				Util.CreateFolder(InitDirectory);
+				StreamWriter writer = new StreamWriter(Filename);
+				x.Serialize(writer,fs);
+				writer.WriteLine("\n\n<!-- Factory Settings created by " + Global.Version + " at " + System.DateTime.Now.ToString() + " -->");
+				writer.Close();
 
-                return true;
-            }
-        }
+				return fs;
+			}
 
-        /// <summary>
-        /// Encrypts a password for the settings file, for the current Windows user
-        /// </summary>
-        private static string Protect(string Value)
-        {
-            if (string.IsNullOrEmpty(Value))
-                return Value;
-            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(Value), null, DataProtectionScope.CurrentUser));
-        }
+			//load the class
+			try
+			{
+				System.Xml.Serialization.XmlSerializer x;
+				x = new System.Xml.Serialization.XmlSerializer(typeof(FactorySettings));
+				FileStream fr = new FileStream(Filename,System.IO.FileMode.Open);
+				fs=(FactorySettings)x.Deserialize(fr);
+				fr.Close();
+				return fs ;
+			}
+			catch (System.Exception e)
+			{
+				_lastError=e.Message;
+				if (e.InnerException!=null)
+					_lastError+="  "+e.InnerException.Message;
+				NLISCommon.LogError(new FactorySettings(),"LoadFactorySettings",_lastError);
+				if (Global.ShowDialog)
+					System.Windows.Forms.MessageBox.Show(_lastError,"NLIS Connect Error",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
+				return new FactorySettings();
+			}
 
-        /// <summary>
-        /// Decrypts a password from the settings file; one written before passwords were encrypted is kept as it is
-        /// </summary>
-        private static string Unprotect(string Value)
-        {
-            try
-            {
-                return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(Value), null, DataProtectionScope.CurrentUser));
-            }
-            catch (Exception)
-            {
-                return Value;
-            }
-        }
+		}
 
-        public bool SaveRegistrySettings()
-        {
-            string profileType = Util.GetRegistryValue("SettingsProfile", "Standard");
-            Util.SetRegistryValue("SettingsProfile", profileType);
-            return true;
-        }
+		private void LoadFromFactory(bool FirstTime)
+		{
+			//load or create current settings from factory settings
+			// need to perform a count to see if saving is required
 
-        public Settings CurrentSettings
-        {
-            get
-            {
-                return userSettings;
-            }
-        }
+			int NumSaves=0;
+			int Saved=0;
 
-        /// <summary>
-        /// Flat avoid when creating a new Settings Profile
-        /// </summary>
-        public bool IsDefault()
-        {
-            return (userSettings.NewFolderPath == UserSettingsDefaults.NewFolder &&
-                    userSettings.ErrorFolderPath == UserSettingsDefaults.ErrorFolder &&
-                    userSettings.ExportPath == UserSettingsDefaults.ExportPath);
-        }
-    }
-}
+			// this will be a first time run - or
+			// the files have been deleted
+			if (FirstTime==true)
+			{
+				NumSaves++;
+
+				if (_currentSettings.Chain.Length==0)
+					_currentSettings.Chain=_factorySettings.Chain;
+				_currentSettings.DatabaseLocation=_factorySettings.DatabaseLocation;
+				_currentSettings.ConnectionString=_factorySettings.ConnectionString;
+				_currentSettings.WindowShading=_factorySettings.WindowShading;
+				_currentSettings.WindowColour=_factorySettings.WindowColour;
+				_currentSettings.MenuPanelColour=_factorySettings.MenuPanelColour;
+				_currentSettings.MenuGroupColour=_factorySettings.MenuGroupColour;
+				_currentSettings.ValidationProfile=_factorySettings.ValidationProfile;
+				_currentSettings.EnterWeights=_currentSettings.EnterWeights || _factorySettings.EnterWeights;
+				_currentSettings.FontSize=_factorySettings.FontSize;
+				_currentSettings.SingleWeightOnly=_factorySettings.SingleWeightOnly;
+				_currentSettings.EnableEUChecking=_factorySettings.EnableEUChecking;
+				_currentSettings.Species=_factorySettings.Species;
+				_currentSettings.UploadErrors=_factorySettings.UploadErrors;
+				_currentSettings.CanOverideHoldingsPIC=_factorySettings.CanOverideHoldingsPIC;
+
+			}
+		
+			_currentSettings.KillRetainPeriod=CheckIfZero(out Saved,_currentSettings.KillRetainPeriod,_factorySettings.KillRetainPeriod);
+			NumSaves+=Saved;
+			_currentSettings.MaxExceptionRetrieveDays=CheckIfZero(out Saved,_currentSettings.MaxExceptionRetrieveDays,_factorySettings.MaxExceptionRetrieveDays);
+			NumSaves+=Saved;
+			_currentSettings.MaxHoldingsRetrieveDays=CheckIfZero(out Saved,_currentSettings.MaxHoldingsRetrieveDays,_factorySettings.MaxHoldingsRetrieveDays);
+			NumSaves+=Saved;
+			_currentSettings.DaySpanDeceasedHoldings=CheckIfZero(out Saved,_currentSettings.DaySpanDeceasedHoldings,_factorySettings.DaySpanDeceasedHoldings);
+			NumSaves+=Saved;
+			_currentSettings.DaySpanFullDeceasedHoldings=CheckIfZero(out Saved,_currentSettings.DaySpanFullDeceasedHoldings,_factorySettings.DaySpanFullDeceasedHoldings);
+			NumSaves+=Saved;
+
+			
+			string[] NLISAddress=_factorySettings.NLISAddress.Split(new Char[] {','});
+			if (_currentSettings.NLISAddress.Length==0)
+			{
+				_currentSettings.NLISAddress=NLISAddress[0];
+				NumSaves++;
+			}
+
+			if (_currentSettings.AllowResend!=_factorySettings.AllowResend)
+			{
+				_currentSettings.AllowResend=_factorySettings.AllowResend;
+				NumSaves++;
+			}
+
+			if (_currentSettings.FontSize==0)
+			{
+				_currentSettings.FontSize=_factorySettings.FontSize;
+			}
+
+			if (NumSaves>0)
+				Save();
+
+		}
+
+		private int CheckIfZero(out int Save, int Current, int Factory)
+		{
+			Save=0;
+			int Value=Current;
+			if (Value==0)
+			{
+				Current=Factory;
+				Save++;
+			}
+
+			return Current;
+
+		}
+
+		private bool CreateFolders()
+		{
+			// create sub folders in the file location
+			string conPath=_factorySettings.FileLocation;
+			if (Util.CreateFolder(conPath)==false)
+			{
+				conPath=_factorySettings.FileLocation="./";
+			}
+
+			if (Util.CreateFolder(conPath)==false)
+				return false;
+			if (Util.CreateFolder(_factorySettings.FileLocation+"files")==false)
+				return false;
+			if (Util.CreateFolder(_factorySettings.FileLocation+"http")==false)
+				return false;
+			if (Util.CreateFolder(_factorySettings.FileLocation+"logs")==false)
+				return false;
+			if (Util.CreateFolder(_factorySettings.FileLocation+"reports")==false)
+				return false;
+			if (Util.CreateFolder(_factorySettings.FileLocation+"settings")==false)
+				return false;
+
+			return true;
+		}
+
+		public void Save()
+		{
+			try
+			{
+				string cl=_factorySettings.FileLocation;
+				string Filename=cl+"settings/CurrentSettings.xml";
+
+				System.Xml.Serialization.XmlSerializer x = new System.Xml.Serialization.XmlSerializer(typeof(CurrentSettings));
+				//set file to write to
+				StreamWriter writer = new StreamWriter(Filename);
+				x.Serialize(writer,_currentSettings);
+				writer.WriteLine("\n\n<!-- Current Settings created by " + Global.Version + " at " + System.DateTime.Now.ToString() + " -->");
+				writer.Flush();
+				writer.Close();
+
+			}
+			catch (System.Exception e)
+			{
+				_lastError=e.Message;
+				NLISCommon.LogError(new FactorySettings(),"Save Current Settings",_lastError);
+				if (Global.ShowDialog)
+					System.Windows.Forms.MessageBox.Show(_lastError,"Save Current Settings",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Error);
+			}
+		}
+
+		public void LoadFromRegistry(CurrentSettings Settings)
+		{
+			RegistryKey r=Registry.LocalMachine;
+			try
+			{
+				r=r.OpenSubKey("SOFTWARE\\RenvaVik\\MLAEasyCheck\\Configuration");
+				if (r==null)
+					return;
+			
+				Settings.ReaderPort="COM"+r.GetValue("EIDReaderPort").ToString();
+				Settings.ReaderType=r.GetValue("EIDReaderType").ToString();
+				Settings.PIC=r.GetValue("ProcPIC").ToString();
+				Settings.EstabNo=r.GetValue("ProcCode").ToString();
+				Settings.ProcName=r.GetValue("ProcName").ToString();
+				Settings.ProcType=r.GetValue("ProcType").ToString();
+				Settings.ProcState=r.GetValue("ProcState").ToString();
+				Settings.Chain=r.GetValue("ProcChain").ToString();
+
+				// get the state and only set enterW if NSW or VIC
+
+				string st=r.GetValue("ProcState").ToString();
+				if (String.Compare("NSW",st,true)==0 || String.Compare("VIC",st,true)==0)
+					Settings.EnterWeights=true;
+
+
+				r=Registry.LocalMachine;
+				r=r.OpenSubKey("SOFTWARE\\RenvaVik\\HTTP");
+				if (r==null)
+					return;
+
+				Settings.UserName=r.GetValue("NLISUserId").ToString();
+				Settings.PassWord=r.GetValue("NLISPassword").ToString();
+				Settings.ProxyPassword=r.GetValue("ProxyPassword").ToString();
+				Settings.ProxyPort=r.GetValue("ProxyPort").ToString();
+				Settings.ProxyURL=r.GetValue("ProxyServer").ToString();
+				Settings.ProxyUserName=r.GetValue("ProxyUserId").ToString();
+				
+			}
+			catch
+			{}
+		}
+
+		public string LastError
+		{
+			get
+			{
+				return _lastError;
+			}
+		}
+
+	} //end class usersettings
+} //end namespace
