@@ -1128,7 +1128,7 @@ namespace NLISConnect
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Tag = "NoShading";
 			this.Text = "Advanced Settings";
-			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.dlgSettingsAdvanced_FormClosing);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SettingsAdvancedDlg_FormClosing);
 			this.ctMain.ResumeLayout(false);
 			this.tpGeneral.ResumeLayout(false);
 			this.tpGeneral.PerformLayout();

@@ -31,12 +31,9 @@ namespace NLISConnect
 			InitializeComponent();
 			//
 			// Ensure that we have recorded the original settings. These will be needed if we cancel
-			Color c = Net.Common.ColourControl.WindowColour;
 			Net.Common.ColourControl.SetControlColours(this);
-			Color d = Net.Common.ColourControl.WindowColour;
 			dgvValidation.ForeColor = Color.Black;
 			LoadSettings();
-			Color x = Net.Common.ColourControl.WindowColour;
 			_oldDBLocation = _settings.CurrentSettings.DatabaseLocation;
 		}
 
@@ -50,7 +47,7 @@ namespace NLISConnect
 		}
 
 
-		private void dlgSettingsAdvanced_FormClosing(object sender, FormClosingEventArgs e)
+		private void SettingsAdvancedDlg_FormClosing(object sender, FormClosingEventArgs e)
 		{
 		}
 
@@ -60,7 +57,6 @@ namespace NLISConnect
 		/// </summary>
 		private void LoadSettings()
 		{
-			Color v = Net.Common.ColourControl.WindowColour;
 			cbUseDBLookup.Checked				= _settings.CurrentSettings.UseDBLookup;
 			cbRFIDAddsBody.Checked				= _settings.CurrentSettings.RFIDAddsBody;
 			cbLoggingHM.Checked					= _settings.CurrentSettings.HoldingsManagerLogging;
@@ -178,7 +174,7 @@ namespace NLISConnect
 				ValidationItem 	vi				= new ValidationItem(row.Cells[1].Value.ToString(),
 																	 row.Cells[2].Value.ToString(),
 																	 row.Cells[3].Value.ToString(),
-																	 string.Compare(row.Cells[4].Value.ToString(), "true", true) == 0 ? true : false);
+																	 string.Compare(row.Cells[4].Value.ToString(), "true", true) == 0);
 				switch(row.Cells[0].Value.ToString().ToUpper())
 				{
 					case "RFID" 	: vp.RFID		= vi;

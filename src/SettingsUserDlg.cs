@@ -65,7 +65,7 @@ namespace NLISConnect
             }
         }
  
-        private void dlgSettingsAccount_FormClosing(object sender, FormClosingEventArgs e)
+        private void SettingsUserDlg_FormClosing(object sender, FormClosingEventArgs e)
         {
 
         }
@@ -428,7 +428,7 @@ namespace NLISConnect
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "User Settings";
             this.TopMost = true;
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.dlgSettingsAccount_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SettingsUserDlg_FormClosing);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

@@ -240,8 +240,7 @@ namespace NLISConnect
 		private int CheckIfZero(out int Save, int Current, int Factory)
 		{
 			Save=0;
-			int Value=Current;
-			if (Value==0)
+			if (Current==0)
 			{
 				Current=Factory;
 				Save++;

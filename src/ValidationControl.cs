@@ -43,7 +43,6 @@ namespace NLISConnect
         #region Load/Save
         public ValidationProfile Load(String FileName)
         {
-            ArrayList tmp = new System.Collections.ArrayList();
             ValidationProfile OC = new ValidationProfile();
             String FilePath = (_settings.FactorySettings.FileLocation + "settings/") + FileName + ".val";
 
@@ -173,11 +172,11 @@ namespace NLISConnect
             {
                 switch (validateContents)
                 {
-                    case "Error":
+                    case ValidationControl.ErrorValue:
                         return ValidationControl.Error;
-                    case "Warning":
+                    case ValidationControl.WarningValue:
                         return ValidationControl.Warning;
-                    case "Ignore":
+                    case ValidationControl.IgnoreValue:
                         return ValidationControl.Ignore;
                 }
                 return ValidationControl.Error;
@@ -191,11 +190,11 @@ namespace NLISConnect
             {
                 switch (validateLength)
                 {
-                    case "Error":
+                    case ValidationControl.ErrorValue:
                         return ValidationControl.Error;
-                    case "Warning":
+                    case ValidationControl.WarningValue:
                         return ValidationControl.Warning;
-                    case "Ignore":
+                    case ValidationControl.IgnoreValue:
                         return ValidationControl.Ignore;
                 }
                 return ValidationControl.Error;
@@ -207,11 +206,11 @@ namespace NLISConnect
             {
                 switch (validateBlank)
                 {
-                    case "Error":
+                    case ValidationControl.ErrorValue:
                         return ValidationControl.Error;
-                    case "Warning":
+                    case ValidationControl.WarningValue:
                         return ValidationControl.Warning;
-                    case "Ignore":
+                    case ValidationControl.IgnoreValue:
                         return ValidationControl.Ignore;
                 }
                 return ValidationControl.Error;
