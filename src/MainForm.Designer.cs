@@ -103,7 +103,7 @@ namespace NLISConnect
             this.pmEU = new CodeVendor.Controls.Grouper();
             this.pmSettings = new CodeVendor.Controls.Grouper();
             this.pmAdvanced = new CodeVendor.Controls.Grouper();
-            this.vistaButton1 = new VistaButton.VistaButton();
+            this.vbUploadKillXML = new VistaButton.VistaButton();
             this.gbInvalidBodies = new System.Windows.Forms.GroupBox();
             this.pnlBodiesWitheld = new System.Windows.Forms.Panel();
             this.vbCorrectBodies = new VistaButton.VistaButton();
@@ -1335,17 +1335,17 @@ namespace NLISConnect
             this.pmAdvanced.Size = new System.Drawing.Size(212, 68);
             this.pmAdvanced.TabIndex = 0;
             // 
-            // vistaButton1
+            // vbUploadKillXML
             // 
-            this.vistaButton1.BackColor = System.Drawing.Color.Transparent;
-            this.vistaButton1.BaseColor = System.Drawing.Color.Transparent;
-            this.vistaButton1.ButtonText = null;
-            this.vistaButton1.Location = new System.Drawing.Point(755, 118);
-            this.vistaButton1.Name = "vistaButton1";
-            this.vistaButton1.Size = new System.Drawing.Size(100, 32);
-            this.vistaButton1.TabIndex = 14;
-            this.vistaButton1.Visible = false;
-            this.vistaButton1.Click += new System.EventHandler(this.vistaButton1_Click);
+            this.vbUploadKillXML.BackColor = System.Drawing.Color.Transparent;
+            this.vbUploadKillXML.BaseColor = System.Drawing.Color.Transparent;
+            this.vbUploadKillXML.ButtonText = null;
+            this.vbUploadKillXML.Location = new System.Drawing.Point(755, 118);
+            this.vbUploadKillXML.Name = "vbUploadKillXML";
+            this.vbUploadKillXML.Size = new System.Drawing.Size(100, 32);
+            this.vbUploadKillXML.TabIndex = 14;
+            this.vbUploadKillXML.Visible = false;
+            this.vbUploadKillXML.Click += new System.EventHandler(this.vbUploadKillXML_Click);
             // 
             // gbInvalidBodies
             // 
@@ -1428,7 +1428,7 @@ namespace NLISConnect
             this.Controls.Add(this.gbInvalidBodies);
             this.Controls.Add(this.flStatusPanel);
             this.Controls.Add(this.tcMain);
-            this.Controls.Add(this.vistaButton1);
+            this.Controls.Add(this.vbUploadKillXML);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.gbExceptionsMain);
             this.Controls.Add(this.gbHoldingsMain);
@@ -1481,7 +1481,7 @@ namespace NLISConnect
         #endregion
 
         private System.Windows.Forms.ToolTip tt;
-        private VistaButton.VistaButton vistaButton1;
+        private VistaButton.VistaButton vbUploadKillXML;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label lbUploadFail;

@@ -568,7 +568,7 @@ namespace NLISConnect
             }
         }
 
-        private void vistaButton1_Click(object sender, EventArgs e)
+        private void vbUploadKillXML_Click(object sender, EventArgs e)
         {
             int ok, fail, warnings;
             _killManager.UploadKillXML(out ok, out fail, out warnings, true);

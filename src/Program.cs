@@ -13,16 +13,16 @@ namespace NLISConnect
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            bool createdNew_out;
-            System.Threading.Mutex mutex = new System.Threading.Mutex(true, System.Windows.Forms.Application.ProductName, out createdNew_out);
-            if (!createdNew_out)
+            bool createdNew;
+            System.Threading.Mutex mutex = new System.Threading.Mutex(true, System.Windows.Forms.Application.ProductName, out createdNew);
+            if (!createdNew)
             {
                 // wait for 5 seconds before trying again, letting go of this handle meanwhile
                 mutex.Close();
                 System.Threading.Thread.Sleep(5000);
-                mutex = new System.Threading.Mutex(true, System.Windows.Forms.Application.ProductName, out createdNew_out);
+                mutex = new System.Threading.Mutex(true, System.Windows.Forms.Application.ProductName, out createdNew);
             }
-            if (!createdNew_out)
+            if (!createdNew)
             {
                 string msg = "There is already a copy of " + System.Windows.Forms.Application.ProductName + " running. ";
                 System.Windows.Forms.MessageBox.Show(msg, "NLIS Connect Already Running");

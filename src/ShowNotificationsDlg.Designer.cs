@@ -36,7 +36,7 @@ namespace NLISConnect
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.rbExceptionsOnly = new System.Windows.Forms.RadioButton();
             this.rbNLISOnly = new System.Windows.Forms.RadioButton();
-            this.rbValiationOnly = new System.Windows.Forms.RadioButton();
+            this.rbValidationOnly = new System.Windows.Forms.RadioButton();
             this.rbAllNotifications = new System.Windows.Forms.RadioButton();
             this.vbCancel = new VistaButton.VistaButton();
             this.vbOK = new VistaButton.VistaButton();
@@ -93,7 +93,7 @@ namespace NLISConnect
             // 
             this.groupBox2.Controls.Add(this.rbExceptionsOnly);
             this.groupBox2.Controls.Add(this.rbNLISOnly);
-            this.groupBox2.Controls.Add(this.rbValiationOnly);
+            this.groupBox2.Controls.Add(this.rbValidationOnly);
             this.groupBox2.Controls.Add(this.rbAllNotifications);
             this.groupBox2.Location = new System.Drawing.Point(9, 115);
             this.groupBox2.Name = "groupBox2";
@@ -124,16 +124,16 @@ namespace NLISConnect
             this.rbNLISOnly.Text = "From NLIS";
             this.rbNLISOnly.UseVisualStyleBackColor = true;
             // 
-            // rbValiationOnly
+            // rbValidationOnly
             // 
-            this.rbValiationOnly.AutoSize = true;
-            this.rbValiationOnly.Location = new System.Drawing.Point(14, 40);
-            this.rbValiationOnly.Name = "rbValiationOnly";
-            this.rbValiationOnly.Size = new System.Drawing.Size(97, 17);
-            this.rbValiationOnly.TabIndex = 3;
-            this.rbValiationOnly.TabStop = true;
-            this.rbValiationOnly.Text = "From Validation";
-            this.rbValiationOnly.UseVisualStyleBackColor = true;
+            this.rbValidationOnly.AutoSize = true;
+            this.rbValidationOnly.Location = new System.Drawing.Point(14, 40);
+            this.rbValidationOnly.Name = "rbValidationOnly";
+            this.rbValidationOnly.Size = new System.Drawing.Size(97, 17);
+            this.rbValidationOnly.TabIndex = 3;
+            this.rbValidationOnly.TabStop = true;
+            this.rbValidationOnly.Text = "From Validation";
+            this.rbValidationOnly.UseVisualStyleBackColor = true;
             // 
             // rbAllNotifications
             // 
@@ -208,7 +208,7 @@ namespace NLISConnect
         private System.Windows.Forms.RadioButton rbSelectedKillDate;
         private System.Windows.Forms.RadioButton rbAllDates;
         private System.Windows.Forms.GroupBox groupBox2;
-        private System.Windows.Forms.RadioButton rbValiationOnly;
+        private System.Windows.Forms.RadioButton rbValidationOnly;
         private System.Windows.Forms.RadioButton rbAllNotifications;
         private System.Windows.Forms.RadioButton rbNLISOnly;
         private VistaButton.VistaButton vbCancel;

@@ -38,7 +38,7 @@ namespace NLISConnect
             _showSelectedKillDate = rbSelectedKillDate.Checked;
             _showSelectedUploadDate = rbSelectedUploadDate.Checked;
             _showAllNotifications = rbAllNotifications.Checked;
-            _showValidationOnly = rbValiationOnly.Checked;
+            _showValidationOnly = rbValidationOnly.Checked;
             _showNLISOnly = rbNLISOnly.Checked;
             _showExceptionsOnly = rbExceptionsOnly.Checked;
         }

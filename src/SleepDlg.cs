@@ -19,7 +19,6 @@ namespace NLISConnect
 
         public SleepDlg()
         {
-            string time = _settings.CurrentSettings.ScheduledUploadTime;
             InitializeComponent();
             Net.Common.ColourControl.SetControlColours(this);
             this.lbInfo1.Text = "You are now in Sleep Mode. This will enable NLIS Connect\nto perform any scheduled tasks you have created";
