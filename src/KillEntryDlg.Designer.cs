@@ -138,7 +138,7 @@ namespace NLISConnect
         private NLISConnect.Data.BodiesTableAdapters.UploadTableAdapter uploadTableAdapter;
         private System.Windows.Forms.BindingSource uploadBindingSource;
         private NLISConnect.Data.Bodies bodies;
-        private System.Windows.Forms.DataGridView dataGridView1;
+        private System.Windows.Forms.DataGridView dgKillData;
         private System.Windows.Forms.DataGridViewTextBoxColumn BodyNumberSortx;
         #endregion
         private VistaButton.VistaButton vbAddBody;

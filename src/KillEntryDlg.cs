@@ -78,7 +78,6 @@ namespace NLISConnect
                     tbCarcHSCWLeft, tbCarcHSCWRight            
                 };
 
-            var digit = @"[\d\-]*";
             var digitOrSpaceOrQ = @"[\d\s?]*";
             var digitOrSpace = @"\d*";
             var alpha = @"[a-zA-Z]*";
@@ -372,16 +371,16 @@ namespace NLISConnect
             // ContextMenuStrip
             cmMenu.Items.Clear();
             bool cantDelete = false;
-            foreach (DataGridViewRow row in dataGridView1.SelectedRows)
+            foreach (DataGridViewRow row in dgKillData.SelectedRows)
             {
                 if (row.Cells[uploadFlagDataGridViewTextBoxColumn.Name].Value.ToString().CompareTo("N") != 0)
                     cantDelete = true;
             }
-            if (dataGridView1.SelectedRows.Count == 1 && !cantDelete)
+            if (dgKillData.SelectedRows.Count == 1 && !cantDelete)
                 cmMenu.Items.Add("Delete Body");
-            if (dataGridView1.SelectedRows.Count > 1 && !cantDelete)
+            if (dgKillData.SelectedRows.Count > 1 && !cantDelete)
                 cmMenu.Items.Add("Delete Bodies");
-            if (dataGridView1.GetClipboardContent() != null)
+            if (dgKillData.GetClipboardContent() != null)
                 cmMenu.Items.Add("Copy");
         }
 
@@ -422,7 +421,6 @@ namespace NLISConnect
         
         private void RefreshGridView()
         {
-            int numRec = 0;
             string date = dtpKillDate.Value.ToString("yyyyMMdd");
             if (!_startInshowNotificationsMode)
             {
@@ -450,7 +448,7 @@ namespace NLISConnect
             Util.SetVistaButtonEnable(vbValidate, (bodies.Upload.Rows.Count > 0));
             Util.SetVistaButtonEnable(vbDo, false);
             Util.SetVistaButtonEnable(vbCancel, false);
-            dataGridView1.ClearSelection();
+            dgKillData.ClearSelection();
         }
 
         private void UpdateBodyNumberDisplay()
@@ -521,7 +519,7 @@ namespace NLISConnect
 
         private void dgKillData_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            _killManager.ShowValidationCell(sender, dataGridView1, e, false);
+            _killManager.ShowValidationCell(sender, dgKillData, e, false);
         }
 
         private void dgKillData_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -535,17 +533,17 @@ namespace NLISConnect
         private void SortByBodyNumber()
         {
             var direction = ListSortDirection.Ascending;
-            if (BodyNumberSort == dataGridView1.SortedColumn)
+            if (BodyNumberSort == dgKillData.SortedColumn)
             {
-                direction = dataGridView1.SortOrder == SortOrder.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
+                direction = dgKillData.SortOrder == SortOrder.Ascending ? ListSortDirection.Descending : ListSortDirection.Ascending;
             }
-            dataGridView1.Sort(BodyNumberSort, direction);
-            bodyNumberDataGridViewTextBoxColumn.HeaderCell.SortGlyphDirection = dataGridView1.SortOrder;
+            dgKillData.Sort(BodyNumberSort, direction);
+            bodyNumberDataGridViewTextBoxColumn.HeaderCell.SortGlyphDirection = dgKillData.SortOrder;
         }
 
         private void dgKillData_KeyUp(object sender, KeyEventArgs e)
         {
-            if (dataGridView1.SelectedCells.Count != 0)
+            if (dgKillData.SelectedCells.Count != 0)
                 if (e.KeyCode == Keys.Delete) DeleteRecord();
         }
 
@@ -555,9 +553,9 @@ namespace NLISConnect
             set { _selectedRows = value; }
         }
 
-        private void dgKillData_SelectionChanged_1(object sender, EventArgs e)
+        private void dgKillData_SelectionChanged(object sender, EventArgs e)
         {
-            this.SelectedRows = dataGridView1.SelectedRows.Cast<DataGridViewRow>().Select(GetDataRow).ToList();
+            this.SelectedRows = dgKillData.SelectedRows.Cast<DataGridViewRow>().Select(GetDataRow).ToList();
 
             if (_settings.CurrentSettings.EnableEUChecking && this.SelectedRows.Count == 1)
                 CheckEU(true);
@@ -575,10 +573,10 @@ namespace NLISConnect
 
                 if (_addMode)
                 {
-                    if (dataGridView1.SelectedRows[0].Index != _newRowIndex)
+                    if (dgKillData.SelectedRows[0].Index != _newRowIndex)
                     {
-                        dataGridView1.ClearSelection();
-                        dataGridView1.Rows[_newRowIndex].Selected = true;
+                        dgKillData.ClearSelection();
+                        dgKillData.Rows[_newRowIndex].Selected = true;
                     }
                 }
                 else
@@ -625,7 +623,7 @@ namespace NLISConnect
             if (string.Compare(e.ClickedItem.Text, 0, "Delete Bod", 0, 10, true) == 0) DeleteRecord();
             if (string.Compare(e.ClickedItem.Text, "Copy", true) == 0)
             {
-                DataObject dataObj = dataGridView1.GetClipboardContent();
+                DataObject dataObj = dgKillData.GetClipboardContent();
                 Clipboard.SetDataObject(dataObj);
             }
         }
@@ -708,11 +706,11 @@ namespace NLISConnect
         private bool DeleteRecord()
         {
             string type = "";
-            if (dataGridView1.SelectedRows.Count == 1)
+            if (dgKillData.SelectedRows.Count == 1)
                 type = "Body";
             else
                 type = "Bodies";
-            if (dataGridView1.SelectedRows.Count == 0)
+            if (dgKillData.SelectedRows.Count == 0)
             {
                 Util.MessageBox("No records selected. Select by clicking on the first column", "No Bodies Selected", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return true;
@@ -725,7 +723,7 @@ namespace NLISConnect
             PleaseWaitDlg dlg = new PleaseWaitDlg("Deleting " + type);
 
             List<DataRow> rows = SelectedRows;
-            dataGridView1.CurrentCell = null;
+            dgKillData.CurrentCell = null;
             foreach (DataRow row in rows)
             {
                 Application.DoEvents();
@@ -843,13 +841,13 @@ namespace NLISConnect
             return bodies.Upload.Count;
         }
 
-        private void dataGridView1_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void dgKillData_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             char[] splitchar  = {'~', ','};
             if (bodies.Upload.Count == 0)  return;
             if (e.ColumnIndex < 0) return;
-            if (dataGridView1.Rows[e.RowIndex].IsNewRow) return;
-            var columnName = dataGridView1.Columns[e.ColumnIndex].DataPropertyName;
+            if (dgKillData.Rows[e.RowIndex].IsNewRow) return;
+            var columnName = dgKillData.Columns[e.ColumnIndex].DataPropertyName;
             
             if (columnName == "Exceptions")
             {
@@ -861,7 +859,7 @@ namespace NLISConnect
                 }
             }
 
-            var r = (Bodies.UploadRow)GetDataRow(dataGridView1.Rows[e.RowIndex]);
+            var r = (Bodies.UploadRow)GetDataRow(dgKillData.Rows[e.RowIndex]);
             if (!(r.IsValClientNull() & r.IsValServerNull()))
             {
                 var cvalue = r.IsValClientNull() ? "" : r.ValClient;
@@ -874,7 +872,7 @@ namespace NLISConnect
                     return;
                 }
             }
-            e.CellStyle.BackColor = dataGridView1.DefaultCellStyle.BackColor;
+            e.CellStyle.BackColor = dgKillData.DefaultCellStyle.BackColor;
         }
         
         private void SaveChanges()
@@ -902,10 +900,10 @@ namespace NLISConnect
                 }
                 setSent = false;
             }
-            dataGridView1.SuspendLayout();
+            dgKillData.SuspendLayout();
             uploadTableAdapter.Update(bodies);
-            dataGridView1.ResumeLayout();
-            dataGridView1.ClearSelection();
+            dgKillData.ResumeLayout();
+            dgKillData.ClearSelection();
             EditMode();
             dlg.Close();
             UpdateBodyNumberDisplay();
@@ -1155,25 +1153,25 @@ namespace NLISConnect
 
             row.IndexKey = row.ProcChain + row.KillDate + row.BodyNumber;
             bodies.Upload.AddUploadRow(row);  
-            int index = dataGridView1.Rows.Cast<DataGridViewRow>().First(r => GetDataRow(r) == row).Index;
-            dataGridView1_RowsAdded(dataGridView1, new DataGridViewRowsAddedEventArgs(index, 1));
+            int index = dgKillData.Rows.Cast<DataGridViewRow>().First(r => GetDataRow(r) == row).Index;
+            dgKillData_RowsAdded(dgKillData, new DataGridViewRowsAddedEventArgs(index, 1));
         }
 
-        private void dataGridView1_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
+        private void dgKillData_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
             if (_addMode)
             {
                 _newRowIndex = e.RowIndex;
-                dataGridView1.ClearSelection();
-                dataGridView1.Rows[e.RowIndex].Selected = true;
-                dataGridView1.FirstDisplayedScrollingRowIndex = e.RowIndex;
+                dgKillData.ClearSelection();
+                dgKillData.Rows[e.RowIndex].Selected = true;
+                dgKillData.FirstDisplayedScrollingRowIndex = e.RowIndex;
             }
         }
 
         private void CancelAddNew()
         {
             _addMode = false;
-            var row = GetDataRow(dataGridView1.Rows[_newRowIndex]) as Bodies.UploadRow;
+            var row = GetDataRow(dgKillData.Rows[_newRowIndex]) as Bodies.UploadRow;
             _newRowIndex = -1;
             bodies.Upload.RemoveUploadRow(row);
         }
@@ -1242,11 +1240,11 @@ namespace NLISConnect
             return allgood;
         }
 
-        private void dataGridView1_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        private void dgKillData_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            string field = dataGridView1.Columns[e.ColumnIndex].DataPropertyName;
+            string field = dgKillData.Columns[e.ColumnIndex].DataPropertyName;
             string value = e.FormattedValue.ToString();
-            string origValue = dataGridView1[e.ColumnIndex, e.RowIndex].Value.ToString();
+            string origValue = dgKillData[e.ColumnIndex, e.RowIndex].Value.ToString();
             string errMessage = "";
             if (value == origValue) return;
 
@@ -1260,9 +1258,9 @@ namespace NLISConnect
                 Util.MessageBox(errMessage, field, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
-        private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        private void dgKillData_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            dataGridView1.Rows[e.RowIndex].ErrorText = "";
+            dgKillData.Rows[e.RowIndex].ErrorText = "";
         }
 
         private void textBox_Validating(object sender, System.ComponentModel.CancelEventArgs e)
@@ -1289,13 +1287,13 @@ namespace NLISConnect
             }
         }
 
-        private void dataGridView1_KeyPress(object sender, KeyPressEventArgs e)
+        private void dgKillData_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar < ' ') return;
-            if (dataGridView1.CurrentCell != null && dataGridView1.CurrentCell.IsInEditMode)
+            if (dgKillData.CurrentCell != null && dgKillData.CurrentCell.IsInEditMode)
             {
-                string field = dataGridView1.CurrentCell.OwningColumn.DataPropertyName;
-                string fieldValue = Convert.ToString(dataGridView1.CurrentCell.EditedFormattedValue);
+                string field = dgKillData.CurrentCell.OwningColumn.DataPropertyName;
+                string fieldValue = Convert.ToString(dgKillData.CurrentCell.EditedFormattedValue);
                 e.Handled = keyfilter(field, fieldValue, e.KeyChar);
             }
         }
@@ -1320,15 +1318,15 @@ namespace NLISConnect
             }
         }
 
-        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void dgKillData_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
 
         }
 
-        private void dataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        private void dgKillData_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            e.Control.KeyPress -= dataGridView1_KeyPress;
-            e.Control.KeyPress += dataGridView1_KeyPress;
+            e.Control.KeyPress -= dgKillData_KeyPress;
+            e.Control.KeyPress += dgKillData_KeyPress;
         }
 
         // COLUMN CHANGED Event Handler  
@@ -1442,7 +1440,7 @@ namespace NLISConnect
             this.panel1 = new System.Windows.Forms.Panel();
             this.grp = new CodeVendor.Controls.Grouper();
             this.gbKillDetails = new System.Windows.Forms.GroupBox();
-            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.dgKillData = new System.Windows.Forms.DataGridView();
             this.lbUploadID = new System.Windows.Forms.Label();
             this.gbExtendedKill = new System.Windows.Forms.GroupBox();
             this.tbButtShape = new System.Windows.Forms.TextBox();
@@ -1578,7 +1576,7 @@ namespace NLISConnect
             this.panel1.SuspendLayout();
             this.grp.SuspendLayout();
             this.gbKillDetails.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgKillData)).BeginInit();
             this.gbExtendedKill.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.groupBox1.SuspendLayout();
@@ -1875,7 +1873,7 @@ namespace NLISConnect
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.gbKillDetails.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.gbKillDetails.Controls.Add(this.dataGridView1);
+            this.gbKillDetails.Controls.Add(this.dgKillData);
             this.gbKillDetails.Controls.Add(this.lbUploadID);
             this.gbKillDetails.Controls.Add(this.gbExtendedKill);
             this.gbKillDetails.Controls.Add(this.tbHold);
@@ -1906,17 +1904,17 @@ namespace NLISConnect
             this.gbKillDetails.TabStop = false;
             this.gbKillDetails.Text = " Kill Details";
             //
-            // dataGridView1
+            // dgKillData
             //
-            this.dataGridView1.AllowUserToAddRows = false;
-            this.dataGridView1.AllowUserToDeleteRows = false;
-            this.dataGridView1.AllowUserToOrderColumns = true;
-            this.dataGridView1.AllowUserToResizeRows = false;
-            this.dataGridView1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.dgKillData.AllowUserToAddRows = false;
+            this.dgKillData.AllowUserToDeleteRows = false;
+            this.dgKillData.AllowUserToOrderColumns = true;
+            this.dgKillData.AllowUserToResizeRows = false;
+            this.dgKillData.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.dataGridView1.AutoGenerateColumns = false;
-            this.dataGridView1.BackgroundColor = System.Drawing.Color.White;
+            this.dgKillData.AutoGenerateColumns = false;
+            this.dgKillData.BackgroundColor = System.Drawing.Color.White;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle1.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1924,9 +1922,9 @@ namespace NLISConnect
             dataGridViewCellStyle1.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridView1.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
-            this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dgKillData.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgKillData.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgKillData.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.indexKeyDataGridViewTextBoxColumn,
             this.bodyNumberDataGridViewTextBoxColumn,
             this.BodyNumberSort,
@@ -1976,7 +1974,7 @@ namespace NLISConnect
             this.valWarningsPresentDataGridViewTextBoxColumn,
             this.uploadDateDataGridViewTextBoxColumn,
             this.uploadIDDataGridViewTextBoxColumn});
-            this.dataGridView1.DataSource = this.uploadBindingSource;
+            this.dgKillData.DataSource = this.uploadBindingSource;
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1984,9 +1982,9 @@ namespace NLISConnect
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dataGridView1.DefaultCellStyle = dataGridViewCellStyle2;
-            this.dataGridView1.Location = new System.Drawing.Point(3, 316);
-            this.dataGridView1.Name = "dataGridView1";
+            this.dgKillData.DefaultCellStyle = dataGridViewCellStyle2;
+            this.dgKillData.Location = new System.Drawing.Point(3, 316);
+            this.dgKillData.Name = "dgKillData";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle3.BackColor = System.Drawing.SystemColors.Control;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -1994,21 +1992,21 @@ namespace NLISConnect
             dataGridViewCellStyle3.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dataGridView1.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
-            this.dataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dataGridView1.Size = new System.Drawing.Size(951, 254);
-            this.dataGridView1.TabIndex = 31;
-            this.dataGridView1.CellClick += dgKillData_CellClick;
-            this.dataGridView1.ColumnHeaderMouseClick += dgKillData_ColumnHeaderMouseClick;
-            this.dataGridView1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
-            this.dataGridView1.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellEndEdit);
-            this.dataGridView1.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dataGridView1_CellFormatting);
-            this.dataGridView1.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridView1_CellValidating);
-            this.dataGridView1.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridView1_EditingControlShowing);
-            this.dataGridView1.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dataGridView1_RowsAdded);
-            this.dataGridView1.SelectionChanged += new System.EventHandler(this.dgKillData_SelectionChanged_1);
-            this.dataGridView1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dataGridView1_KeyPress);
-            this.dataGridView1.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgKillData_KeyUp);
+            this.dgKillData.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
+            this.dgKillData.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgKillData.Size = new System.Drawing.Size(951, 254);
+            this.dgKillData.TabIndex = 31;
+            this.dgKillData.CellClick += dgKillData_CellClick;
+            this.dgKillData.ColumnHeaderMouseClick += dgKillData_ColumnHeaderMouseClick;
+            this.dgKillData.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgKillData_CellContentClick);
+            this.dgKillData.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgKillData_CellEndEdit);
+            this.dgKillData.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgKillData_CellFormatting);
+            this.dgKillData.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dgKillData_CellValidating);
+            this.dgKillData.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgKillData_EditingControlShowing);
+            this.dgKillData.RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.dgKillData_RowsAdded);
+            this.dgKillData.SelectionChanged += new System.EventHandler(this.dgKillData_SelectionChanged);
+            this.dgKillData.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.dgKillData_KeyPress);
+            this.dgKillData.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgKillData_KeyUp);
             //
             // lbUploadID
             //
@@ -3297,7 +3295,7 @@ namespace NLISConnect
             this.grp.ResumeLayout(false);
             this.gbKillDetails.ResumeLayout(false);
             this.gbKillDetails.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgKillData)).EndInit();
             this.gbExtendedKill.ResumeLayout(false);
             this.gbExtendedKill.PerformLayout();
             this.groupBox2.ResumeLayout(false);

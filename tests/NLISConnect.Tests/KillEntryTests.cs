@@ -47,7 +47,7 @@ namespace NLISConnect.Tests
 
         private DataGridView Grid
         {
-            get { return (DataGridView)Find("dataGridView1"); }
+            get { return (DataGridView)Find("dgKillData"); }
         }
 
         private string[] GridColumn(string Column)
