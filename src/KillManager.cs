@@ -1256,7 +1256,6 @@ namespace NLISConnect
                 string[] ex = excepts.Split(',');
        
                 ErrCaption = "Warning  Exception";
-                ExceptionManager exceptManager = new ExceptionManager();
                 ErrMsg = "";
                 for (int i = 0; i < ex.Length; i++)
                 {
@@ -1660,7 +1659,6 @@ namespace NLISConnect
                 {
                     
                     string cRFIDs = "";
-                    string cNLISIDs = "";
                     string cPICs = "";
                     string cKillDates = "";
                     string cKillTimes = "";
@@ -1761,7 +1759,6 @@ namespace NLISConnect
                                 NLISIDs.Add(cRFIDs + "|" + cKillDates + "|" + cBodyNos);
                                 Messages.Add(cTagStatus + "|" + cTagType + "|" + cMessage);
                                 cRFIDs = "";
-                                cNLISIDs = "";
                                 cPICs = "";
                                 cKillDates = "";
                                 cKillTimes = "";

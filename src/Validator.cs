@@ -1321,7 +1321,6 @@ namespace NLISConnect
                 return;                                                             // Do not consider 0
 
             int iCurrentBody;
-            int iCount = _bodyArray[_dateIndex].Count;
             for (int i = 0; i < _bodyArray[_dateIndex].Count; i++)                    // Exit if number found
             {
                 iCurrentBody = (int)_bodyArray[_dateIndex][i];
