@@ -261,7 +261,7 @@ namespace NLISConnect
                             strTemp = drRecordDef["ParameterID"].ToString();     // Validate Body ID
                             if (strTemp.Equals("1660"))
                             {
-                                if (this.ValidatePIC(strID, ValProfile.PIC) == 3)
+                                if (this.ValidatePIC(strID, ValProfile.PIC) == ValidationControl.Error)
                                 {
                                     AddResult(LineNumber, Line, "** Field " + strResult + " is an invalid PIC (" + strID + ") ***");
                                     return true;
@@ -289,7 +289,7 @@ namespace NLISConnect
 
                             if (Util.CSVEntry(Line, 1).Equals("CM2") && Util.CSVEntry(Line, 4).Equals("PIC") && iParm == 7)
                             {
-                                if (this.ValidatePIC(strID, ValProfile.PIC) == 3)
+                                if (this.ValidatePIC(strID, ValProfile.PIC) == ValidationControl.Error)
                                 {
                                     AddResult(LineNumber, Line, "** Field " + strResult + " is an invalid PIC (" + strID + ") ***");
                                     return true;
@@ -298,7 +298,7 @@ namespace NLISConnect
 
                             if (Util.CSVEntry(Line, 1).Equals("CM2") && Util.CSVEntry(Line, 4).Equals("RFD") && iParm == 7)
                             {
-                                if (this.ValidateRFID(strID, ValProfile.RFID) == 3)
+                                if (this.ValidateRFID(strID, ValProfile.RFID) == ValidationControl.Error)
                                 {
                                     AddResult(LineNumber, Line, "** Field " + strResult + " is an invalid RFID (" + strID + ") ***");
                                     return true;
@@ -474,17 +474,17 @@ namespace NLISConnect
         public Int32 ValidateRFID(String RFID, out String Reason, ValidationItem VI)
         {
             Reason = "";
-            if (RFID.Trim().Length == 0 && VI.ValidateBlankEnum != 1)
+            if (RFID.Trim().Length == 0 && VI.ValidateBlankEnum != ValidationControl.Ignore)
             {
                 Reason = "RFID is blank";
                 return VI.ValidateBlankEnum;
             }
 
             if (RFID.Trim().Length == 0)         // If OK - Return
-                return 0;
+                return ValidationControl.OK;
 
             Reason = "RFID has invalid format";
-            if (VI.ValidateContentsEnum != 1)    // Verify return if blank not selected
+            if (VI.ValidateContentsEnum != ValidationControl.Ignore)    // Verify return if blank not selected
             {
                 for (int j = 0; j < RFID.Length; j++)
                 {
@@ -498,7 +498,7 @@ namespace NLISConnect
             }
 
             Reason = "";
-            if (RFID.Length < RFID_MAXLEN && VI.ValidateLengthEnum != 1)
+            if (RFID.Length < RFID_MAXLEN && VI.ValidateLengthEnum != ValidationControl.Ignore)
             {
                 Reason = "RFID is too short (should have length of " + RFID_MAXLEN + ")";
                 return VI.ValidateLengthEnum;
@@ -510,7 +510,7 @@ namespace NLISConnect
                 return VI.ValidateLengthEnum;
             }
 
-            return 0;
+            return ValidationControl.OK;
         } // End ValidateRFID
 
 
@@ -522,9 +522,9 @@ namespace NLISConnect
             DateTime date;
 
             if (!Util.ConvertDBDateToDate(YYYYMMDD, out date))
-                return 3;
+                return ValidationControl.Error;
             else
-                return date > DateTime.Today ? 3 : 0;
+                return date > DateTime.Today ? ValidationControl.Error : ValidationControl.OK;
         } // End ValidateDBDate
 
 
@@ -560,14 +560,14 @@ namespace NLISConnect
         public Int32 ValidateNVD(String NVD, out String Reason, ValidationItem VI)
         {
             Reason = "";
-            if (NVD.Trim().Length == 0 && VI.ValidateBlankEnum != 1)
+            if (NVD.Trim().Length == 0 && VI.ValidateBlankEnum != ValidationControl.Ignore)
             {
                 Reason = "NVD is blank";
                 return VI.ValidateBlankEnum;
             }
 
             if (NVD.Trim().Length == 0)     // If Blank, return OK
-                return 0;
+                return ValidationControl.OK;
 
             if (NVD.Length > NVD_MAXLEN)
             {
@@ -575,7 +575,7 @@ namespace NLISConnect
                 return VI.ValidateLengthEnum;
             }
 
-            if (VI.ValidateContentsEnum != 1)
+            if (VI.ValidateContentsEnum != ValidationControl.Ignore)
             {
                 for (int i = 11; i < NVD.Length; i++)
                 {
@@ -589,7 +589,7 @@ namespace NLISConnect
                 }
             }
 
-            return 0;
+            return ValidationControl.OK;
         } // End ValidatedNVD
 
 
@@ -602,18 +602,18 @@ namespace NLISConnect
         public Int32 ValidateNLISID(String NLISID, out String Reason, ValidationItem VI)
         {
             Reason = "";        // Normal Exit
-            if (NLISID.Trim().Length == 0 && VI.ValidateBlankEnum != 1)
+            if (NLISID.Trim().Length == 0 && VI.ValidateBlankEnum != ValidationControl.Ignore)
             {
                 Reason = "NLISID cannot be blank";
                 return VI.ValidateBlankEnum;
             }
 
             if (NLISID.Trim().Length == 0)      // Something not wrong
-                return 0;
+                return ValidationControl.OK;
 
             NLISID = NLISID.ToUpper();
             Reason = "";
-            if (NLISID.Length < NVD_MAXLEN && VI.ValidateLengthEnum != 1)
+            if (NLISID.Length < NVD_MAXLEN && VI.ValidateLengthEnum != ValidationControl.Ignore)
             {
                 Reason = "NLISID is too Short (should be at least " + NVD_MAXLEN + ")";
                 return VI.ValidateLengthEnum;
@@ -627,17 +627,17 @@ namespace NLISConnect
 
 
             if (NLISID.Length < NVD_MAXLEN)   // OK because if it gets here NVD_MAXLEN < length <16
-                return 0;
+                return ValidationControl.OK;
 
             string strPIC = NLISID.Substring(0, 8);
 
-            if (ValidatePIC(strPIC, VI) != 0 && VI.ValidateContentsEnum != 1)
+            if (ValidatePIC(strPIC, VI) != ValidationControl.OK && VI.ValidateContentsEnum != ValidationControl.Ignore)
             {
                 Reason = "NLISID has invalid PIC of Origin";
                 return VI.ValidateContentsEnum;
             }
 
-            if (!Char.IsLetter(NLISID[8]) && VI.ValidateContentsEnum != 1)
+            if (!Char.IsLetter(NLISID[8]) && VI.ValidateContentsEnum != ValidationControl.Ignore)
             {
                 Reason = "Manufacturer portion of NLISID is invalid";
                 return VI.ValidateContentsEnum;
@@ -647,7 +647,7 @@ namespace NLISConnect
 
             if (species == "C")     // Cattle
             {
-                if (NLISID[9] != 'E' && NLISID[9] != 'B' && NLISID[9] != 'C' && NLISID[9] != 'F' && VI.ValidateContentsEnum != 1)  // Manufactured, Blanket, Rockfast, Regional
+                if (NLISID[9] != 'E' && NLISID[9] != 'B' && NLISID[9] != 'C' && NLISID[9] != 'F' && VI.ValidateContentsEnum != ValidationControl.Ignore)  // Manufactured, Blanket, Rockfast, Regional
                 {
                     Reason = "Tag Type portion of NLISID is invalid for cattle";
                     return VI.ValidateContentsEnum;
@@ -655,20 +655,20 @@ namespace NLISConnect
             }
             else if (species == "S") // Sheep
             {
-                if (NLISID[9] != 'S' && NLISID[9] != 'T' && VI.ValidateContentsEnum != 1)
+                if (NLISID[9] != 'S' && NLISID[9] != 'T' && VI.ValidateContentsEnum != ValidationControl.Ignore)
                 {
                     Reason = "Tag Type portion of NLISID is invalid for sheep";
                     return VI.ValidateContentsEnum;
                 }
             }
 
-            if ((!Char.IsLetter(NLISID[10]) || NLISID[10] == 'I' || NLISID[10] == 'O') && VI.ValidateContentsEnum != 1)     // Check Characters I and 0
+            if ((!Char.IsLetter(NLISID[10]) || NLISID[10] == 'I' || NLISID[10] == 'O') && VI.ValidateContentsEnum != ValidationControl.Ignore)     // Check Characters I and 0
             {
                 Reason = "Tag Type portion of NLISID is invalid";
                 return VI.ValidateContentsEnum;
             }
 
-            if (VI.ValidateContentsEnum != 1)
+            if (VI.ValidateContentsEnum != ValidationControl.Ignore)
             {
                 for (int i = 12; i < NLISID.Length; i++)
                 {
@@ -679,7 +679,7 @@ namespace NLISConnect
                     }
                 }
             }
-            return 0;
+            return ValidationControl.OK;
         } // End ValidateNLISID
 
 
@@ -719,14 +719,14 @@ namespace NLISConnect
         {
             Message = "";
             PIC = PIC.Trim();
-            if ((PIC.Trim().Length == 0 || IsDefaultPIC(PIC)) && VI.ValidateBlankEnum != 1)
+            if ((PIC.Trim().Length == 0 || IsDefaultPIC(PIC)) && VI.ValidateBlankEnum != ValidationControl.Ignore)
             {
                 Message = "PIC is unknown. This Tag has not been transferred to your Holdings";
                 return VI.ValidateBlankEnum;
             }
 
             if (PIC.Trim().Length == 0)
-                return 0;
+                return ValidationControl.OK;
 
             if (PIC.Length > PIC_MAXLEN)
             {
@@ -734,7 +734,7 @@ namespace NLISConnect
                 return VI.ValidateLengthEnum;
             }
 
-            if (PIC.Length != PIC_MAXLEN && VI.ValidateLengthEnum != 1)
+            if (PIC.Length != PIC_MAXLEN && VI.ValidateLengthEnum != ValidationControl.Ignore)
             {
                 Message = "PIC is too Short (Should have length of " + PIC_MAXLEN + ")";
                 return VI.ValidateLengthEnum;
@@ -743,7 +743,7 @@ namespace NLISConnect
             
             if (PIC.Length < PIC_MAXLEN)     // Info
             {
-                return 0;
+                return ValidationControl.OK;
             }
             Message = "";
             int iA = 'A', iB = 'B', iK = 'K', iM = 'M', iX = 'X', iZ = 'Z';
@@ -753,11 +753,11 @@ namespace NLISConnect
 
             #region Default PIC ZZZZZ999
             if (IsDefaultPIC(PIC))
-                return 0;
+                return ValidationControl.OK;
             #endregion
             Message = "PIC is invalid";
-            if (VI.ValidateContentsEnum == 1)
-                return 0;
+            if (VI.ValidateContentsEnum == ValidationControl.Ignore)
+                return ValidationControl.OK;
 
             for (int i = 0; i < 8; i++)
             {
@@ -799,7 +799,7 @@ namespace NLISConnect
                     case 'V':
                     case 'W':
                         Message = "";
-                        return 0;
+                        return ValidationControl.OK;
 
                     default:
                         return VI.ValidateContentsEnum;
@@ -823,7 +823,7 @@ namespace NLISConnect
                 8 * (c4 - 'A' + 10) + 4 * (c5 - '0') + 2 * (c6 - '0') + (c7 - '0')) % 23 == 0;
                 if (bResult)
                     Message = "";
-                return bResult ? 0 : VI.ValidateContentsEnum;
+                return bResult ? ValidationControl.OK : VI.ValidateContentsEnum;
             }
             #endregion
             #region V PIC
@@ -841,7 +841,7 @@ namespace NLISConnect
                 8 * (c4 - '0') + 4 * (c5 - '0') + 2 * (c6 - '0') + (c7 - '0')) % 11 == 0;
                 if (bResult)
                     Message = "";
-                return bResult ? 0 : VI.ValidateContentsEnum;
+                return bResult ? ValidationControl.OK : VI.ValidateContentsEnum;
             }
             #endregion
             else
@@ -871,7 +871,7 @@ namespace NLISConnect
                     4 * A5 + 2 * A6 + A7) % 11 == 0;
                     if (bResult)
                         Message = "";
-                    return bResult ? 0 : VI.ValidateContentsEnum;
+                    return bResult ? ValidationControl.OK : VI.ValidateContentsEnum;
                 }
                 #endregion
                 else
@@ -899,7 +899,7 @@ namespace NLISConnect
                     8 * A4 + 4 * A5 + 2 * A6 + A7) % 11 == 0;
                     if (bResult)
                         Message = "";
-                    return bResult ? 0 : VI.ValidateContentsEnum;
+                    return bResult ? ValidationControl.OK : VI.ValidateContentsEnum;
                 }
                 #endregion
                 else
@@ -964,7 +964,7 @@ namespace NLISConnect
                     4 * A4 + 2 * A5 + A6) % 11 == 0;
                     if (bResult)
                         Message = "";
-                    return bResult ? 0 : VI.ValidateContentsEnum;
+                    return bResult ? ValidationControl.OK : VI.ValidateContentsEnum;
                 }
                 #endregion
                 else
@@ -991,7 +991,7 @@ namespace NLISConnect
                     4 * A6 + 2 * A7 + (c7 - i0)) % 11 == 0;
                     if (bResult)
                         Message = "";
-                    return bResult ? 0 : VI.ValidateContentsEnum;
+                    return bResult ? ValidationControl.OK : VI.ValidateContentsEnum;
                 }
                 #endregion
                 else
@@ -1151,7 +1151,7 @@ namespace NLISConnect
                         return true;
                     }
 
-                    if (ValidatePIC(strValue, ValProfile.PIC) == 3)
+                    if (ValidatePIC(strValue, ValProfile.PIC) == ValidationControl.Error)
                         _bodyHasInvalidPIC = true;
                     else
                         _bodyHasPIC = true;
