@@ -405,8 +405,6 @@ namespace NLISConnect
             if (!ret)
                 return StoreError("Store Exception Test Details");
 
-            o = null;
-            
             return true;
         }
 

@@ -198,7 +198,7 @@ namespace NLISConnect
             this.dgHoldings.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgHoldings.Size = new System.Drawing.Size(830, 291);
             this.dgHoldings.TabIndex = 0;
-            this.dgHoldings.Sorted += new System.EventHandler(this.dgHoldings_Sorted_1);
+            this.dgHoldings.Sorted += new System.EventHandler(this.dgHoldings_Sorted);
             this.dgHoldings.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgHoldings_CellClick);
             this.dgHoldings.SelectionChanged += new System.EventHandler(this.dgHoldings_SelectionChanged);
             // 

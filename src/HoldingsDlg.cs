@@ -135,11 +135,6 @@ namespace NLISConnect
             ShowExceptions();
         }
 
-        private void dgHoldings_Sorted_1(object sender, EventArgs e)
-        {
-            ShowExceptions();
-        }
-
         private void dgHoldings_SelectionChanged(object sender, EventArgs e)
         {
             lbSelected.Text = dgHoldings.SelectedRows.Count.ToString();

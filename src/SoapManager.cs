@@ -339,7 +339,6 @@ namespace NLISConnect
             catch { }
             try { CarcLeft = System.Convert.ToDouble(KillRow["CarcHSCWLeft"].ToString()); }
             catch { }
-            double CarcWeight = CarcLeft + CarcRight;
 
             for (i = 0; i < XMLDataTable.Rows.Count; i++)
             {
@@ -530,7 +529,6 @@ namespace NLISConnect
             _errorResponse = false;
             ArrayList answerSet = new ArrayList();
             Stack<string> nodeStack = new Stack<string>();
-            ArrayList tagValPair = new ArrayList();
             bool ParseError = false;
             bool reportTag = false;
             bool descTag = false;
