@@ -764,7 +764,7 @@ namespace NLISConnect
 		{
 			int i = dgDownloadData.FirstDisplayedScrollingRowIndex;
 			InsertRecord();
-			i = dgDownloadData.FirstDisplayedScrollingRowIndex = i;
+			dgDownloadData.FirstDisplayedScrollingRowIndex = i;
 		}
 
 
@@ -940,7 +940,7 @@ namespace NLISConnect
 			StopScannerThread();
 
 			PleaseWaitDlg p = new PleaseWaitDlg("Reader Being Cleared");
-			bool ok = _rdr.ClearReader(_rdr.LastComPort);
+			_rdr.ClearReader(_rdr.LastComPort);
 			p.Close();
 			this.Refresh();
 			Util.MessageBox("Reader Cleared","Clear Reader",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
@@ -967,8 +967,8 @@ namespace NLISConnect
 			StopScannerThread();
 
 			PleaseWaitDlg p = new PleaseWaitDlg("Downloading Tags");
-			ArrayList al = new ArrayList();
-			bool zero = _rdr.GetTags(_rdr.LastComPort, out al);
+			ArrayList al;
+			_rdr.GetTags(_rdr.LastComPort, out al);
 			string[] tagList = (String[])al.ToArray(typeof(String));
 			int dupCount=0;
 			int tagActual=0;
