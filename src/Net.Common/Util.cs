@@ -264,7 +264,6 @@ namespace Net.Common
             }
 
             msg.Dispose();
-            msg = null;
             Application.DoEvents();
 
 
