@@ -777,67 +777,67 @@ namespace NLISConnect
       
         public int DoSearch(string RFIdentity, string NLISIdentity, string PIC, string ManagementTag, string NVD)
         {
-            string MySQL = "SELECT  IndexKey, Species, PIC, ProcChain, RFIdentity, NLISIdentity, MgmntTag, KillDate, KillTime, BodyNumber, CarcHSCWLeft, CarcBruiseLeft, CarcCategoryLeft, CarcCategoryRight, CarcCondemnLeft, CarcCondAreaLeft, CarcDamageLeft, CarcGradeLeft, CarcHSCWRight, CarcBruiseRight, CarcCondemnRight, CarcCondAreaRight, CarcDamageRight, CarcGradeRight, LiveWeight, LiveWeightQual, CarcSex, CarcDent, CarcMsclScore, MsclScoreQual, FatMM, FatScore, FatScoreQual, QualFatSite, LotNumber, Hold, TargetMarket, ValClient, ValServer, ValErrorsPresent, ValWarningsPresent, Exceptions, NVD, UploadFlag, UploadDate, UploadID, Operator, ButtShape FROM Upload where ";
+            string query = "SELECT  IndexKey, Species, PIC, ProcChain, RFIdentity, NLISIdentity, MgmntTag, KillDate, KillTime, BodyNumber, CarcHSCWLeft, CarcBruiseLeft, CarcCategoryLeft, CarcCategoryRight, CarcCondemnLeft, CarcCondAreaLeft, CarcDamageLeft, CarcGradeLeft, CarcHSCWRight, CarcBruiseRight, CarcCondemnRight, CarcCondAreaRight, CarcDamageRight, CarcGradeRight, LiveWeight, LiveWeightQual, CarcSex, CarcDent, CarcMsclScore, MsclScoreQual, FatMM, FatScore, FatScoreQual, QualFatSite, LotNumber, Hold, TargetMarket, ValClient, ValServer, ValErrorsPresent, ValWarningsPresent, Exceptions, NVD, UploadFlag, UploadDate, UploadID, Operator, ButtShape FROM Upload where ";
             bool first = true;
             if (!string.IsNullOrEmpty(RFIdentity))
             {
-                MySQL = MySQL + "RFIdentity='" + RFIdentity.Replace("'", "''") + "'";
+                query = query + "RFIdentity='" + RFIdentity.Replace("'", "''") + "'";
                 first = false;
             }
             if (!string.IsNullOrEmpty(NLISIdentity))
             {
-                MySQL = MySQL + ((first) ? "" : " and ") + "NLISIdentity='" + NLISIdentity.Replace("'", "''") + "'";
+                query = query + ((first) ? "" : " and ") + "NLISIdentity='" + NLISIdentity.Replace("'", "''") + "'";
                 first = false;
             }
             if (!string.IsNullOrEmpty(PIC))
             {
-                MySQL = MySQL + ((first) ? "" : " and ") + "PIC='" + PIC.Replace("'", "''") + "'";
+                query = query + ((first) ? "" : " and ") + "PIC='" + PIC.Replace("'", "''") + "'";
                 first = false;
             }
             if (!string.IsNullOrEmpty(ManagementTag))
             {
-                MySQL = MySQL + ((first) ? "" : " and ") + "MgmntTag='" + ManagementTag.Replace("'", "''") + "'";
+                query = query + ((first) ? "" : " and ") + "MgmntTag='" + ManagementTag.Replace("'", "''") + "'";
                 first = false;
             }
             if (!string.IsNullOrEmpty(NVD))
             {
-                MySQL = MySQL + ((first) ? "" : " and ") + "NVD='" + NVD.Replace("'", "''") + "'";
+                query = query + ((first) ? "" : " and ") + "NVD='" + NVD.Replace("'", "''") + "'";
             }
-                uploadTableAdapter.FillByQuery(bodies.Upload, MySQL);
+                uploadTableAdapter.FillByQuery(bodies.Upload, query);
             return bodies.Upload.Count;
         }
         
         public int GetErrorBodies( bool failed, string killDate, string uploadDate, bool client, bool server, bool exceptions)
         {
-            string MySQL = "SELECT  IndexKey, Species, PIC, ProcChain, RFIdentity, NLISIdentity, MgmntTag, KillDate, KillTime, BodyNumber, CarcHSCWLeft, CarcBruiseLeft, CarcCategoryLeft, CarcCategoryRight, CarcCondemnLeft, CarcCondAreaLeft, CarcDamageLeft, CarcGradeLeft, CarcHSCWRight, CarcBruiseRight, CarcCondemnRight, CarcCondAreaRight, CarcDamageRight, CarcGradeRight, LiveWeight, LiveWeightQual, CarcSex, CarcDent, CarcMsclScore, MsclScoreQual, FatMM, FatScore, FatScoreQual, QualFatSite, LotNumber, Hold, TargetMarket, ValClient, ValServer, ValErrorsPresent, ValWarningsPresent, Exceptions, NVD, UploadFlag, UploadDate, UploadID, Operator, ButtShape FROM Upload where ";
+            string query = "SELECT  IndexKey, Species, PIC, ProcChain, RFIdentity, NLISIdentity, MgmntTag, KillDate, KillTime, BodyNumber, CarcHSCWLeft, CarcBruiseLeft, CarcCategoryLeft, CarcCategoryRight, CarcCondemnLeft, CarcCondAreaLeft, CarcDamageLeft, CarcGradeLeft, CarcHSCWRight, CarcBruiseRight, CarcCondemnRight, CarcCondAreaRight, CarcDamageRight, CarcGradeRight, LiveWeight, LiveWeightQual, CarcSex, CarcDent, CarcMsclScore, MsclScoreQual, FatMM, FatScore, FatScoreQual, QualFatSite, LotNumber, Hold, TargetMarket, ValClient, ValServer, ValErrorsPresent, ValWarningsPresent, Exceptions, NVD, UploadFlag, UploadDate, UploadID, Operator, ButtShape FROM Upload where ";
             if (failed)
             {
-                MySQL += "uploadFlag='X' and ";
+                query += "uploadFlag='X' and ";
             }
             if (!string.IsNullOrEmpty(killDate))
             {
-                MySQL = MySQL + "KillDate ='" + killDate.Replace("'", "''") + "' and ";
+                query = query + "KillDate ='" + killDate.Replace("'", "''") + "' and ";
             }
             else if (!string.IsNullOrEmpty(uploadDate))
             {
-                MySQL = MySQL + "UploadDate ='" + uploadDate.Replace("'", "''") + "' and ";
+                query = query + "UploadDate ='" + uploadDate.Replace("'", "''") + "' and ";
             }
-            MySQL += "(";
+            query += "(";
             if (client)
             {
-                MySQL += "(ValClient like '%error%')";
+                query += "(ValClient like '%error%')";
             }
             if (server)
             {
-                MySQL += (client ? " or" : "") + "(ValServer like '%error%')";
+                query += (client ? " or" : "") + "(ValServer like '%error%')";
             }
             if (exceptions)
             {
-                MySQL += ((client || server) ? " or" : "") + " exceptions<>''";
+                query += ((client || server) ? " or" : "") + " exceptions<>''";
             }
-            MySQL += ")";
+            query += ")";
 
-                uploadTableAdapter.FillByQuery(bodies.Upload, MySQL);
+                uploadTableAdapter.FillByQuery(bodies.Upload, query);
             return bodies.Upload.Count;
         }
 
@@ -1235,8 +1235,8 @@ namespace NLISConnect
             string keyword;
             if (!keyFilterRegex.TryGetValue(field, out keyword)) return false;
             var testVal = fieldValue + key;
-            var isMatch1 = Regex.Match(testVal, keyword);
-            var allgood = !isMatch1.Value.Equals(testVal);
+            var match = Regex.Match(testVal, keyword);
+            var allgood = !match.Value.Equals(testVal);
             return allgood;
         }
 

@@ -1117,8 +1117,8 @@ namespace NLISConnect
             warnings = 0;
             exceptions = 0;
             // Clear any existing error data for rows not already uploaded
-            string SQL1 = KillDate.Length == 0 ? "" : " and killdate = '" + SqlText(KillDate) + "'";
-            string SQL = "update Upload set ValClient = '',ValErrorsPresent = '',ValWarningsPresent = '',Exceptions = '' where (UploadFlag <> 'X' or ValClient <> '')" + SQL1;
+            string killDateFilter = KillDate.Length == 0 ? "" : " and killdate = '" + SqlText(KillDate) + "'";
+            string SQL = "update Upload set ValClient = '',ValErrorsPresent = '',ValWarningsPresent = '',Exceptions = '' where (UploadFlag <> 'X' or ValClient <> '')" + killDateFilter;
             bool result = _storage.RunNonQuery(SQL);
             if (!result)
             {
@@ -1128,7 +1128,7 @@ namespace NLISConnect
             }
 
             // Get rows that have not been uploaded
-            SQL = "SELECT * from Upload  where (UploadFlag <> 'X') " + SQL1;
+            SQL = "SELECT * from Upload  where (UploadFlag <> 'X') " + killDateFilter;
             OleObject Ole = _storage.RunQuery(SQL);
             if (Ole == null)
             {

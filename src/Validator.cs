@@ -23,7 +23,7 @@ namespace NLISConnect
         private const   string _procIdTag       = "<nlis:processor-id>";
         private const   string _chainTag        = "<nlis:chain-no>";
         public  const   string DefaultPIC       = "ZZZZZ999";                       // Default PIC
-        public  const   string DefaultPIC1      = "ZZZZZZZZ";                       // Default PIC - Old Format
+        public  const   string OldDefaultPIC    = "ZZZZZZZZ";                       // Default PIC - Old Format
         public  const   int    NLISID_MAXLEN    = 16;                               // NLIS ID Maximum length
         public  const   int    RFID_MINLEN      = 16;                               // Minimum acceptable length of an RFID
         public  const   int    RFID_MAXLEN      = 16;                               // Maximum acceptable length of an RFID
@@ -98,7 +98,7 @@ namespace NLISConnect
         //----------------------------------------//
         public static bool IsDefaultPIC(String PIC)
         {
-            if (PIC.Trim().Length == 0 || string.Compare(PIC.Trim(), DefaultPIC1, true) == 0 || string.Compare(PIC.Trim(), DefaultPIC, true) == 0)
+            if (PIC.Trim().Length == 0 || string.Compare(PIC.Trim(), OldDefaultPIC, true) == 0 || string.Compare(PIC.Trim(), DefaultPIC, true) == 0)
                 return true;
             else
                 return false;
@@ -1145,7 +1145,7 @@ namespace NLISConnect
                 if (Util.CSVEntry(strLine, 4).Equals("PIC"))
                 {
                     _pic = strValue;
-                    if (strValue.Equals(DefaultPIC) || strValue.Equals(DefaultPIC1))
+                    if (strValue.Equals(DefaultPIC) || strValue.Equals(OldDefaultPIC))
                     {
                         _bodyHasDefaultPIC = true;
                         return true;
