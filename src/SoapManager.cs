@@ -706,10 +706,10 @@ namespace NLISConnect
             
             if (Query)
             {
-                string temp = "</nlis:Query>\r\n"; soap = temp;
+                soap = "</nlis:Query>\r\n";
             }
-            string temp1 = "</SOAP-ENV:Body>\r\n"; soap += temp1;
-            temp1 = "</SOAP-ENV:Envelope>\r\n"; soap += temp1;
+            soap += "</SOAP-ENV:Body>\r\n";
+            soap += "</SOAP-ENV:Envelope>\r\n";
 
             return soap;
 
