@@ -463,22 +463,22 @@ namespace NLISConnect
         {
             _userName = settings[0];
             _password = settings[1];
-            string soap, temp;
+            string soap;
             string fileUpPath = settings[2];
             string fileUpStr = settings[3];
 
-            temp = "<?xml version=\"1.0\"?>\r\n"; soap = temp;
-            temp = "<SOAP:Envelope xmlns:SOAP=\"urn:schemas-xmlsoap-org:soap.v1\">\r\n"; soap += temp;
-            temp = "<SOAP:Body>\r\n"; soap += temp;
-            temp = "<txn_type>" + (IsKill ? "8" : "12") + "</txn_type>\r\n"; soap += temp;
-            temp = "<nlis_userid>" + _userName + "</nlis_userid>\r\n"; soap += temp;
-            temp = "<nlis_password>" + _password + "</nlis_password>\r\n"; soap += temp;
-            temp = "<txn_filename>" + fileUpPath + "</txn_filename>\r\n"; soap += temp;
-            temp = "<txn_content>\r\n"; soap += temp;
+            soap = "<?xml version=\"1.0\"?>\r\n";
+            soap += "<SOAP:Envelope xmlns:SOAP=\"urn:schemas-xmlsoap-org:soap.v1\">\r\n";
+            soap += "<SOAP:Body>\r\n";
+            soap += "<txn_type>" + (IsKill ? "8" : "12") + "</txn_type>\r\n";
+            soap += "<nlis_userid>" + _userName + "</nlis_userid>\r\n";
+            soap += "<nlis_password>" + _password + "</nlis_password>\r\n";
+            soap += "<txn_filename>" + fileUpPath + "</txn_filename>\r\n";
+            soap += "<txn_content>\r\n";
             soap += fileUpStr;
-            temp = "</txn_content>\r\n"; soap += temp;
-            temp = "</SOAP:Body>\r\n"; soap += temp;
-            temp = "</SOAP:Envelope>\r\n"; soap += temp;
+            soap += "</txn_content>\r\n";
+            soap += "</SOAP:Body>\r\n";
+            soap += "</SOAP:Envelope>\r\n";
 
             return soap;
 
@@ -496,22 +496,22 @@ namespace NLISConnect
         {
             _userName = settings[0];
             _password = settings[1];
-            string soap, temp;
+            string soap;
             string fileUpPath = settings[2];
             string fileUpStr = settings[3];
 
-            temp = "<?xml version=\"1.0\"?>\r\n"; soap = temp;
-            temp = "<SOAP:Envelope xmlns:SOAP=\"urn:schemas-xmlsoap-org:soap.v1\">\r\n"; soap += temp;
-            temp = "<SOAP:Body>\r\n"; soap += temp;
-            temp = "<txn_type>" + (IsKill ? "8" : "12") + "</txn_type>\r\n"; soap += temp;
-            temp = "<nlis_userid>" + _userName + "</nlis_userid>\r\n"; soap += temp;
-            temp = "<nlis_password>" + _password + "</nlis_password>\r\n"; soap += temp;
-            temp = "<txn_filename>" + fileUpPath + "</txn_filename>\r\n"; soap += temp;
-            temp = "<txn_content>\r\n"; soap += temp;
+            soap = "<?xml version=\"1.0\"?>\r\n";
+            soap += "<SOAP:Envelope xmlns:SOAP=\"urn:schemas-xmlsoap-org:soap.v1\">\r\n";
+            soap += "<SOAP:Body>\r\n";
+            soap += "<txn_type>" + (IsKill ? "8" : "12") + "</txn_type>\r\n";
+            soap += "<nlis_userid>" + _userName + "</nlis_userid>\r\n";
+            soap += "<nlis_password>" + _password + "</nlis_password>\r\n";
+            soap += "<txn_filename>" + fileUpPath + "</txn_filename>\r\n";
+            soap += "<txn_content>\r\n";
             soap += fileUpStr;
-            temp = "</txn_content>\r\n"; soap += temp;
-            temp = "</SOAP:Body>\r\n"; soap += temp;
-            temp = "</SOAP:Envelope>\r\n"; soap += temp;
+            soap += "</txn_content>\r\n";
+            soap += "</SOAP:Body>\r\n";
+            soap += "</SOAP:Envelope>\r\n";
 
             return soap;
 
@@ -625,38 +625,38 @@ namespace NLISConnect
 
             _userName = settings[0];
             _password = settings[1];
-            string soap, temp;
+            string soap;
             string sPartNumber = settings[2];
             string sPartTotal = settings[3];
             string sTransactionID = settings[4];
 
             soap = "";
-            temp = "Content-Disposition: form-data; name=\"fldStatus\"; filename=\"NLISConnect-" +
-                sTransactionID + "-" + sPartNumber + "-" + sPartTotal + ".xml\"\r\n"; soap += temp;
-            temp = "Content-Type: text/xml\r\n\r\n"; soap += temp;
-            temp = "<?xml version=\"1.0\" encoding=\"utf-8\"?><" + SOAP_ENV_XSD + "\r\n"; soap += temp;
-            temp = "<SOAP-ENV:Header>\r\n"; soap += temp;
-            temp = "<nlis:originator-grp>\r\n"; soap += temp;
-            temp = "<nlis:user>" + _userName + "</nlis:user>\r\n"; soap += temp;
-            temp = "<nlis:password>" + _password + "</nlis:password>\r\n"; soap += temp;
-            temp = "<nlis:email></nlis:email>\r\n"; soap += temp;
-            temp = "</nlis:originator-grp>\r\n"; soap += temp;
-            temp = "<nlis:create-date>" + getCurrentDate() + "</nlis:create-date>\r\n"; soap += temp;
-            temp = "<nlis:create-time>" + System.DateTime.Now.ToString("HHmmss") + "</nlis:create-time>\r\n"; soap += temp;
-            temp = "</SOAP-ENV:Header>\r\n"; soap += temp;
-            temp = "<SOAP-ENV:Body>\r\n"; soap += temp;
-            temp = "<nlis:RetrieveResults>\r\n"; soap += temp;
-            temp = "<nlis:transaction-id-grp>\r\n"; soap += temp;
-            temp = "<nlis:transaction-id"; soap += temp;
+            soap += "Content-Disposition: form-data; name=\"fldStatus\"; filename=\"NLISConnect-" +
+                sTransactionID + "-" + sPartNumber + "-" + sPartTotal + ".xml\"\r\n";
+            soap += "Content-Type: text/xml\r\n\r\n";
+            soap += "<?xml version=\"1.0\" encoding=\"utf-8\"?><" + SOAP_ENV_XSD + "\r\n";
+            soap += "<SOAP-ENV:Header>\r\n";
+            soap += "<nlis:originator-grp>\r\n";
+            soap += "<nlis:user>" + _userName + "</nlis:user>\r\n";
+            soap += "<nlis:password>" + _password + "</nlis:password>\r\n";
+            soap += "<nlis:email></nlis:email>\r\n";
+            soap += "</nlis:originator-grp>\r\n";
+            soap += "<nlis:create-date>" + getCurrentDate() + "</nlis:create-date>\r\n";
+            soap += "<nlis:create-time>" + System.DateTime.Now.ToString("HHmmss") + "</nlis:create-time>\r\n";
+            soap += "</SOAP-ENV:Header>\r\n";
+            soap += "<SOAP-ENV:Body>\r\n";
+            soap += "<nlis:RetrieveResults>\r\n";
+            soap += "<nlis:transaction-id-grp>\r\n";
+            soap += "<nlis:transaction-id";
             if (sPartNumber != "0")
             {
-                temp = " partNumber=\"" + sPartNumber + "\""; soap += temp;
+                soap += " partNumber=\"" + sPartNumber + "\"";
             }
-            temp = ">" + sTransactionID + "</nlis:transaction-id>\r\n"; soap += temp;
-            temp = "</nlis:transaction-id-grp>\r\n"; soap += temp;
-            temp = "</nlis:RetrieveResults>\r\n"; soap += temp;
-            temp = "</SOAP-ENV:Body>\r\n"; soap += temp;
-            temp = "</SOAP-ENV:Envelope>\r\n"; soap += temp;
+            soap += ">" + sTransactionID + "</nlis:transaction-id>\r\n";
+            soap += "</nlis:transaction-id-grp>\r\n";
+            soap += "</nlis:RetrieveResults>\r\n";
+            soap += "</SOAP-ENV:Body>\r\n";
+            soap += "</SOAP-ENV:Envelope>\r\n";
 
             return soap;
         }
@@ -677,24 +677,23 @@ namespace NLISConnect
         private string getXMLReportPreamble(string ReportType, bool IsCFB)
         {
 
-            string soap, temp;
+            string soap;
 
-            temp = "Content-Disposition: form-data; name=\"fldStatus\"; filename=\"NLISConnect-" +
-                ReportType + ".xml\"\r\n"; soap = temp;
-            temp = "Content-Type: text/xml\r\n\r\n"; soap += temp;
-            temp = "<?xml version=\"1.0\" encoding=\"utf-8\"?><" + 
+            soap = "Content-Disposition: form-data; name=\"fldStatus\"; filename=\"NLISConnect-" +
+                ReportType + ".xml\"\r\n";
+            soap += "Content-Type: text/xml\r\n\r\n";
+            soap += "<?xml version=\"1.0\" encoding=\"utf-8\"?><" + 
                 (IsCFB? SOAP_ENV_XSD_CFB: SOAP_ENV_XSD) + "\r\n";
-            soap += temp;
-            temp = "<SOAP-ENV:Header>\r\n"; soap += temp;
-            temp = "<nlis:originator-grp>\r\n"; soap += temp;
-            temp = "<nlis:user>" + _userName + "</nlis:user>\r\n"; soap += temp;
-            temp = "<nlis:password>" + _password + "</nlis:password>\r\n"; soap += temp;
-            temp = "<nlis:email></nlis:email>\r\n"; soap += temp;
-            temp = "</nlis:originator-grp>\r\n"; soap += temp;
-            temp = "<nlis:create-date>" + getCurrentDate() + "</nlis:create-date>\r\n"; soap += temp;
-            temp = "<nlis:create-time>" + System.DateTime.Now.ToString("HHmmss") + "</nlis:create-time>\r\n"; soap += temp;
-            temp = "</SOAP-ENV:Header>\r\n"; soap += temp;
-            temp = "<SOAP-ENV:Body>\r\n"; soap += temp;
+            soap += "<SOAP-ENV:Header>\r\n";
+            soap += "<nlis:originator-grp>\r\n";
+            soap += "<nlis:user>" + _userName + "</nlis:user>\r\n";
+            soap += "<nlis:password>" + _password + "</nlis:password>\r\n";
+            soap += "<nlis:email></nlis:email>\r\n";
+            soap += "</nlis:originator-grp>\r\n";
+            soap += "<nlis:create-date>" + getCurrentDate() + "</nlis:create-date>\r\n";
+            soap += "<nlis:create-time>" + System.DateTime.Now.ToString("HHmmss") + "</nlis:create-time>\r\n";
+            soap += "</SOAP-ENV:Header>\r\n";
+            soap += "<SOAP-ENV:Body>\r\n";
 
 
             return soap;
@@ -718,20 +717,20 @@ namespace NLISConnect
 
         private string getXMLReport(string ReportType, string[] parms, bool AllowBlankParam)
         {
-            string soap, temp;
+            string soap;
 
 
             soap = getXMLReportPreamble(ReportType);
-            temp = "<nlis:Query>\r\n"; soap += temp;
-            temp = "<nlis:query-type>report</nlis:query-type>\r\n"; soap += temp;
-            temp = "<nlis:sub-type>" + ReportType + "</nlis:sub-type>\r\n"; soap += temp;
-            temp = "<nlis:output-type>xml</nlis:output-type>\r\n"; soap += temp;
-            temp = "<nlis:delivery-method>soap</nlis:delivery-method>\r\n"; soap += temp;
+            soap += "<nlis:Query>\r\n";
+            soap += "<nlis:query-type>report</nlis:query-type>\r\n";
+            soap += "<nlis:sub-type>" + ReportType + "</nlis:sub-type>\r\n";
+            soap += "<nlis:output-type>xml</nlis:output-type>\r\n";
+            soap += "<nlis:delivery-method>soap</nlis:delivery-method>\r\n";
 
             if (parms != null)
             {
-                temp = "<nlis:report-instance-grp>\r\n"; soap += temp;
-                temp = "<nlis:parameter-list-grp>\r\n"; soap += temp;
+                soap += "<nlis:report-instance-grp>\r\n";
+                soap += "<nlis:parameter-list-grp>\r\n";
 
                 for (int i = 0; i < parms.Length; i++)
                 {
@@ -741,12 +740,11 @@ namespace NLISConnect
                     }
                     else
                     {
-                        temp = "<nlis:param>" + parms[i] + "</nlis:param>\r\n";
-                        soap += temp;
+                        soap += "<nlis:param>" + parms[i] + "</nlis:param>\r\n";
                     }
                 }
-                temp = "</nlis:parameter-list-grp>\r\n"; soap += temp;
-                temp = "</nlis:report-instance-grp>\r\n"; soap += temp;
+                soap += "</nlis:parameter-list-grp>\r\n";
+                soap += "</nlis:report-instance-grp>\r\n";
 
             }
 
