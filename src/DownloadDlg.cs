@@ -497,11 +497,11 @@ namespace NLISConnect
 			int err;
 			Validator v = new Validator();
 			err = v.ValidatePIC(tbPIC.Text,out utxt,_valProfile.PIC);
-			if (tbPIC.Text != "" && !Validator.IsDefaultPIC(tbPIC.Text) && err != 0)
+			if (tbPIC.Text != "" && !Validator.IsDefaultPIC(tbPIC.Text) && err != ValidationControl.OK)
 			{
 				Util.MessageBox(utxt,"Invalid PIC",MessageBoxButtons.OK,
-					(err==3)?MessageBoxIcon.Hand:MessageBoxIcon.Warning);
-				if (err == 3) return false;
+					(err == ValidationControl.Error)?MessageBoxIcon.Hand:MessageBoxIcon.Warning);
+				if (err == ValidationControl.Error) return false;
 			}
 			if(_useWeights)
 			{
@@ -536,18 +536,18 @@ namespace NLISConnect
 		
 			//User can select blanks
 			err = v.ValidateRFID(tbRFID.Text,out utxt,_valProfile.RFID);
-			if (tbRFID.Text.Length != 0 && err != 0)
+			if (tbRFID.Text.Length != 0 && err != ValidationControl.OK)
 			{
 				Util.MessageBox(utxt,"RFID is Invalid",MessageBoxButtons.OK,
-					(err==3)?MessageBoxIcon.Hand:MessageBoxIcon.Warning);
-				if (err == 3) return false;
+					(err == ValidationControl.Error)?MessageBoxIcon.Hand:MessageBoxIcon.Warning);
+				if (err == ValidationControl.Error) return false;
 			}
 			err = v.ValidateNLISID(tbNLISID.Text,out utxt,_valProfile.NLISID);
-			if(tbNLISID.Text.Length != 0 && err != 0)
+			if(tbNLISID.Text.Length != 0 && err != ValidationControl.OK)
 			{
-				Util.MessageBox(utxt,"NLIS ID "+((err==3)?"Error":"Warning"),MessageBoxButtons.OK,
-					(err==3)?MessageBoxIcon.Hand:MessageBoxIcon.Warning);
-				return !(err == 3);
+				Util.MessageBox(utxt,"NLIS ID "+((err == ValidationControl.Error)?"Error":"Warning"),MessageBoxButtons.OK,
+					(err == ValidationControl.Error)?MessageBoxIcon.Hand:MessageBoxIcon.Warning);
+				return !(err == ValidationControl.Error);
 			}
 
 			return true;

@@ -92,7 +92,7 @@ namespace NLISConnect
             string errorMessage;
 
             int ret = valid.ValidatePIC(tbPIC.Text, out errorMessage, vp.PIC);
-            if (tbPIC.Text != "" && ret!=0)
+            if (tbPIC.Text != "" && ret != ValidationControl.OK)
             {
                 Util.MessageBox(errorMessage, "Invalid PIC", MessageBoxButtons.OK, ret == ValidationControl.Error ? MessageBoxIcon.Error : MessageBoxIcon.Warning);
                 tbPIC.Text = settings.CurrentSettings.PIC;
