@@ -239,7 +239,7 @@ namespace NLISConnect
 			_settings.CurrentSettings.RefreshHoldingsOnStartup	= cbRefreshHoldingsOnStartup.Checked;
 			//
 			// Font size
-			float newFontSize									= float.Parse((string)fontSizes.SelectedItem);
+			float newFontSize									= float.Parse(fontSizes.Text);
 			if(newFontSize != _settings.CurrentSettings.FontSize)
 			{
 				_settings.CurrentSettings.FontSize				= newFontSize;

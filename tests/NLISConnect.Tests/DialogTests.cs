@@ -89,6 +89,20 @@ namespace NLISConnect.Tests
         }
 
         [Fact]
+        public void AdvancedSettingsSaveAFontSizeTypedIntoTheBox()
+        {
+            using (Form main = new Form())
+            using (SettingsAdvancedDlg dlg = new SettingsAdvancedDlg())
+            {
+                dlg.ParentWindow = main;
+                Set(dlg, "fontSizes", "9.5");
+                UI.AnswerNext("vbOK");
+                Assert.Equal(DialogResult.OK, dlg.ShowDialog());
+            }
+            Assert.Equal(9.5f, _settings.CurrentSettings.FontSize);
+        }
+
+        [Fact]
         public void AdvancedSettingsKeepTheDatabaseLocationWhereTheNewOneIsUnavailable()
         {
             string location = _settings.CurrentSettings.DatabaseLocation;
