@@ -901,6 +901,7 @@ namespace NLISConnect
                 setSent = false;
             }
             dgKillData.SuspendLayout();
+            uploadBindingSource.EndEdit();
             uploadTableAdapter.Update(bodies);
             dgKillData.ResumeLayout();
             dgKillData.ClearSelection();
@@ -1110,7 +1111,7 @@ namespace NLISConnect
                 var dbfield = control.Name.Replace("tb", "");
                 (control as TextBox).Text = (string)((control as TextBox).Tag);
                 foreach (var r in SelectedRows)
-                    r[dbfield] = r[dbfield, DataRowVersion.Original];
+                    r[dbfield] = r.HasVersion(DataRowVersion.Original) ? r[dbfield, DataRowVersion.Original] : control.Tag;
             }
         }
 

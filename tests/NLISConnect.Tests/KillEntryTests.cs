@@ -104,6 +104,19 @@ namespace NLISConnect.Tests
         }
 
         [Fact]
+        public void EscapeUndoesAnEditOfANewBody()
+        {
+            Open("manage");
+            UI.Click(Find("vbAddBody"));
+            Type("tbCarcSex", "F");
+            TextBox sex = (TextBox)Find("tbCarcSex");
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sex, new object[] { new KeyEventArgs(Keys.Escape) });
+            Assert.Equal("", sex.Text);
+            UI.Click(Find("vbDo"));
+            Assert.Equal("", Kill("select CarcSex from Upload").Rows[0][0].ToString());
+        }
+
+        [Fact]
         public void CancelOfANewBodyDropsIt()
         {
             TestFolder.AddBody("1", "982 000000000001", "", "QZ000001");
@@ -232,6 +245,29 @@ namespace NLISConnect.Tests
             t.Start();
             _dlg.ShowErrorBodies(false, "", "", true, true, false);
             Assert.Equal(new[] { "1", "2" }, shown);
+        }
+
+        [Fact]
+        public void ACorrectionIsSavedWhileAGridCellIsOpenForEditing()
+        {
+            TestFolder.AddBody("1", "123", "", "QZ000001");
+            TestFolder.Storage("nlis-Interface").RunNonQuery("update Upload set ValClient = 'RFIdentity=error|' where BodyNumber = '1'");
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += delegate
+            {
+                t.Dispose();
+                try
+                {
+                    Grid.CurrentCell = Grid.Rows[0].Cells["rFIdentityDataGridViewTextBoxColumn"];
+                    Grid.BeginEdit(false);
+                    Type("tbRFIdentity", "982 000000000101");
+                    UI.Click(Find("vbDo"));
+                }
+                finally { _dlg.Close(); }
+            };
+            t.Start();
+            _dlg.ShowErrorBodies(false, "", "", true, true, false);
+            Assert.Equal("982 000000000101", Kill("select RFIdentity from Upload").Rows[0][0]);
         }
     }
 }
