@@ -692,7 +692,7 @@ namespace NLISConnect
 					for (int j = 0; j < i; j++)
 						_oleDownload.DataSet.Tables[0].Rows[j].Delete();
 					_storage.Update(_oleDownload,false);
-					_oleDownload.Adapter.Fill(_oleDownload.DataSet);
+					ShowDownload();
 					p.Close();
 					EnableUI(true);
 					_bs.RaiseListChangedEvents = true;

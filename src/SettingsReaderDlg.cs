@@ -34,7 +34,7 @@ namespace NLISConnect
 
         private void vbTest_Click(object sender, EventArgs e)
         {
-            RFIDReader reader = _reader ?? new RFIDReader();
+            RFIDReader reader = new RFIDReader();
             string port = cbReaderPort.Text.Trim();
             string vendor = reader.FindReader(port, false);
             reader.Close();

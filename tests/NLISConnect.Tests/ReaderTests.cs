@@ -201,6 +201,8 @@ namespace NLISConnect.Tests
             {
                 dlg.Show();
                 UI.Click(UI.Find(dlg, "vbSaveTags"));
+                Assert.Equal(1, ((DataGridView)UI.Find(dlg, "dgDownloadData")).RowCount);
+                Assert.Equal("1", UI.Find(dlg, "lTagsLoaded").Text);
                 dlg.Close();
             }
             Assert.Equal(new[] { "982 000000000013" }, Downloaded());
@@ -252,16 +254,27 @@ namespace NLISConnect.Tests
         }
 
         [Fact]
-        public void ConfigureOpensASecondTime()
+        public void ConfigureOpensASecondTimeAndCancelAfterATestKeepsTheSavedPort()
         {
             using (Timer yes = UI.AnswerAll("Yes"))
             using (DownloadDlg dlg = new DownloadDlg())
             {
                 OpenWithReader(dlg);
+                Timer t = new Timer { Interval = 100 };
+                t.Tick += delegate
+                {
+                    SettingsReaderDlg settings = Application.OpenForms.OfType<SettingsReaderDlg>().FirstOrDefault();
+                    if (settings == null || !settings.Visible) return;
+                    t.Dispose();
+                    UI.Find(settings, "cbReaderPort").Text = _port + "-nope";
+                    UI.Click(UI.Find(settings, "vbTest"));
+                    UI.Click(UI.Find(settings, "vbCancel"));
+                };
+                t.Start();
                 Control scanner = UI.Find(dlg, "vbScanner");
-                UI.AnswerNext("vbCancel");
                 UI.Click(scanner);
                 Assert.True(UI.WaitFor(() => scanner.Enabled, 15));
+                Assert.True(UI.Find(dlg, "vbDownload").Enabled);
                 dlg.Close();
             }
         }
