@@ -74,32 +74,20 @@ namespace NLISConnect.Tests
 
         //------------------------------------------------------------------------------
         [Fact]
-        public void AdvancedSettingsOKSavesOnAFreshInstall()
+        public void AdvancedSettingsOKSavesOnAFreshInstallWithAFontSizeTypedIntoTheBox()
         {
             using (Form main = new Form())
             using (SettingsAdvancedDlg dlg = new SettingsAdvancedDlg())
             {
                 dlg.ParentWindow = main;
                 Set(dlg, "tbChain", "2");
-                UI.AnswerNext("vbOK");
-                Assert.Equal(DialogResult.OK, dlg.ShowDialog());
-            }
-            Assert.Equal("2", _settings.CurrentSettings.Chain);
-            Assert.Contains("<Chain>2</Chain>", File.ReadAllText(TestFolder.FileLocation + "settings/CurrentSettings.xml"));
-        }
-
-        [Fact]
-        public void AdvancedSettingsSaveAFontSizeTypedIntoTheBox()
-        {
-            using (Form main = new Form())
-            using (SettingsAdvancedDlg dlg = new SettingsAdvancedDlg())
-            {
-                dlg.ParentWindow = main;
                 Set(dlg, "fontSizes", "9.5");
                 UI.AnswerNext("vbOK");
                 Assert.Equal(DialogResult.OK, dlg.ShowDialog());
             }
+            Assert.Equal("2", _settings.CurrentSettings.Chain);
             Assert.Equal(9.5f, _settings.CurrentSettings.FontSize);
+            Assert.Contains("<Chain>2</Chain>", File.ReadAllText(TestFolder.FileLocation + "settings/CurrentSettings.xml"));
         }
 
         [Fact]
